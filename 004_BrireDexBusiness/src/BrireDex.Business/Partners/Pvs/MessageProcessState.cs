@@ -1,0 +1,10 @@
+namespace BrireDex.Business.Partners.Pvs
+{
+    internal enum MessageProcessState
+    {
+        None,
+        SubmissionRequest,
+        SubmissionPoll,
+        DeleteRequest
+    }
+}

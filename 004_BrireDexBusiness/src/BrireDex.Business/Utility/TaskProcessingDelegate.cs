@@ -1,0 +1,4 @@
+namespace BrireDex.Business.Utility
+{
+    public delegate bool TaskProcessingDelegate(object data);
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace BrireDex.PortalParser
+{
+    public class Maps : List<Map>
+    {
+        public string Speciality = "";
+    }
+}

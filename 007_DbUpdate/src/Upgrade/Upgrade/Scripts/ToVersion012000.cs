@@ -1,0 +1,126 @@
+using System;
+
+using ZallaDor.Framework;
+using ZallaDor.Framework.Common;
+
+using BrireDex.Business.Administration.Tasks;
+using BrireDex.Business.Data;
+using BrireDex.Business.Helpers;
+using BrireDex.Business.Logins;
+using BrireDex.Business.Model;
+using BrireDex.Business.Partners.RZP;
+using BrireDex.Business.Partners.VZPPoint;
+
+using EngineHelper = BrireDex.Business.Data.EngineHelper;
+
+namespace BrireDex.Upgrade
+{
+    /// <summary>
+    /// An executor to upgrade BrireDex to version 1.20.0.
+    /// </summary>
+    internal class ToVersion012000: UpdateScript
+    {
+        /// <summary>
+        /// The script name.
+        /// </summary>
+        public override string Name => "Update Script 1.20.0";
+
+        /// <summary>
+        /// The version to which the script upgrades BrireDex.
+        /// </summary>
+        public override Version Version => s_version;
+
+        public override bool NeedsBackup => true;
+
+        /// <summary>
+        /// Execute the updates.
+        /// </summary>
+        internal override void ExecuteUpdates(ref UpdateScriptResult result)
+        {
+            RegisterNewServices(ref result);
+            InsertVrepChannelMappings(ref result);
+            UpdateConfigurationKeys(ref result);
+            result.RestartNecessary = false;
+        }
+
+        #region Services
+
+        /// <summary>
+        /// Registers the new scheduler tasks.
+        /// </summary>
+        private void RegisterNewServices(ref UpdateScriptResult updateResult)
+        {
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP_NIS, MessageType.VZPNIS_357))
+            {
+                StatementResult result = RegisterService(Partner.VZP_NIS, MessageType.VZPNIS_357);
+                updateResult.StatementsResults.Add(result);
+            }
+
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZPPoint, MessageType.VZPPoint_51))
+            {
+                StatementResult result = RegisterService(Partner.VZPPoint, MessageType.VZPPoint_51);
+                updateResult.StatementsResults.Add(result);
+            }
+
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZPPoint, MessageType.VZPPoint_52))
+            {
+                StatementResult result = RegisterService(Partner.VZPPoint, MessageType.VZPPoint_52);
+                updateResult.StatementsResults.Add(result);
+            }
+        }
+        #endregion
+
+        #region Channes Mappings
+
+        private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
+        {
+            //RP o vzp
+            if (!VrepChannelMappingsExists(MessageType.VZPNIS_357, ChannelTypeIdentifier.DemoRZP))
+            {
+                InsertChannelMapping(ref scriptResult, MessageType.VZPNIS_357, ChannelTypeIdentifier.DemoRZP);
+            }
+
+            if (!VrepChannelMappingsExists(MessageType.VZPNIS_357, ChannelTypeIdentifier.ProdukcniRZP))
+            {
+                InsertChannelMapping(ref scriptResult, MessageType.VZPNIS_357, ChannelTypeIdentifier.ProdukcniRZP);
+            }
+        }
+        #endregion
+
+        #region Configuration keys
+
+        /// <summary>
+        /// Updates configuration keys.
+        /// </summary>
+        private void UpdateConfigurationKeys(ref UpdateScriptResult scriptResult)
+        {
+            StatementResult result = UpdateConfigurationKey(VZPPointSettings.UrlKey, "https://point.vzp.cz/kom_brana.phtml", "VZP Point - URL adresa");
+            scriptResult.StatementsResults.Add(result);
+            result = UpdateConfigurationKey(VZPPointSettings.FolderAuto, "Messages/VZPPoint/Auto", "VZP Point - Adresář pro automatické načítání zpráv");
+            scriptResult.StatementsResults.Add(result);
+            result = UpdateConfigurationKey(VZPPointSettings.FolderArchive, "Messages/VZPPoint/Archive", "VZP Point - Adresář pro archivaci odesílaných zpráv");
+            scriptResult.StatementsResults.Add(result);
+            result = UpdateConfigurationKey(VZPPointSettings.FolderAttachments, "Messages/VZPPoint/Attachments", "VZP Point - Adresář pro ukládání souborů z přijatých zpráv");
+            scriptResult.StatementsResults.Add(result);
+            result = UpdateConfigurationKey(VZPPointSettings.FolderManual, "Messages/VZPPoint/Manual", "VZP Point - Výchozí adresář pro manuální načítání zpráv");
+            scriptResult.StatementsResults.Add(result);
+        }
+        #endregion
+
+        private void InsertChannelMapping(ref UpdateScriptResult scriptResult, MessageType messageType, ChannelTypeIdentifier channelType)
+        {
+            StatementResult result = ExecuteNonQuery("INSERT INTO [ChannelMappings] ([MessageTypeId], [ChannelTypeId]) VALUES ({0}, {1})", (int)messageType, (int)channelType);
+            scriptResult.StatementsResults.Add(result);
+        }
+
+        private bool VrepChannelMappingsExists(MessageType messageType, ChannelTypeIdentifier channelTypeIdentifier)
+        {
+            return ExecuteScalar<int>(StringHelper.Format("SELECT COUNT(*) FROM [ChannelMappings] WHERE [MessageTypeId]={0} AND [ChannelTypeId]={1}", (int)messageType, (int)channelTypeIdentifier)) == 1;
+        }
+
+        /// <summary>
+        /// The target version.
+        /// </summary>
+        private static readonly Version s_version = new Version(1, 20, 0, 0);
+    }
+}

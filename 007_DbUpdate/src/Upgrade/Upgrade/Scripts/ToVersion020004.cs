@@ -1,0 +1,117 @@
+using System;
+
+using ZallaDor.Framework;
+using ZallaDor.Framework.Common;
+
+using BrireDex.Business.Administration.Tasks;
+using BrireDex.Business.Data;
+using BrireDex.Business.Helpers;
+using BrireDex.Business.Logins;
+using BrireDex.Business.Model;
+using BrireDex.Business.Partners.RZP;
+using BrireDex.Business.Partners.VZPPoint;
+
+using EngineHelper = BrireDex.Business.Data.EngineHelper;
+
+namespace BrireDex.Upgrade
+{
+    /// <summary>
+    /// An executor to upgrade BrireDex to version 2.0.4.
+    /// </summary>
+    internal class ToVersion020004: UpdateScript
+    {
+        /// <summary>
+        /// The script name.
+        /// </summary>
+        public override string Name => "Update Script 2.0.4";
+
+        /// <summary>
+        /// The version to which the script upgrades BrireDex.
+        /// </summary>
+        public override Version Version => s_version;
+
+        public override bool NeedsBackup => true;
+
+        /// <summary>
+        /// Execute the updates.
+        /// </summary>
+        internal override void ExecuteUpdates(ref UpdateScriptResult result)
+        {
+            RegisterNewServices(ref result);
+            InsertVrepChannelMappings(ref result);
+            result.RestartNecessary = false;
+        }
+
+        #region Services
+
+        /// <summary>
+        /// Registers the new scheduler tasks.
+        /// </summary>
+        private void RegisterNewServices(ref UpdateScriptResult updateResult)
+        {
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.VZP_358))
+            {
+                StatementResult result = RegisterService(Partner.VZP, MessageType.VZP_358);
+                updateResult.StatementsResults.Add(result);
+            }
+
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.VZP_359))
+            {
+                StatementResult result = RegisterService(Partner.VZP, MessageType.VZP_359);
+                updateResult.StatementsResults.Add(result);
+            }
+
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.VZP_360))
+            {
+                StatementResult result = RegisterService(Partner.VZP, MessageType.VZP_360);
+                updateResult.StatementsResults.Add(result);
+            }
+
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.VZP_361))
+            {
+                StatementResult result = RegisterService(Partner.VZP, MessageType.VZP_361);
+                updateResult.StatementsResults.Add(result);
+            }
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.VZP_362))
+            {
+                StatementResult result = RegisterService(Partner.VZP, MessageType.VZP_362);
+                updateResult.StatementsResults.Add(result);
+            }
+        }
+        #endregion
+
+        #region Channes Mappings
+
+        private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
+        {
+            //RP o vzp
+            if (!VrepChannelMappingsExists(MessageType.VZPNIS_235, ChannelTypeIdentifier.DemoRZP))
+            {
+                InsertChannelMapping(ref scriptResult, MessageType.VZPNIS_235, ChannelTypeIdentifier.DemoRZP);
+            }
+
+            if (!VrepChannelMappingsExists(MessageType.VZPNIS_235, ChannelTypeIdentifier.ProdukcniRZP))
+            {
+                InsertChannelMapping(ref scriptResult, MessageType.VZPNIS_235, ChannelTypeIdentifier.ProdukcniRZP);
+            }
+        }
+
+        private void InsertChannelMapping(ref UpdateScriptResult scriptResult, MessageType messageType, ChannelTypeIdentifier channelType)
+        {
+            StatementResult result = ExecuteNonQuery("INSERT INTO [ChannelMappings] ([MessageTypeId], [ChannelTypeId]) VALUES ({0}, {1})", (int)messageType, (int)channelType);
+            scriptResult.StatementsResults.Add(result);
+        }
+
+        private bool VrepChannelMappingsExists(MessageType messageType, ChannelTypeIdentifier channelTypeIdentifier)
+        {
+            return ExecuteScalar<int>(StringHelper.Format("SELECT COUNT(*) FROM [ChannelMappings] WHERE [MessageTypeId]={0} AND [ChannelTypeId]={1}", (int)messageType, (int)channelTypeIdentifier)) == 1;
+        }
+
+        #endregion
+
+        /// <summary>
+        /// The target version.
+        /// </summary>
+        private static readonly Version s_version = new Version(2, 0, 4, 0);
+    }
+}

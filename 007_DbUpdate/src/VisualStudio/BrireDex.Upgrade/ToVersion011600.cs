@@ -1,0 +1,83 @@
+using System;
+using System.Data.SqlServerCe;
+
+using ZallaDor.Framework.Common;
+
+using BrireDex.Business.Consts;
+using BrireDex.Business.Model;
+using BrireDex.Business.Utility;
+
+using BrireDex.Upgrade.Model;
+
+namespace BrireDex.Upgrade
+{
+	internal class ToVersion011600 : UpdateScript
+	{
+		private static readonly Version s_version = new Version(1, 16, 0, 0);
+
+		public override string Name
+		{
+			get { return "Update Script 1.16.0"; }
+		}
+
+		public override Version Version
+		{
+			get { return s_version; }
+		}
+
+		#region Methods
+
+		public override bool NeedsBackup
+		{
+			get { return true; }
+		}
+
+
+		internal override void ExecuteUpdates(ref UpdateScriptResult result)
+		{
+			RegisterNewServices(ref result);
+            InsertVrepChannelMappings(ref result);
+
+			result.RestartNecessary = false;
+		}
+
+		#endregion
+
+		#region Private
+
+		private void RegisterNewServices(ref UpdateScriptResult updateResult)
+		{
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Cssz, MessageType.M228_EsurEnrollment))
+			{
+				StatementResult stmResult = RegisterService(Partner.Cssz, MessageType.M228_EsurEnrollment);
+				updateResult.StatementsResults.Add(stmResult);
+			}
+		}
+
+		private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
+		{
+			if (!VrepChannelMappingsExists(MessageType.M228_EsurEnrollment, ChannelTypeIdentifier.VrepServer1))
+			{
+				InsertChannelMapping(ref scriptResult, MessageType.M228_EsurEnrollment, ChannelTypeIdentifier.VrepServer1);
+            }
+
+			if (!VrepChannelMappingsExists(MessageType.M228_EsurEnrollment, ChannelTypeIdentifier.VrepServer2))
+			{
+				InsertChannelMapping(ref scriptResult, MessageType.M228_EsurEnrollment, ChannelTypeIdentifier.VrepServer2);
+			}
+		}
+
+		private void InsertChannelMapping(ref UpdateScriptResult scriptResult, MessageType messageType, ChannelTypeIdentifier channelType)
+		{
+			var result = ExecuteNonQuery("INSERT INTO [ChannelMappings] ([MessageTypeId], [ChannelTypeId]) VALUES ({0}, {1})", (int)messageType, (int)channelType);
+			scriptResult.StatementsResults.Add(result);
+		}
+
+		private bool VrepChannelMappingsExists(MessageType messageType, ChannelTypeIdentifier channelTypeIdentifier)
+		{
+			return ExecuteScalar<int>("SELECT COUNT(*) FROM [ChannelMappings] WHERE [MessageTypeId]={0} AND [ChannelTypeId]={1}", (int)messageType, (int)channelTypeIdentifier) == 1;
+		}
+
+        #endregion
+	}
+}
