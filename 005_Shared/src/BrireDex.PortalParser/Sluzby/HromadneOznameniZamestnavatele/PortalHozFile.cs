@@ -1,4 +1,3 @@
-using BrireDex.PortalParser.Hoz.Prikaz.Insert;
 using System;
 using System.Collections.Generic;
 using System.Linq;

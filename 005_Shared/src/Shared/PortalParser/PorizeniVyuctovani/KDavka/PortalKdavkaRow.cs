@@ -34,6 +34,14 @@ namespace BrireDex.PortalParser.Sluzby.PorizeniVyuctovani
 
         public void Fill(Dictionary<string, object> dictionary)
         {
+            KodZmeny = (string)GetValue(dictionary, "KodZmeny", "");
+            CisloPojistence = (string)GetValue(dictionary, "CisloPojistence", "");
+            Prijmeni = (string)GetValue(dictionary, "Prijmeni", "");
+            Jmeno = (string)GetValue(dictionary, "Jmeno", "");
+            DatumZmeny = (DateTime)GetValue(dictionary, "DatumZmeny", DateTime.MinValue);
+            Ulice = (string)GetValue(dictionary, "Ulice", "");
+            Obec = (string)GetValue(dictionary, "Obec", "");
+            Psc = Convert.ToInt32(GetValue(dictionary, "PSC", 0));
         }
 
         #endregion
