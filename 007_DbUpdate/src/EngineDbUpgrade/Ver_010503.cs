@@ -1,5 +1,5 @@
 using System;
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using BrireDex.Business.Model;
 
 namespace BrireDex.Upgrade
@@ -87,34 +87,34 @@ namespace BrireDex.Upgrade
 
         private void RegisterNewServices(ref UpdateScriptResult updateResult)
         {
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.ExtendedFindDataOZdravPojistenci))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.ExtendedFindDataOZdravPojistenci))
             {
-                var result = RegisterService(Partner.VZP, MessageType.ExtendedFindDataOZdravPojistenci);
+                var result = RegisterService(Partner.B2B_Vzp, MessageType.ExtendedFindDataOZdravPojistenci);
                 updateResult.StatementsResults.Add(result);
             }
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.FindIssuedDue))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.FindIssuedDue))
             {
-                var result = RegisterService(Partner.VZP, MessageType.FindIssuedDue);
+                var result = RegisterService(Partner.B2B_Vzp, MessageType.FindIssuedDue);
                 updateResult.StatementsResults.Add(result);
             }
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.FindIssuedDueByDate))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.FindIssuedDueByDate))
             {
-                var result = RegisterService(Partner.VZP, MessageType.FindIssuedDueByDate);
+                var result = RegisterService(Partner.B2B_Vzp, MessageType.FindIssuedDueByDate);
                 updateResult.StatementsResults.Add(result);
             }
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.PacientPrevenceGet))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.PacientPrevenceGet))
             {
-                var result = RegisterService(Partner.VZP, MessageType.PacientPrevenceGet);
+                var result = RegisterService(Partner.B2B_Vzp, MessageType.PacientPrevenceGet);
                 updateResult.StatementsResults.Add(result);
             }
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.VyziskaniSeznamuDavekB2B))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.VyziskaniSeznamuDavekB2B))
             {
-                var result = RegisterService(Partner.VZP, MessageType.VyziskaniSeznamuDavekB2B);
+                var result = RegisterService(Partner.B2B_Vzp, MessageType.VyziskaniSeznamuDavekB2B);
                 updateResult.StatementsResults.Add(result);
             }
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.PracovniseznamPoskytovateleSend))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.PracovniseznamPoskytovateleSend))
             {
-                var result = RegisterService(Partner.VZP, MessageType.PracovniseznamPoskytovateleSend);
+                var result = RegisterService(Partner.B2B_Vzp, MessageType.PracovniseznamPoskytovateleSend);
                 updateResult.StatementsResults.Add(result);
            }
         }

@@ -1,6 +1,6 @@
 using System;
 using ZallaDor.Framework.Common;
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using BrireDex.Business.Model;
 
 namespace BrireDex.Upgrade

@@ -1,6 +1,6 @@
 using System;
 using ZallaDor.Framework.Common;
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using BrireDex.Business.Model;
 
 namespace BrireDex.Upgrade
@@ -39,21 +39,21 @@ namespace BrireDex.Upgrade
         
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.AdaptaceRusDataProVykazBodu, ChannelTypeIdentifier.WindowsService))
+            if (!VrepChannelMappingsExists(MessageType.AdaptaceRusDataProVykazBodu, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.AdaptaceRusDataProVykazBodu, ChannelTypeIdentifier.WindowsService);
+                InsertChannelMapping(ref scriptResult, MessageType.AdaptaceRusDataProVykazBodu, ChannelTypeIdentifier.VREP1);
             }
-            if (!VrepChannelMappingsExists(MessageType.AdaptaceRusDataProVykazBodu, ChannelTypeIdentifier.WindowsForm))
+            if (!VrepChannelMappingsExists(MessageType.AdaptaceRusDataProVykazBodu, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.AdaptaceRusDataProVykazBodu, ChannelTypeIdentifier.WindowsForm);
+                InsertChannelMapping(ref scriptResult, MessageType.AdaptaceRusDataProVykazBodu, ChannelTypeIdentifier.VREP2);
             }
-            if (!VrepChannelMappingsExists(MessageType.UpdateRus, ChannelTypeIdentifier.WindowsService))
+            if (!VrepChannelMappingsExists(MessageType.UpdateRus, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.UpdateRus, ChannelTypeIdentifier.WindowsService);
+                InsertChannelMapping(ref scriptResult, MessageType.UpdateRus, ChannelTypeIdentifier.VREP1);
             }
-            if (!VrepChannelMappingsExists(MessageType.UpdateRus, ChannelTypeIdentifier.WindowsForm))
+            if (!VrepChannelMappingsExists(MessageType.UpdateRus, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.UpdateRus, ChannelTypeIdentifier.WindowsForm);
+                InsertChannelMapping(ref scriptResult, MessageType.UpdateRus, ChannelTypeIdentifier.VREP2);
             }
         }
 
@@ -70,27 +70,27 @@ namespace BrireDex.Upgrade
                 updateResult.StatementsResults.Add(result);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.InformaceORUpdatuRus))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.InformaceORUpdatuRus))
             {
-                var result = RegisterService(Partner.VZP, MessageType.InformaceORUpdatuRus);
+                var result = RegisterService(Partner.B2B_Vzp, MessageType.InformaceORUpdatuRus);
                 updateResult.StatementsResults.Add(result);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.PotvrzeniORUpdatuRus))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.PotvrzeniORUpdatuRus))
             {
-                var result = RegisterService(Partner.VZP, MessageType.PotvrzeniORUpdatuRus);
+                var result = RegisterService(Partner.B2B_Vzp, MessageType.PotvrzeniORUpdatuRus);
                 updateResult.StatementsResults.Add(result);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.DosazeneVysledkyZpracovaniRus))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.DosazeneVysledkyZpracovaniRus))
             {
-                var result = RegisterService(Partner.VZP, MessageType.DosazeneVysledkyZpracovaniRus);
+                var result = RegisterService(Partner.B2B_Vzp, MessageType.DosazeneVysledkyZpracovaniRus);
                 updateResult.StatementsResults.Add(result);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.NeuplnostDatRus))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.NeuplnostDatRus))
             {
-                var result = RegisterService(Partner.VZP, MessageType.NeuplnostDatRus);
+                var result = RegisterService(Partner.B2B_Vzp, MessageType.NeuplnostDatRus);
                 updateResult.StatementsResults.Add(result);
             }
         }

@@ -10,12 +10,12 @@ using System.Xml.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 
-using EPO.EPOIF;
+using static EPO.EPOIF;
 
 using ZallaDor.Framework.Common;
 
 using BrireDex.Business;
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using BrireDex.Business.Model;
 using BrireDex.Business.Model.Data;
 using BrireDex.Business.Partners.Pvs;
@@ -112,7 +112,7 @@ namespace BrireDex.Win
                     }
                 }
             }
-            else if (m_messageInfo.Partner == Business.Model.Partner.VzpB2B)
+            else if (m_messageInfo.Partner == Business.Model.Partner.B2B_Vzp)
             {
                 if ((m_messageInfo.MessageState == MessageState.SubmissionSucceeded || m_messageInfo.MessageState == MessageState.ResponseSucceeded) && m_messageInfo.MessageType != MessageType.VzpB2bPodaniDoTmm && !string.IsNullOrEmpty(VzpB2bSettings.FolderAttachments) && Directory.Exists(VzpB2bSettings.FolderAttachments))
                 {
@@ -160,7 +160,7 @@ namespace BrireDex.Win
                     }
                 }
 
-                if (m_messageInfo.MessageType == MessageType.PvsDZDPN20Odeslani || m_messageInfo.MessageType == MessageType.PvsDZDPN20Stornovani || m_messageInfo.MessageType == MessageType.PvsDZDPN20ZjisteniStatusu)
+                if (m_messageInfo.MessageType == MessageType.CSSZ_DZDPN20 || m_messageInfo.MessageType == MessageType.CSSZ_DZDPN20V2 || m_messageInfo.MessageType == MessageType.CSSZ_DZNP25)
                 {
                     tpResponse.PageVisible = false;
 
@@ -189,7 +189,7 @@ namespace BrireDex.Win
                     return;
                 }
 
-                if (m_messageInfo.MessageType == MessageType.PvsDZDPN20ZjisteniStatusu)
+                if (m_messageInfo.MessageType == MessageType.CSSZ_DZNP25)
                 {
                     tpResponse.PageVisible = false;
 
@@ -209,7 +209,7 @@ namespace BrireDex.Win
                     return;
                 }
 
-                if (m_messageInfo.Partner != Business.Model.Partner.VzpB2B)
+                if (m_messageInfo.Partner != Business.Model.Partner.B2B_Vzp)
                 {
                     ctrlResponseView.DocumentText = submissionResponseEncrypted;
                     return;
@@ -262,7 +262,7 @@ namespace BrireDex.Win
             m_messageInfo.Response = DataHelper.RemoveNamespaceDefinitions(submissionResponseDecrypted.ResultResponse);
             if (m_messageInfo.Response != null)
             {
-                bool isOdeslani = m_messageInfo.MessageType == MessageType.PvsDZDPN20Odeslani || m_messageInfo.MessageType == MessageType.PvsDZDPN20Stornovani;
+                bool isOdeslani = m_messageInfo.MessageType == MessageType.CSSZ_DZDPN20 || m_messageInfo.MessageType == MessageType.CSSZ_DZDPN20V2;
                 tpResponse.PageVisible = true;
 
                 if (isOdeslani)
@@ -350,7 +350,7 @@ namespace BrireDex.Win
                 try
                 {
                     FormViewFileNames responseViewFileNames;
-                    if (m_messageInfo.MessageType == MessageType.PvsDZDPN20ZjisteniStatusu)
+                    if (m_messageInfo.MessageType == MessageType.CSSZ_DZNP25)
                     {
                         responseViewFileNames = XsltManager.PrepareDZDPNResponseDetailViewFiles(submissionResponseDecrypted.ResultResponse, fileEncoding, messageName, m_messageInfo);
                         
@@ -664,7 +664,7 @@ namespace BrireDex.Win
                         {
                             report3.CreateDocument();
                             report.Pages.AddRange(report3.Pages);
-                            if (m_messageInfo.MessageType == MessageType.PvsDZDPN20Stornovani)
+                            if (m_messageInfo.MessageType == MessageType.CSSZ_DZDPN20V2)
                             {
                                 using (var report4 = new ReportDZDPNOdpovedZmena(m_messageInfo.Response))
                                 {

@@ -87,6 +87,33 @@ namespace BrireDex.Business.Model
         WaitingForSend = 3019,
 
         [EnumName("Fake state.")]
-        FakeState = 9999
+        FakeState = 9999,
+
+        #region Stavy bez protějšku (jen ve volajících jiných částí)
+
+        // ZP MV ČR (ZPMVCRMessageProcessor)
+        [EnumName("Chybí přílohy zprávy")]
+        WarningMissingAttachments = 106,
+
+        // VZP B2B (BrireDex.Win)
+        [EnumName("Odesílání")]
+        Sending = 4001,
+
+        [EnumName("Odesláno")]
+        Sent = 4002,
+
+        [EnumName("Čekání na odpověď")]
+        WaitingForResponse = 4003,
+
+        [EnumName("Podání bylo přijato")]
+        SubmissionSucceeded = 4004,
+
+        [EnumName("Odpověď byla přijata")]
+        ResponseSucceeded = 4005,
+
+        [EnumName("Odeslání se nezdařilo")]
+        SendingFailed = 4006,
+
+        #endregion
     }
 }

@@ -50,380 +50,380 @@ namespace BrireDex.Transform {
         private static string GetXslTransformation(Partner partner, MessageType messageType) {
             string xslt = String.Empty;
             switch (messageType) {
-                case MessageType.PortalZPHromadneOznameniZam:
+                case MessageType.ZP_HOZ:
                     xslt = LoadXslt(partner, "hoz.xsl", "zp_style.css");
                     break;
-                case MessageType.PortalZPRegistraceZamAPoj:
+                case MessageType.ZP_PPPZ:
                     xslt = LoadXslt(partner, "pppz.xsl", "zp_style.css");
                     break;
-                case MessageType.RELDP09:
+                case MessageType.CSSZ_ELDP09:
                     xslt = LoadXslt(partner, "reldp09.xsl");
                     break;
-                case MessageType.OVSC2007:
+                case MessageType.CSSZ_OSVC:
                     xslt = LoadXslt(partner, "osvc.xsl");
                     break;
-                case MessageType.OVSC2009:
+                case MessageType.CSSZ_OSVC_2009:
                     xslt = LoadXslt(partner, "osvc2009.xsl");
                     break;
-                case MessageType.Rejstříkzaměstnavatelů:
+                case MessageType.CSSZ_ONZ:
                     xslt = LoadXslt(partner, "onz.xsl");
                     break;
-                case MessageType.Rejstříkzaměstnavatelů2022:
+                case MessageType.CSSZ_ONZ_2022:
                     xslt = LoadXslt(partner, "onz2022.xsl");
                     break;
-                case MessageType.Rejstříkzaměstnavatelů2022V12:
+                case MessageType.CSSZ_ONZ_2022V12:
                     xslt = LoadXslt(partner, "onz2022V12.xsl");
                     break;
-                case MessageType.Rejstříkzaměstnavatelů2022V13:
+                case MessageType.CSSZ_ONZ_2022V13:
                     xslt = LoadXslt(partner, "onz2022V13.xsl");
                     break;
-                case MessageType.OV:
-                case MessageType.SOV:
-                case MessageType.OSV:
-                case MessageType.ORO:
-                case MessageType.SOSV:
-                case MessageType.SOV21:
+                case MessageType.CSSZ_SZZVPP:
+                case MessageType.CSSZ_SZZ_OSVC_VPP:
+                case MessageType.CSSZ_ZOSVCP:
+                case MessageType.CSSZ_SZZVPPV11:
+                case MessageType.CSSZ_SZZ_OSVC_VPPV11:
+                case MessageType.CSSZ_ZOSVCPV11:
                     xslt = LoadXslt(partner, "none.xsl");
                     break;
-                case MessageType.POJ09:
+                case MessageType.CSSZ_POS09:
                     xslt = LoadXslt(partner, "pos09.xsl");
                     break;
-                case MessageType.PVPOJ10:
+                case MessageType.CSSZ_PVPOJ10:
                     xslt = LoadXslt(partner, "pvpoj10.xsl");
                     break;
-                case MessageType.NEMPRI10:
+                case MessageType.CSSZ_NEMPRI10:
                     xslt = LoadXslt(partner, "nempri10.xsl");
                     break;
-                case MessageType.NEMPRI10V15:
+                case MessageType.CSSZ_NEMPRI15:
                     xslt = LoadXslt(partner, "nempri15.xsl");
                     break;
-                case MessageType.NEMPRI10V16:
+                case MessageType.CSSZ_NEMPRI16:
                     xslt = LoadXslt(partner, "nempri16.xsl");
                     break;
-                case MessageType.NEMPRI10V17:
+                case MessageType.CSSZ_NEMPRI17:
                     xslt = LoadXslt(partner, "nempri17.xsl");
                     break;
-                case MessageType.NEMPRI10V18:
+                case MessageType.CSSZ_NEMPRI18:
                     xslt = LoadXslt(partner, "nempri18.xsl");
                     break;
-                case MessageType.NEMPRI10V20:
+                case MessageType.CSSZ_NEMPRI20:
                     xslt = LoadXslt(partner, "nempri20.xsl");
                     break;
-                case MessageType.NEMPRI10V25:
+                case MessageType.CSSZ_NEMPRI25:
                     xslt = LoadXslt(partner, "nempri25.xsl");
                     break;
-                case MessageType.HZUPN10:
+                case MessageType.CSSZ_HZUPN20:
                     xslt = LoadXslt(partner, "hzupn20.xsl");
                     break;
-                case MessageType.HZUPN10V11:
+                case MessageType.CSSZ_HZUPN20V11:
                     xslt = LoadXslt(partner, "hzupn20V11.xsl");
                     break;
-                case MessageType.ZZVDPN10:
+                case MessageType.CSSZ_ZZVDPN20:
                     xslt = LoadXslt(partner, "zzvdpn20.xsl");
                     break;
-                case MessageType.ZZVDPN10V25:
+                case MessageType.CSSZ_ZZVDPN25:
                     xslt = LoadXslt(partner, "zzvdpn25.xsl");
                     break;
-                case MessageType.DZDPN10:
+                case MessageType.CSSZ_DZDPN20:
                     xslt = LoadXslt(partner, "dzdpn20.xsl");
                     break;
-                case MessageType.DZDPN20V2:
+                case MessageType.CSSZ_DZDPN20V2:
                     xslt = LoadXslt(partner, "dzdpn20V2.xsl");
                     break;
-                case MessageType.DZDPN10V25:
+                case MessageType.CSSZ_DZNP25:
                     xslt = LoadXslt(partner, "dznp25.xsl");
                     break;
-                case MessageType.PVPOJ11:
+                case MessageType.CSSZ_PVPOJ11:
                     xslt = LoadXslt(partner, "pvpoj11.xsl");
                     break;
-                case MessageType.PVPOJ12:
+                case MessageType.CSSZ_PVPOJ12:
                     xslt = LoadXslt(partner, "pvpoj12.xsl");
                     break;
-                case MessageType.PVPOJ13:
+                case MessageType.CSSZ_PVPOJ13:
                     xslt = LoadXslt(partner, "pvpoj13.xsl");
                     break;
-                case MessageType.PVPOJ14:
+                case MessageType.CSSZ_PVPOJ14:
                     xslt = LoadXslt(partner, "pvpoj14.xsl");
                     break;
-                case MessageType.PVPOJ15:
+                case MessageType.CSSZ_PVPOJ15:
                     xslt = LoadXslt(partner, "pvpoj15.xsl");
                     break;
-                case MessageType.PVPOJ16:
+                case MessageType.CSSZ_PVPOJ16:
                     xslt = LoadXslt(partner, "pvpoj16.xsl");
                     break;
-                case MessageType.PVPOJ19:
+                case MessageType.CSSZ_PVPOJ19:
                     xslt = LoadXslt(partner, "pvpoj19.xsl");
                     break;
-                case MessageType.PVPOJ20:
+                case MessageType.CSSZ_PVPOJ20:
                     xslt = LoadXslt(partner, "pvpoj20.xsl");
                     break;
-                case MessageType.ZADOSTOCHRANAVEREJNÉHOZDRAVÍ:
+                case MessageType.CSSZ_PVPOJ21:
                     xslt = LoadXslt(partner, "pvpoj21.xsl");
                     break;
-                case MessageType.PVPOJ23:
+                case MessageType.CSSZ_PVPOJ23:
                     xslt = LoadXslt(partner, "pvpoj23.xsl");
                     break;
-                case MessageType.PVPOJ23V11:
+                case MessageType.CSSZ_PVPOJ23V11:
                     xslt = LoadXslt(partner, "pvpoj23V11.xsl");
                     break;
-                case MessageType.PVPOJ25:
+                case MessageType.CSSZ_PVPOJ25:
                     xslt = LoadXslt(partner, "pvpoj25.xsl");
                     break;
-                case MessageType.OZUSPOJ23:
+                case MessageType.CSSZ_OZUSPOJ23:
                     xslt = LoadXslt(partner, "ozuspoj23.xsl");
                     break;
-                case MessageType.OSVC2010:
+                case MessageType.CSSZ_OSVC_2010:
                     xslt = LoadXslt(partner, "osvc2010.xsl");
                     break;
-                case MessageType.OVSC2011:
+                case MessageType.CSSZ_OSVC_2011:
                     xslt = LoadXslt(partner, "osvc2011.xsl");
                     break;
-                case MessageType.OVSC2012:
+                case MessageType.CSSZ_OSVC_2012:
                     xslt = LoadXslt(partner, "osvc2012.xsl");
                     break;
-                case MessageType.OVSC2013:
+                case MessageType.CSSZ_OSVC_2013:
                     xslt = LoadXslt(partner, "osvc2013.xsl");
                     break;
-                case MessageType.OVSC2014:
+                case MessageType.CSSZ_OSVC_2014:
                     xslt = LoadXslt(partner, "osvc2014.xsl");
                     break;
-                case MessageType.OVSC2015:
+                case MessageType.CSSZ_OSVC_2015:
                     xslt = LoadXslt(partner, "osvc2015.xsl");
                     break;
-                case MessageType.OVSC2016:
+                case MessageType.CSSZ_OSVC_2016:
                     xslt = LoadXslt(partner, "osvc2016.xsl");
                     break;
-                case MessageType.OVSC2017:
+                case MessageType.CSSZ_OSVC_2017:
                     xslt = LoadXslt(partner, "osvc2017.xsl");
                     break;
-                case MessageType.OVSC2018:
+                case MessageType.CSSZ_OSVC_2018:
                     xslt = LoadXslt(partner, "osvc2018.xsl");
                     break;
-                case MessageType.OVSC2020:
+                case MessageType.CSSZ_OSVC_2020:
                     xslt = LoadXslt(partner, "osvc2020.xsl");
                     break;
-                case MessageType.OVSC2021:
+                case MessageType.CSSZ_OSVC_2021:
                     xslt = LoadXslt(partner, "osvc2021.xsl");
                     break;
-                case MessageType.OVSC2023:
+                case MessageType.CSSZ_OSVC_2023:
                     xslt = LoadXslt(partner, "osvc2023.xsl");
                     break;
-                case MessageType.VPDPP24:
+                case MessageType.CSSZ_VPDPP_2024:
                     xslt = LoadXslt(partner, "vpdpp24.xsl");
                     break;
-                case MessageType.USROZUZPAD:
+                case MessageType.CSSZ_USRCERT:
                     xslt = LoadXslt(partner, "usrcert.xsl");
                     break;
-                case MessageType.PSZZ24:
+                case MessageType.CSSZ_PSZZ24:
                     xslt = LoadXslt(partner, "pszz24.xsl");
                     break;
-                case MessageType.HromadnéZměnyJMHZaměstnavatele:
+                case MessageType.MPSV_JMHZ25:
                     xslt = LoadXslt(partner, "jmhz25.xsl");
                     break;
-                case MessageType.HromadnéZměnyJMHZaměstnavateleDZmh:
+                case MessageType.MPSV_DZMH25:
                     xslt = LoadXslt(partner, "jmhz_dzmh25.xsl");
                     break;
-                case MessageType.HromadnéZměnyJMHZaměstnavateleRegZec:
+                case MessageType.MPSV_REGZEC:
                     xslt = LoadXslt(partner, "jmhz_regzec25.xsl");
                     break;
-                case MessageType.HromadnéZměnyJMHZaměstnavateleRegZelDopl:
+                case MessageType.MPSV_REGZELDOPL:
                     xslt = LoadXslt(partner, "jmhz_regzeldopl25.xsl");
                     break;
-                case MessageType.DADPiS:
+                case MessageType.MF_DADPIS:
                     xslt = LoadXslt(partner, "dadpis.xsl");
                     break;
-                case MessageType.DPHSHV:
+                case MessageType.MF_DPHSHV:
                     xslt = LoadXslt(partner, "dphshv.xsl");
                     break;
-                case MessageType.DPHDP2:
+                case MessageType.MF_DPHDP2:
                     xslt = LoadXslt(partner, "dphdp2.xsl");
                     break;
-                case MessageType.DPPDP6:
+                case MessageType.MF_DPPDP6:
                     xslt = LoadXslt(partner, "dppdp6.xsl");
                     break;
-                case MessageType.DSLDP1:
+                case MessageType.MF_DSLDP1:
                     xslt = LoadXslt(partner, "dsldp1.xsl");
                     break;
-                case MessageType.DNEDP3:
+                case MessageType.MF_DNEDP3:
                     xslt = LoadXslt(partner, "dnedp3.xsl");
                     break;
-                case MessageType.DPZVD5:
+                case MessageType.MF_DPZVD5:
                     xslt = LoadXslt(partner, "dpzvd5.xsl");
                     break;
-                case MessageType.DPZMB1:
+                case MessageType.MF_DPZMB1:
                     xslt = LoadXslt(partner, "dpzmb1.xsl");
                     break;
-                case MessageType.DPZDB1:
+                case MessageType.MF_DPZDB1:
                     xslt = LoadXslt(partner, "dpzdb1.xsl");
                     break;
-                case MessageType.DPSVD1:
+                case MessageType.MF_DPSVD1:
                     xslt = LoadXslt(partner, "dpsvd1.xsl");
                     break;
-                case MessageType.IRSRFO:
+                case MessageType.MF_IRSRFO:
                     xslt = LoadXslt(partner, "irsrfo.xsl");
                     break;
-                case MessageType.IRSRPH:
+                case MessageType.MF_IRSRPH:
                     xslt = LoadXslt(partner, "irsrph.xsl");
                     break;
-                case MessageType.IRSRPO:
+                case MessageType.MF_IRSRPO:
                     xslt = LoadXslt(partner, "irsrpo.xsl");
                     break;
-                case MessageType.IRSRPP:
+                case MessageType.MF_IRSRPP:
                     xslt = LoadXslt(partner, "irsrpp.xsl");
                     break;
-                case MessageType.PDSHL1:
+                case MessageType.MF_PDSHL1:
                     xslt = LoadXslt(partner, "pdshl1.xsl");
                     break;
-                case MessageType.PDSNA1:
+                case MessageType.MF_PDSNA1:
                     xslt = LoadXslt(partner, "pdsna1.xsl");
                     break;
-                case MessageType.PDSVD1:
+                case MessageType.MF_PDSVD1:
                     xslt = LoadXslt(partner, "pdsvd1.xsl");
                     break;
                 case MessageType.DOPR:
                 case MessageType.DPPOZP:
                 case MessageType.DOPF:
                 case MessageType.DOPS:
-                    xslt = LoadXslt(Partner.None, "none.xsl");
+                    xslt = LoadXslt(Partner.Unknown, "none.xsl");
                     break;
-                case MessageType.DSLDP12010:
+                case MessageType.MF_DSLDP1_2010:
                     xslt = LoadXslt(partner, "dsldp1_2010.xsl");
                     break;
-                case MessageType.DNEDP4:
+                case MessageType.MF_DNEDP4:
                     xslt = LoadXslt(partner, "dnedp4.xsl");
                     break;
-                case MessageType.DPFDP4:
+                case MessageType.MF_DPFDP4:
                     xslt = LoadXslt(partner, "dpfdp4.xsl");
                     break;
-                case MessageType.DPPDP7:
+                case MessageType.MF_DPPDP7:
                     xslt = LoadXslt(partner, "dppdp7.xsl");
                     break;
-                case MessageType.DPSVD2:
+                case MessageType.MF_DPSVD2:
                     xslt = LoadXslt(partner, "dpsvd2.xsl");
                     break;
-                case MessageType.DPZVD6:
+                case MessageType.MF_DPZVD6:
                     xslt = LoadXslt(partner, "dpzvd6.xsl");
                     break;
-                case MessageType.DPHDP3:
+                case MessageType.MF_DPHDP3:
                     xslt = LoadXslt(partner, "dphdp3.xsl");
                     break;
-                case MessageType.DNEDP42014:
+                case MessageType.MF_DNEDP4_2014:
                     xslt = LoadXslt(partner, "dnedp4_2014.xsl");
                     break;
-                case MessageType.DPPDP72014:
+                case MessageType.MF_DPPDP7_2014:
                     xslt = LoadXslt(partner, "dppdp7_2014.xsl");
                     break;
-                case MessageType.PDSHL12014:
+                case MessageType.MF_PDSHL1_2014:
                     xslt = LoadXslt(partner, "pdshl1_2014.xsl");
                     break;
-                case MessageType.PDSNA12014:
+                case MessageType.MF_PDSNA1_2014:
                     xslt = LoadXslt(partner, "pdsna1_2014.xsl");
                     break;
-                case MessageType.DPSVD22014:
+                case MessageType.MF_DPSVD2_2014:
                     xslt = LoadXslt(partner, "dpsvd2_2014.xsl");
                     break;
-                case MessageType.DPZVD62014:
+                case MessageType.MF_DPZVD6_2014:
                     xslt = LoadXslt(partner, "dpzvd6_2014.xsl");
                     break;
-                case MessageType.DPHEVD:
+                case MessageType.MF_DPHEVD:
                     xslt = LoadXslt(partner, "DPHEVD.xsl");
                     break;
-                case MessageType.DPHKH1:
+                case MessageType.MF_DPHKH1:
                     xslt = LoadXslt(partner, "dphkh1.xsl");
                     break;
-                case MessageType.FATHLA:
+                case MessageType.MF_FATHLA:
                     xslt = LoadXslt(partner, "fathla.xsl");
                     break;
-                case MessageType.IRSPH1:
+                case MessageType.MF_IRSPH1:
                     xslt = LoadXslt(partner, "irsph1.xsl");
                     break;
-                case MessageType.DNEDP42015:
+                case MessageType.MF_DNEDP4_2015:
                     xslt = LoadXslt(partner, "dnedp4_2015.xsl");
                     break;
-                case MessageType.DPPDP72015:
+                case MessageType.MF_DPPDP7_2015:
                     xslt = LoadXslt(partner, "dppdp7_2015.xsl");
                     break;
-                case MessageType.PDSHL12015:
+                case MessageType.MF_PDSHL1_2015:
                     xslt = LoadXslt(partner, "pdshl1_2015.xsl");
                     break;
-                case MessageType.PDSNA12015:
+                case MessageType.MF_PDSNA1_2015:
                     xslt = LoadXslt(partner, "pdsna1_2015.xsl");
                     break;
-                case MessageType.DPSVD22015:
+                case MessageType.MF_DPSVD2_2015:
                     xslt = LoadXslt(partner, "dpsvd2_2015.xsl");
                     break;
-                case MessageType.DPZVD62015:
+                case MessageType.MF_DPZVD6_2015:
                     xslt = LoadXslt(partner, "dpzvd6_2015.xsl");
                     break;
-                case MessageType.DSLDP12015:
+                case MessageType.MF_DSLDP1_2015:
                     xslt = LoadXslt(partner, "dsldp1_2015.xsl");
                     break;
-                case MessageType.PDSVD12015:
+                case MessageType.MF_PDSVD1_2015:
                     xslt = LoadXslt(partner, "pdsvd1_2015.xsl");
                     break;
-                case MessageType.DPFDP5:
+                case MessageType.MF_DPFDP5:
                     xslt = LoadXslt(partner, "dpfdp5.xsl");
                     break;
-                case MessageType.DPFZC1:
+                case MessageType.MF_DPFZC1:
                     xslt = LoadXslt(partner, "dpfzc1.xsl");
                     break;
-                case MessageType.DPPDP8:
+                case MessageType.MF_DPPDP8:
                     xslt = LoadXslt(partner, "dppdp8.xsl");
                     break;
-                case MessageType.DPHKH12017:
+                case MessageType.MF_DPHKH1_2017:
                     xslt = LoadXslt(partner, "dphkh1_2017.xsl");
                     break;
-                case MessageType.DPSVD22017:
+                case MessageType.MF_DPSVD2_2017:
                     xslt = LoadXslt(partner, "dpsvd2_2017.xsl");
                     break;
-                case MessageType.DPSHL1:
+                case MessageType.MF_DPSHL1:
                     xslt = LoadXslt(partner, "dpshl1.xsl");
                     break;
-                case MessageType.DPFDP52019:
+                case MessageType.MF_DPFDP5_2019:
                     xslt = LoadXslt(partner, "dpfdp5_2019.xsl");
                     break;
-                case MessageType.DPPDP82019:
+                case MessageType.MF_DPPDP8_2019:
                     xslt = LoadXslt(partner, "dppdp8_2019.xsl");
                     break;
-                case MessageType.DPPDP82021:
+                case MessageType.MF_DPPDP8_2021:
                     xslt = LoadXslt(partner, "dppdp8_2021.xsl");
                     break;
-                case MessageType.DPPDP92024:
+                case MessageType.MF_DPPDP9:
                     xslt = LoadXslt(partner, "dppdp9.xsl");
                     break;
-                case MessageType.DPFOPR:
+                case MessageType.MF_DPFOPR:
                     xslt = LoadXslt(partner, "dpfopr.xsl");
                     break;
-                case MessageType.DPSZD1:
+                case MessageType.MF_DPSZD1:
                     xslt = LoadXslt(partner, "dpszd1.xsl");
                     break;
-                case MessageType.DSLDP22024:
+                case MessageType.MF_DSLDP2:
                     xslt = LoadXslt(partner, "dsldp2.xsl");
                     break;
-                case MessageType.DNEDP52024:
+                case MessageType.MF_DNEDP5:
                     xslt = LoadXslt(partner, "dnedp5.xsl");
                     break;
-                case MessageType.CSUZEREespecníPoskytovateléSPI:
+                case MessageType.CS_INSTAT:
                     xslt = LoadXslt(partner, "csinstat.xsl");
                     break;
-                case MessageType.OznámenízaměstnavateleVZP:
-                case MessageType.ZměnaVZP:
+                case MessageType.VZP_OPZ:
+                case MessageType.VZP_OPZ_2016:
                     xslt = LoadXslt(partner, "opz.xsl");
                     break;
-                case MessageType.OznámenízaměstnavateleVZPseNěmeckouBR:
-                case MessageType.ZměnaVZPseNěmeckouBR:
+                case MessageType.VZP_OZEZ:
+                case MessageType.VZP_OZEZ_2016:
                     xslt = LoadXslt(partner, "ozez.xsl");
                     break;
-                case MessageType.RegistraceZaměstnavateleAPojištěnceVZP:
-                case MessageType.ZměnaZaměstnavatelevVZP:
+                case MessageType.VZP_PPZ:
+                case MessageType.VZP_PPZ_2016:
                     xslt = LoadXslt(partner, "ppz.xsl");
                     break;
-                case MessageType.UznáníaVyplaceníVZP:
-                case MessageType.UznáníaVyplaceníVZPseNěmeckouBR:
+                case MessageType.VZP_UOZ:
+                case MessageType.VZP_UOZ_2016:
                     xslt = LoadXslt(partner, "uoz.xsl");
                     break;
-                case MessageType.OznámenízaměstnavateleUznáníVyplaceníVZPseNěmeckouBR:
-                case MessageType.ZměnaUznáníVyplaceníVZPseNěmeckouBR:
+                case MessageType.VZP_VYZ:
+                case MessageType.VZP_VYZ_2016:
                     xslt = LoadXslt(partner, "vyz.xsl");
                     break;
                 case MessageType.OznámenízaměstnavateleProplacení97VZP:
@@ -432,17 +432,17 @@ namespace BrireDex.Transform {
                 case MessageType.OznámenízaměstnavateleProplacení127VZP:
                     xslt = LoadXslt(partner, "none.xsl");
                     break;
-                case MessageType.RegistraceZaměstnavateleAPojištěnceVZP125:
+                case MessageType.ZPMVCR_PPZ:
                     xslt = LoadXslt(partner, "ppz.xsl", "zp_style.css");
                     break;
-                case MessageType.HromadnéOznámenízaměstnavateleRegistraceHOZMpojišťovna:
+                case MessageType.ZPMVCR_HOZ:
                     xslt = LoadXslt(partner, "hoz.xsl", "zp_style.css");
                     break;
-                case MessageType.None:
+                case MessageType.Unknown:
                 case MessageType.DavkaVZP:
                 case MessageType.OdpovedVZP:
                 case MessageType.StavVZP:
-                case MessageType.PortalZPPrehledPlateb:
+                case MessageType.ZP_VYU:
                     break;
                 default:
                     throw new NzsExceptionUnknownCase("messageType", messageType.ToString());
@@ -471,19 +471,19 @@ namespace BrireDex.Transform {
             string partnerName = string.Empty;
             if (Consts.Data.PortalZpPartners.Contains(partner)) {
                 partnerName = ".PortalZP";
-            } else if (partner == Partner.CSSZ) {
+            } else if (partner == Partner.Cssz) {
                 partnerName = ".Cssz";
-            } else if (partner == Partner.MF) {
+            } else if (partner == Partner.Mf) {
                 partnerName = ".Mf";
-            } else if (partner == Partner.INSTAT) {
+            } else if (partner == Partner.Instat) {
                 partnerName = ".Instat";
-            } else if (partner == Partner.VZP) {
+            } else if (partner == Partner.B2B_Vzp) {
                 partnerName = ".Vzp";
             } else if (partner == Partner.ZPMVCR) {
                 partnerName = ".Zpmvcr";
-            } else if (partner == Partner.VZP_POINT) {
+            } else if (partner == Partner.VZPPoint) {
                 partnerName = ".VzpPoint";
-            } else if (partner == Partner.None) {
+            } else if (partner == Partner.Unknown) {
                 partnerName = "";
             } else {
                 throw new NzsExceptionUnknownCase("partner", partner.ToString());
@@ -556,10 +556,10 @@ namespace BrireDex.Transform {
             } else if (Consts.Data.PvsPartners.Contains(messageInfo.Partner)) {
                 // only for PVS
                 xml = PreparePreviewFilesPvs(messageInfo, tempFileId, partnerState);
-            } else if (messageInfo.Partner == Partner.MF) {
+            } else if (messageInfo.Partner == Partner.Mf) {
                 // only for MF
                 xml = PreparePreviewFilesPvs(messageInfo, tempFileId, partnerState);
-            } else if (messageInfo.Partner == Partner.VZP) {
+            } else if (messageInfo.Partner == Partner.B2B_Vzp) {
                 // only for VZP
                 xml = PreparePreviewFilesVzp(messageInfo.Body, tempFileId, partnerState);
             } else if (messageInfo.Partner == Partner.ZPMVCR) {
@@ -570,7 +570,7 @@ namespace BrireDex.Transform {
             fileNames.XsltFileName = CreateTempFile(xslt, s_fileNameXslt, tempFileId, fileEncoding);
             fileNames.XmlFileName = CreateTempFileDetectEnc(xml, s_fileNameXml, tempFileId);
             fileNames.HtmlFileName = CreateTempHtmlFile(tempFileId, fileEncoding, out error);
-            if (messageInfo.Partner == Partner.ZPMVCR || messageInfo.Partner == Partner.VZP) {
+            if (messageInfo.Partner == Partner.ZPMVCR || messageInfo.Partner == Partner.B2B_Vzp) {
                 fileNames.XmlFileName = CreateTempFileDetectEnc(messageInfo.Body, s_fileNameXml, tempFileId);
             }
             fileNames.Error = error;
@@ -596,7 +596,7 @@ namespace BrireDex.Transform {
 
             if (messageInfo.Response != null && messageInfo.Response.IndexOf("odeslaniZpravOdpoved") > -1) {
                 try {
-                    xslt = LoadXslt(Partner.VZP, "response.xsl");
+                    xslt = LoadXslt(Partner.B2B_Vzp, "response.xsl");
                     xml = DataHelper.RemoveNamespaceDefinitions(XElement.Parse(messageInfo.Response).ToString());
                     Exception error = null;
                     fileNames.XsltFileName = CreateTempFile(xslt, s_fileNameXslt, tempFileId, fileEncoding);
@@ -607,8 +607,8 @@ namespace BrireDex.Transform {
                     // ignored
                 }
             }
-            else if ((messageInfo.MessageType == MessageType.UznáníaVyplaceníVZP) || (messageInfo.MessageType == MessageType.UznáníaVyplaceníVZPseNěmeckouBR)) {
-                xslt = LoadXslt(Partner.VZP, "uoz_resp.xsl");
+            else if ((messageInfo.MessageType == MessageType.VZP_UOZ) || (messageInfo.MessageType == MessageType.VZP_UOZ_2016)) {
+                xslt = LoadXslt(Partner.B2B_Vzp, "uoz_resp.xsl");
                 xml = PreparePreviewFilesVzp(messageInfo.Response, tempFileId, partnerState);
                 Exception error = null;
                 fileNames.XsltFileName = CreateTempFile(xslt, s_fileNameXslt, tempFileId, fileEncoding);
@@ -639,14 +639,14 @@ namespace BrireDex.Transform {
 
             if (messageDecodedResponse != null) {
                 switch (messageInfo.MessageType) {
-                    case MessageType.DZDPN20V2:
-                        xslt = LoadXslt(Partner.CSSZ, "dzdpn20V2resp.xsl");
+                    case MessageType.CSSZ_DZDPN20V2:
+                        xslt = LoadXslt(Partner.Cssz, "dzdpn20V2resp.xsl");
                         break;
-                    case MessageType.DZDPN10:
-                        xslt = LoadXslt(Partner.CSSZ, "dzdpn20resp.xsl");
+                    case MessageType.CSSZ_DZDPN20:
+                        xslt = LoadXslt(Partner.Cssz, "dzdpn20resp.xsl");
                         break;
-                    case MessageType.DZDPN10V25:
-                        xslt = LoadXslt(Partner.CSSZ, "dznp25resp.xsl");
+                    case MessageType.CSSZ_DZNP25:
+                        xslt = LoadXslt(Partner.Cssz, "dznp25resp.xsl");
                         break;
                 }
                 Exception error = null;
@@ -713,21 +713,21 @@ namespace BrireDex.Transform {
                 Rok = ""
             });
 
-            TypesPortalFileEnum fileType = TypesPortalFileEnum.Undefined;
+            TypesPortalFileEnum fileType = TypesPortalFileEnum.Neznamy;
             switch (messageInfo.MessageType) {
-                case MessageType.PortalZPHromadneOznameniZam:
-                    fileType = TypesPortalFileEnum.Hoz;
+                case MessageType.ZP_HOZ:
+                    fileType = TypesPortalFileEnum.HOZ;
                     break;
-                case MessageType.PortalZPRegistraceZamAPoj:
-                    fileType = TypesPortalFileEnum.Pppzam;
+                case MessageType.ZP_PPPZ:
+                    fileType = TypesPortalFileEnum.PPPZ;
                     break;
                 default:
                     throw new NzsException("Application Error: Message Type '{0}' does not correspond to Partner '{1}'.", messageInfo.MessageType, messageInfo.Partner);
             }
-            if (fileType != TypesPortalFileEnum.Undefined) {
-                IPortalFile portalFile = parser.ParseFile((string)partnerState, messageInfo.Body, Business.Partners.PortalZP.PortalZPHelper.PortalZpEncoding852, fileType, additionalData);
+            if (fileType != TypesPortalFileEnum.Neznamy) {
+                IPortalFile portalFile = parser.ParseFile((string)partnerState, messageInfo.Body, Business.Partners.PortalZP.PortalZPHelper.PortalZpEncoding, fileType, additionalData);
 
-                if (fileType == TypesPortalFileEnum.Hoz && portalFile.AllRows.Count < 4) {
+                if (fileType == TypesPortalFileEnum.HOZ && portalFile.AllRows.Count < 4) {
                     for (int i = portalFile.AllRows.Count; i < 4; i++) {
                         portalFile.AddRow(PortalHozRow.Empty);
                     }

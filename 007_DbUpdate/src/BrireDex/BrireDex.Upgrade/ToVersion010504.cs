@@ -3,7 +3,7 @@ using System.Data.SqlServerCe;
 
 using ZallaDor.Framework.Common;
 
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using BrireDex.Business.Model;
 using BrireDex.Business.Utility;
 
@@ -47,15 +47,15 @@ namespace BrireDex.Upgrade
 
 		private void RegisterNewServices(ref UpdateScriptResult updateResult)
 		{
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Cssz, MessageType.M208_ReceiptConfirmation))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Cssz, MessageType.CSSZ_PVPOJ11))
 			{
-				StatementResult stmResult = RegisterService(Partner.Cssz, MessageType.M208_ReceiptConfirmation);
+				StatementResult stmResult = RegisterService(Partner.Cssz, MessageType.CSSZ_PVPOJ11);
                 updateResult.StatementsResults.Add(stmResult);
 			}
 
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Cssz, MessageType.M209_TechnicalValidationError))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Cssz, MessageType.CSSZ_OSVC_2010))
 			{
-				StatementResult stmResult = RegisterService(Partner.Cssz, MessageType.M209_TechnicalValidationError);
+				StatementResult stmResult = RegisterService(Partner.Cssz, MessageType.CSSZ_OSVC_2010);
                 updateResult.StatementsResults.Add(stmResult);
 			}
 		}

@@ -3,7 +3,7 @@ using System.Data.SqlServerCe;
 
 using ZallaDor.Framework.Common;
 
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using BrireDex.Business.Model;
 using BrireDex.Business.Utility;
 
@@ -41,7 +41,7 @@ namespace BrireDex.Upgrade
 		{
 			DateTime requiredTime = DateTime.Today.AddDays(-14);
 
-			var stmResult = ExecuteNonQuery(@"UPDATE [MessageInfo] SET [MessageStateId] = '{0}' WHERE ([MessageStateId] = {1} AND [PartnerId] = {2} AND [Received] < '{3}')", (int) MessageState.M3013_FailureState, (int) MessageState.M3003_SentState_Finish, (int) Partner.Cssz, requiredTime.ToString("yyyy-MM-dd"));
+			var stmResult = ExecuteNonQuery(@"UPDATE [MessageInfo] SET [MessageStateId] = '{0}' WHERE ([MessageStateId] = {1} AND [PartnerId] = {2} AND [Received] < '{3}')", (int) MessageState.DeleteResponseSuccess, (int) MessageState.SubmissionResponse, (int) Partner.Cssz, requiredTime.ToString("yyyy-MM-dd"));
 			scriptResult.StatementsResults.Add(stmResult);
 		}
 	}

@@ -70,14 +70,14 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_CEBIA_DAVKA, ChannelTypeIdentifier.DATABASE))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_CEBIA_DAVKA, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_CEBIA_DAVKA, ChannelTypeIdentifier.DATABASE);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_CEBIA_DAVKA, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_CEBIA_DAVKA, ChannelTypeIdentifier.WEB))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_CEBIA_DAVKA, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_CEBIA_DAVKA, ChannelTypeIdentifier.WEB);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_CEBIA_DAVKA, ChannelTypeIdentifier.VREP2);
             }
         }
 

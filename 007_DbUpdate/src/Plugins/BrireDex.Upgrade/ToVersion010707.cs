@@ -70,24 +70,24 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_OZNAMENI_ODHLSENI, ChannelTypeIdentifier.DATABASE))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_OZNAMENI_ODHLSENI, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_OZNAMENI_ODHLSENI, ChannelTypeIdentifier.DATABASE);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_OZNAMENI_ODHLSENI, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_OZNAMENI_ODHLSENI, ChannelTypeIdentifier.WEB))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_OZNAMENI_ODHLSENI, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_OZNAMENI_ODHLSENI, ChannelTypeIdentifier.WEB);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_OZNAMENI_ODHLSENI, ChannelTypeIdentifier.VREP2);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_OZNAMENI_PRIHLASENI, ChannelTypeIdentifier.DATABASE))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_OZNAMENI_PRIHLASENI, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_OZNAMENI_PRIHLASENI, ChannelTypeIdentifier.DATABASE);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_OZNAMENI_PRIHLASENI, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_OZNAMENI_PRIHLASENI, ChannelTypeIdentifier.WEB))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_OZNAMENI_PRIHLASENI, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_OZNAMENI_PRIHLASENI, ChannelTypeIdentifier.WEB);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_OZNAMENI_PRIHLASENI, ChannelTypeIdentifier.VREP2);
             }
         }
 

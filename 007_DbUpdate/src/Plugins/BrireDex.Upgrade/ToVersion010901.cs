@@ -69,24 +69,24 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZADOST_O_EHIC, ChannelTypeIdentifier.DATABASE))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZADOST_O_EHIC, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZADOST_O_EHIC, ChannelTypeIdentifier.DATABASE);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZADOST_O_EHIC, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZADOST_O_EHIC, ChannelTypeIdentifier.WEB))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZADOST_O_EHIC, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZADOST_O_EHIC, ChannelTypeIdentifier.WEB);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZADOST_O_EHIC, ChannelTypeIdentifier.VREP2);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_TISK_EHIC, ChannelTypeIdentifier.DATABASE))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_TISK_EHIC, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_TISK_EHIC, ChannelTypeIdentifier.DATABASE);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_TISK_EHIC, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_TISK_EHIC, ChannelTypeIdentifier.WEB))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_TISK_EHIC, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_TISK_EHIC, ChannelTypeIdentifier.WEB);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_TISK_EHIC, ChannelTypeIdentifier.VREP2);
             }
         }
 

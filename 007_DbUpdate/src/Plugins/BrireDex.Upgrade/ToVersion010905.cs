@@ -69,25 +69,25 @@ namespace BrireDex.Upgrade
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
             //217
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.DATABASE))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.DATABASE);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.WEB))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.WEB);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.VREP2);
             }
 
             //218
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.DATABASE))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.DATABASE);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.WEB))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.WEB);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.VREP2);
             }
         }
 

@@ -70,14 +70,14 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMapping(ref UpdateScriptResult scriptResult, MessageType messageType)
         {
-            if (!VrepChannelMappingsExists(messageType, ChannelTypeIdentifier.DATABASE))
+            if (!VrepChannelMappingsExists(messageType, ChannelTypeIdentifier.VREP1))
             {
-                InsertVrepChannelMapping(ref scriptResult, messageType, ChannelTypeIdentifier.DATABASE);
+                InsertVrepChannelMapping(ref scriptResult, messageType, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(messageType, ChannelTypeIdentifier.WEB))
+            if (!VrepChannelMappingsExists(messageType, ChannelTypeIdentifier.VREP2))
             {
-                InsertVrepChannelMapping(ref scriptResult, messageType, ChannelTypeIdentifier.WEB);
+                InsertVrepChannelMapping(ref scriptResult, messageType, ChannelTypeIdentifier.VREP2);
             }
         }
 

@@ -5,7 +5,7 @@ using System.Data.SqlServerCe;
 
 using ZallaDor.Framework.Common;
 
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using BrireDex.Business.Model;
 using BrireDex.Business.Utility;
 

@@ -3,7 +3,7 @@ using System.Data.SqlServerCe;
 
 using ZallaDor.Framework.Common;
 
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using BrireDex.Business.Model;
 using BrireDex.Business.Utility;
 
@@ -40,9 +40,9 @@ namespace BrireDex.Upgrade
 
 		private void RegisterNewServices(ref UpdateScriptResult updateResult)
 		{
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VzpPojistenec, MessageType.M319_DisabilityIdentificationService))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPHDP3))
 			{
-				StatementResult stmResult = RegisterService(Partner.VzpPojistenec, MessageType.M319_DisabilityIdentificationService);
+				StatementResult stmResult = RegisterService(Partner.Mf, MessageType.MF_DPHDP3);
 				updateResult.StatementsResults.Add(stmResult);
 			}
 		}

@@ -3,7 +3,7 @@ using System.Data.SqlServerCe;
 
 using ZallaDor.Framework.Common;
 
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using BrireDex.Business.Model;
 using BrireDex.Business.Utility;
 
@@ -65,19 +65,19 @@ namespace BrireDex.Upgrade
 				scriptResult.StatementsResults.Add(result);
 			}
 
-			if (!EngineHelper.SqlCe.RecordExists(DbConnection, "ChannelTypes", (int) ChannelTypeIdentifier.Pvs))
+			if (!EngineHelper.SqlCe.RecordExists(DbConnection, "ChannelTypes", (int) ChannelTypeIdentifier.PVS))
 			{
 				var result = ExecuteNonQuery("INSERT INTO [ChannelTypes] ([ID], [Name], [Url], [DefaultUrl]) VALUES (1, 'PVS', 'https://bezpecne.podani.gov.cz/submission', 'https://bezpecne.podani.gov.cz/submission')");
 				scriptResult.StatementsResults.Add(result);
 			}
 
-			if (!EngineHelper.SqlCe.RecordExists(DbConnection, "ChannelTypes", (int)ChannelTypeIdentifier.VrepServer1))
+			if (!EngineHelper.SqlCe.RecordExists(DbConnection, "ChannelTypes", (int)ChannelTypeIdentifier.VREP1))
 			{
 				var result = ExecuteNonQuery("INSERT INTO [ChannelTypes] ([ID], [Name], [Url], [DefaultUrl]) VALUES (2, 'VREP 1', 'https://vrep1.cssz.cz/VREP/submission', 'https://vrep1.cssz.cz/VREP/submission')");
 				scriptResult.StatementsResults.Add(result);
 			}
 
-			if (!EngineHelper.SqlCe.RecordExists(DbConnection, "ChannelTypes", (int)ChannelTypeIdentifier.VrepServer2))
+			if (!EngineHelper.SqlCe.RecordExists(DbConnection, "ChannelTypes", (int)ChannelTypeIdentifier.VREP2))
 			{
 				var result = ExecuteNonQuery("INSERT INTO [ChannelTypes] ([ID], [Name], [Url], [DefaultUrl]) VALUES (3, 'VREP 2', 'https://vrep2.cssz.cz/VREP/submission', 'https://vrep2.cssz.cz/VREP/submission')");
 				scriptResult.StatementsResults.Add(result);
@@ -196,33 +196,33 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
 		{
-			InsertVrepChannelMapping(ref scriptResult, MessageType.M201_PersonalDataAnnouncement);
-			InsertVrepChannelMapping(ref scriptResult, MessageType.M202_WorkTimeAnnouncement);
-			InsertVrepChannelMapping(ref scriptResult, MessageType.M203_OHRAnnouncement);
-			InsertVrepChannelMapping(ref scriptResult, MessageType.M204_StrategyMDAnnouncement);
-			InsertVrepChannelMapping(ref scriptResult, MessageType.M205_OHRPreliminaryAnnouncement);
-			InsertVrepChannelMapping(ref scriptResult, MessageType.M206_PersonalDataChangeAnnouncement);
-			InsertVrepChannelMapping(ref scriptResult, MessageType.M207_PersonalDataQuery);
-			InsertVrepChannelMapping(ref scriptResult, MessageType.M208_ReceiptConfirmation);
-			InsertVrepChannelMapping(ref scriptResult, MessageType.M209_TechnicalValidationError);
+			InsertVrepChannelMapping(ref scriptResult, MessageType.CSSZ_ELDP09);
+			InsertVrepChannelMapping(ref scriptResult, MessageType.CSSZ_OSVC);
+			InsertVrepChannelMapping(ref scriptResult, MessageType.CSSZ_OSVC_2009);
+			InsertVrepChannelMapping(ref scriptResult, MessageType.CSSZ_ONZ);
+			InsertVrepChannelMapping(ref scriptResult, MessageType.CSSZ_POS09);
+			InsertVrepChannelMapping(ref scriptResult, MessageType.CSSZ_PVPOJ10);
+			InsertVrepChannelMapping(ref scriptResult, MessageType.CSSZ_NEMPRI10);
+			InsertVrepChannelMapping(ref scriptResult, MessageType.CSSZ_PVPOJ11);
+			InsertVrepChannelMapping(ref scriptResult, MessageType.CSSZ_OSVC_2010);
 		}
 
 
 		private void InsertVrepChannelMapping(ref UpdateScriptResult scriptResult, MessageType messageType)
 		{
-			if (!VrepChannelMappingsExists(messageType, ChannelTypeIdentifier.Pvs))
+			if (!VrepChannelMappingsExists(messageType, ChannelTypeIdentifier.PVS))
 			{
-				InsertVrepChannelMapping(ref scriptResult, messageType, ChannelTypeIdentifier.Pvs);
+				InsertVrepChannelMapping(ref scriptResult, messageType, ChannelTypeIdentifier.PVS);
 			}
 
-			if (!VrepChannelMappingsExists(messageType, ChannelTypeIdentifier.VrepServer1))
+			if (!VrepChannelMappingsExists(messageType, ChannelTypeIdentifier.VREP1))
 			{
-				InsertVrepChannelMapping(ref scriptResult, messageType, ChannelTypeIdentifier.VrepServer1);
+				InsertVrepChannelMapping(ref scriptResult, messageType, ChannelTypeIdentifier.VREP1);
 			}
 
-			if (!VrepChannelMappingsExists(messageType, ChannelTypeIdentifier.VrepServer2))
+			if (!VrepChannelMappingsExists(messageType, ChannelTypeIdentifier.VREP2))
 			{
-				InsertVrepChannelMapping(ref scriptResult, messageType, ChannelTypeIdentifier.VrepServer2);
+				InsertVrepChannelMapping(ref scriptResult, messageType, ChannelTypeIdentifier.VREP2);
 			}
 		}
 

@@ -3,7 +3,7 @@ using System.Data.SqlServerCe;
 
 using ZallaDor.Framework.Common;
 
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using BrireDex.Business.Model;
 using BrireDex.Business.Utility;
 
@@ -41,9 +41,9 @@ namespace BrireDex.Upgrade
 
 		private void RegisterNewServices(ref UpdateScriptResult updateResult)
 		{
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VzpPojistenec, MessageType.M320_ExtendedValidityConfirmation))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPHEVD))
 			{
-				StatementResult stmResult = RegisterService(Partner.VzpPojistenec, MessageType.M320_ExtendedValidityConfirmation);
+				StatementResult stmResult = RegisterService(Partner.Mf, MessageType.MF_DPHEVD);
 				updateResult.StatementsResults.Add(stmResult);
 			}
 		}

@@ -3,7 +3,7 @@ using System.Data.SqlServerCe;
 
 using ZallaDor.Framework.Common;
 
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using BrireDex.Business.Model;
 using BrireDex.Business.Utility;
 
@@ -47,23 +47,23 @@ namespace BrireDex.Upgrade
 
 		private void RegisterNewServices(ref UpdateScriptResult updateResult)
 		{
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Cssz, MessageType.M228_EsurEnrollment))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Cssz, MessageType.CSSZ_OSVC_2018))
 			{
-				StatementResult stmResult = RegisterService(Partner.Cssz, MessageType.M228_EsurEnrollment);
+				StatementResult stmResult = RegisterService(Partner.Cssz, MessageType.CSSZ_OSVC_2018);
 				updateResult.StatementsResults.Add(stmResult);
 			}
 		}
 
 		private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
 		{
-			if (!VrepChannelMappingsExists(MessageType.M228_EsurEnrollment, ChannelTypeIdentifier.VrepServer1))
+			if (!VrepChannelMappingsExists(MessageType.CSSZ_OSVC_2018, ChannelTypeIdentifier.VREP1))
 			{
-				InsertChannelMapping(ref scriptResult, MessageType.M228_EsurEnrollment, ChannelTypeIdentifier.VrepServer1);
+				InsertChannelMapping(ref scriptResult, MessageType.CSSZ_OSVC_2018, ChannelTypeIdentifier.VREP1);
             }
 
-			if (!VrepChannelMappingsExists(MessageType.M228_EsurEnrollment, ChannelTypeIdentifier.VrepServer2))
+			if (!VrepChannelMappingsExists(MessageType.CSSZ_OSVC_2018, ChannelTypeIdentifier.VREP2))
 			{
-				InsertChannelMapping(ref scriptResult, MessageType.M228_EsurEnrollment, ChannelTypeIdentifier.VrepServer2);
+				InsertChannelMapping(ref scriptResult, MessageType.CSSZ_OSVC_2018, ChannelTypeIdentifier.VREP2);
 			}
 		}
 

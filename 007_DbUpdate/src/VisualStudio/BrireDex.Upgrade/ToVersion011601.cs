@@ -3,7 +3,7 @@ using System.Data.SqlServerCe;
 
 using ZallaDor.Framework.Common;
 
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using BrireDex.Business.Model;
 using BrireDex.Business.Utility;
 
@@ -46,15 +46,15 @@ namespace BrireDex.Upgrade
 
 		private void RegisterNewServices(ref UpdateScriptResult updateResult)
 		{
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VzpPojistenec, MessageType.M353_AuthenticationIntegrityError))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPFDP5_2019))
 			{
-				StatementResult stmResult = RegisterService(Partner.VzpPojistenec, MessageType.M353_AuthenticationIntegrityError);
+				StatementResult stmResult = RegisterService(Partner.Mf, MessageType.MF_DPFDP5_2019);
 				updateResult.StatementsResults.Add(stmResult);
 			}
 
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VzpPojistenec, MessageType.M354_ResidencyAmbigous))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPPDP8_2019))
 			{
-				StatementResult stmResult = RegisterService(Partner.VzpPojistenec, MessageType.M354_ResidencyAmbigous);
+				StatementResult stmResult = RegisterService(Partner.Mf, MessageType.MF_DPPDP8_2019);
 				updateResult.StatementsResults.Add(stmResult);
 			}
 		}

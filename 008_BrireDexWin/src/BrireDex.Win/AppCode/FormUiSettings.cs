@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using ZallaDor.Framework.Common;
 using BrireDex.Business;
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using System;
 using System.Xml.Linq;
 using AppContext = BrireDex.Business.AppContext;

@@ -161,18 +161,18 @@ namespace BrireDex.Win.UserControls.Partners
             var messageInfo = new MessageInfo
             {
                 Id = messageID,
-                MessageSource = MessageSource.Delivery,
+                MessageSource = MessageSource.ManualInput,
                 Name = "Dotaz na DZDPN",
                 Received = DateTime.Now,
-                MessageState = MessageState.Received,
-                MessageType = dm2 != null ? MessageType.DzdpnV2 : MessageType.Dzdpn, 
+                MessageState = MessageState.New,
+                MessageType = dm2 != null ? MessageType.CSSZ_DZDPN20V2 : MessageType.CSSZ_DZDPN20, 
                 Partner = Partner.Cssz,
                 Body = dm2 != null ? DataHelper.Serialize(dm2) : DataHelper.Serialize(dm)
             };
             messageInfo.SetMessageStateText(messageInfo.Text);
             messageInfo.AddMessageDetail("");
 
-            messageInfo.MessageState = MessageState.Waiting;
+            messageInfo.MessageState = MessageState.ReadyToSend;
             messageInfo.SetMessageStateText(messageInfo.Text);
 
             messageInfo.PvsMessageInfo = new PvsMessageInfo

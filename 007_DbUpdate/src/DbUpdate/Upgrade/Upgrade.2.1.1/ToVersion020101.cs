@@ -59,7 +59,7 @@ namespace BrireDex.Upgrade
 
         private void DeletePVSChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            StatementResult result = ExecuteNonQuery("DELETE FROM [ChannelMappings] WHERE [ChannelTypeId] = {0}", (int)ChannelTypeIdentifier.Pvs);
+            StatementResult result = ExecuteNonQuery("DELETE FROM [ChannelMappings] WHERE [ChannelTypeId] = {0}", (int)ChannelTypeIdentifier.PVS);
             scriptResult.StatementsResults.Add(result);
         }
 

@@ -61,34 +61,34 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.DMV_Prerequisites_For_Check_1, ChannelTypeIdentifier.External))
+            if (!VrepChannelMappingsExists(MessageType.DMV_Prerequisites_For_Check_1, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.DMV_Prerequisites_For_Check_1, ChannelTypeIdentifier.External);
+                InsertChannelMapping(ref scriptResult, MessageType.DMV_Prerequisites_For_Check_1, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.DMV_Prerequisites_For_Check_1, ChannelTypeIdentifier.Exzaktor))
+            if (!VrepChannelMappingsExists(MessageType.DMV_Prerequisites_For_Check_1, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.DMV_Prerequisites_For_Check_1, ChannelTypeIdentifier.Exzaktor);
+                InsertChannelMapping(ref scriptResult, MessageType.DMV_Prerequisites_For_Check_1, ChannelTypeIdentifier.VREP2);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.DMV_Prerequisites_For_Check_2, ChannelTypeIdentifier.External))
+            if (!VrepChannelMappingsExists(MessageType.DMV_Prerequisites_For_Check_2, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.DMV_Prerequisites_For_Check_2, ChannelTypeIdentifier.External);
+                InsertChannelMapping(ref scriptResult, MessageType.DMV_Prerequisites_For_Check_2, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.DMV_Prerequisites_For_Check_2, ChannelTypeIdentifier.Exzaktor))
+            if (!VrepChannelMappingsExists(MessageType.DMV_Prerequisites_For_Check_2, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.DMV_Prerequisites_For_Check_2, ChannelTypeIdentifier.Exzaktor);
+                InsertChannelMapping(ref scriptResult, MessageType.DMV_Prerequisites_For_Check_2, ChannelTypeIdentifier.VREP2);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.DMV_Prerequisites_For_Check_3, ChannelTypeIdentifier.External))
+            if (!VrepChannelMappingsExists(MessageType.DMV_Prerequisites_For_Check_3, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.DMV_Prerequisites_For_Check_3, ChannelTypeIdentifier.External);
+                InsertChannelMapping(ref scriptResult, MessageType.DMV_Prerequisites_For_Check_3, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.DMV_Prerequisites_For_Check_3, ChannelTypeIdentifier.Exzaktor))
+            if (!VrepChannelMappingsExists(MessageType.DMV_Prerequisites_For_Check_3, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.DMV_Prerequisites_For_Check_3, ChannelTypeIdentifier.Exzaktor);
+                InsertChannelMapping(ref scriptResult, MessageType.DMV_Prerequisites_For_Check_3, ChannelTypeIdentifier.VREP2);
             }
         }
 

@@ -55,24 +55,24 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.Vrep_Defense_Evaluation_Callback, ChannelTypeIdentifier.External))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_Defense_Evaluation_Callback, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_Defense_Evaluation_Callback, ChannelTypeIdentifier.External);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_Defense_Evaluation_Callback, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_Defense_Evaluation_Callback, ChannelTypeIdentifier.Exzaktor))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_Defense_Evaluation_Callback, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_Defense_Evaluation_Callback, ChannelTypeIdentifier.Exzaktor);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_Defense_Evaluation_Callback, ChannelTypeIdentifier.VREP2);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_Defense_Evaluation_Request, ChannelTypeIdentifier.External))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_Defense_Evaluation_Request, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_Defense_Evaluation_Request, ChannelTypeIdentifier.External);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_Defense_Evaluation_Request, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_Defense_Evaluation_Request, ChannelTypeIdentifier.Exzaktor))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_Defense_Evaluation_Request, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_Defense_Evaluation_Request, ChannelTypeIdentifier.Exzaktor);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_Defense_Evaluation_Request, ChannelTypeIdentifier.VREP2);
             }
         }
 

@@ -56,24 +56,24 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.Vusc_RejectionOfCzechCitizenship_v238, ChannelTypeIdentifier.External))
+            if (!VrepChannelMappingsExists(MessageType.Vusc_RejectionOfCzechCitizenship_v238, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vusc_RejectionOfCzechCitizenship_v238, ChannelTypeIdentifier.External);
+                InsertChannelMapping(ref scriptResult, MessageType.Vusc_RejectionOfCzechCitizenship_v238, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vusc_RejectionOfCzechCitizenship_v238, ChannelTypeIdentifier.Exzaktor))
+            if (!VrepChannelMappingsExists(MessageType.Vusc_RejectionOfCzechCitizenship_v238, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vusc_RejectionOfCzechCitizenship_v238, ChannelTypeIdentifier.Exzaktor);
+                InsertChannelMapping(ref scriptResult, MessageType.Vusc_RejectionOfCzechCitizenship_v238, ChannelTypeIdentifier.VREP2);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vusc_CancellationOfCzechCitizenship_v239, ChannelTypeIdentifier.External))
+            if (!VrepChannelMappingsExists(MessageType.Vusc_CancellationOfCzechCitizenship_v239, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vusc_CancellationOfCzechCitizenship_v239, ChannelTypeIdentifier.External);
+                InsertChannelMapping(ref scriptResult, MessageType.Vusc_CancellationOfCzechCitizenship_v239, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vusc_CancellationOfCzechCitizenship_v239, ChannelTypeIdentifier.Exzaktor))
+            if (!VrepChannelMappingsExists(MessageType.Vusc_CancellationOfCzechCitizenship_v239, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vusc_CancellationOfCzechCitizenship_v239, ChannelTypeIdentifier.Exzaktor);
+                InsertChannelMapping(ref scriptResult, MessageType.Vusc_CancellationOfCzechCitizenship_v239, ChannelTypeIdentifier.VREP2);
             }
         }
 

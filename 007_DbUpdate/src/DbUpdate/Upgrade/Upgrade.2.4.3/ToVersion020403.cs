@@ -68,44 +68,44 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsAnswerToRequest_v1, ChannelTypeIdentifier.External))
+            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsAnswerToRequest_v1, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsAnswerToRequest_v1, ChannelTypeIdentifier.External);
+                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsAnswerToRequest_v1, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsAnswerToRequest_v1, ChannelTypeIdentifier.Exzaktor))
+            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsAnswerToRequest_v1, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsAnswerToRequest_v1, ChannelTypeIdentifier.Exzaktor);
+                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsAnswerToRequest_v1, ChannelTypeIdentifier.VREP2);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIsAsAnswerToRequest_v1, ChannelTypeIdentifier.External))
+            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIsAsAnswerToRequest_v1, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIsAsAnswerToRequest_v1, ChannelTypeIdentifier.External);
+                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIsAsAnswerToRequest_v1, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIsAsAnswerToRequest_v1, ChannelTypeIdentifier.Exzaktor))
+            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIsAsAnswerToRequest_v1, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIsAsAnswerToRequest_v1, ChannelTypeIdentifier.Exzaktor);
+                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIsAsAnswerToRequest_v1, ChannelTypeIdentifier.VREP2);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsanAnnouncement_v1, ChannelTypeIdentifier.External))
+            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsanAnnouncement_v1, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsanAnnouncement_v1, ChannelTypeIdentifier.External);
+                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsanAnnouncement_v1, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsanAnnouncement_v1, ChannelTypeIdentifier.Exzaktor))
+            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsanAnnouncement_v1, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsanAnnouncement_v1, ChannelTypeIdentifier.Exzaktor);
+                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIfEmptyAsanAnnouncement_v1, ChannelTypeIdentifier.VREP2);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIsAsanAnnouncement_v1, ChannelTypeIdentifier.External))
+            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIsAsanAnnouncement_v1, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIsAsanAnnouncement_v1, ChannelTypeIdentifier.External);
+                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIsAsanAnnouncement_v1, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIsAsanAnnouncement_v1, ChannelTypeIdentifier.Exzaktor))
+            if (!VrepChannelMappingsExists(MessageType.CarRegistry_InformationAboutCarRegistryIsAsanAnnouncement_v1, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIsAsanAnnouncement_v1, ChannelTypeIdentifier.Exzaktor);
+                InsertChannelMapping(ref scriptResult, MessageType.CarRegistry_InformationAboutCarRegistryIsAsanAnnouncement_v1, ChannelTypeIdentifier.VREP2);
             }
         }
 

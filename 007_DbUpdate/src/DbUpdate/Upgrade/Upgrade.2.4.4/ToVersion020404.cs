@@ -50,14 +50,14 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.AddToCadastreOfRealEstate_AddToCardOfOwner_v301, ChannelTypeIdentifier.External))
+            if (!VrepChannelMappingsExists(MessageType.AddToCadastreOfRealEstate_AddToCardOfOwner_v301, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.AddToCadastreOfRealEstate_AddToCardOfOwner_v301, ChannelTypeIdentifier.External);
+                InsertChannelMapping(ref scriptResult, MessageType.AddToCadastreOfRealEstate_AddToCardOfOwner_v301, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.AddToCadastreOfRealEstate_AddToCardOfOwner_v301, ChannelTypeIdentifier.Exzaktor))
+            if (!VrepChannelMappingsExists(MessageType.AddToCadastreOfRealEstate_AddToCardOfOwner_v301, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.AddToCadastreOfRealEstate_AddToCardOfOwner_v301, ChannelTypeIdentifier.Exzaktor);
+                InsertChannelMapping(ref scriptResult, MessageType.AddToCadastreOfRealEstate_AddToCardOfOwner_v301, ChannelTypeIdentifier.VREP2);
             }
         }
 

@@ -50,14 +50,14 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.UsofResponse_ToOpCodedEvidenceCardResponse_v1, ChannelTypeIdentifier.External))
+            if (!VrepChannelMappingsExists(MessageType.UsofResponse_ToOpCodedEvidenceCardResponse_v1, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.UsofResponse_ToOpCodedEvidenceCardResponse_v1, ChannelTypeIdentifier.External);
+                InsertChannelMapping(ref scriptResult, MessageType.UsofResponse_ToOpCodedEvidenceCardResponse_v1, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.UsofResponse_ToOpCodedEvidenceCardResponse_v1, ChannelTypeIdentifier.Exzaktor))
+            if (!VrepChannelMappingsExists(MessageType.UsofResponse_ToOpCodedEvidenceCardResponse_v1, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.UsofResponse_ToOpCodedEvidenceCardResponse_v1, ChannelTypeIdentifier.Exzaktor);
+                InsertChannelMapping(ref scriptResult, MessageType.UsofResponse_ToOpCodedEvidenceCardResponse_v1, ChannelTypeIdentifier.VREP2);
             }
         }
 

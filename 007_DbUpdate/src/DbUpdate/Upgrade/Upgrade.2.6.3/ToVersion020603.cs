@@ -50,14 +50,14 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.MinistryOfInterior_InformationAboutCitizenWithWarnings_v325, ChannelTypeIdentifier.External))
+            if (!VrepChannelMappingsExists(MessageType.MinistryOfInterior_InformationAboutCitizenWithWarnings_v325, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.MinistryOfInterior_InformationAboutCitizenWithWarnings_v325, ChannelTypeIdentifier.External);
+                InsertChannelMapping(ref scriptResult, MessageType.MinistryOfInterior_InformationAboutCitizenWithWarnings_v325, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.MinistryOfInterior_InformationAboutCitizenWithWarnings_v325, ChannelTypeIdentifier.Exzaktor))
+            if (!VrepChannelMappingsExists(MessageType.MinistryOfInterior_InformationAboutCitizenWithWarnings_v325, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.MinistryOfInterior_InformationAboutCitizenWithWarnings_v325, ChannelTypeIdentifier.Exzaktor);
+                InsertChannelMapping(ref scriptResult, MessageType.MinistryOfInterior_InformationAboutCitizenWithWarnings_v325, ChannelTypeIdentifier.VREP2);
             }
         }
 

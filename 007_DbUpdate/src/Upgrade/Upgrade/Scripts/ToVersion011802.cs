@@ -49,9 +49,9 @@ namespace BrireDex.Upgrade
         /// </summary>
         private void RegisterNewServices(ref UpdateScriptResult updateResult)
         {
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP_NIS, MessageType.VZPNIS_356))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Cssz, MessageType.CSSZ_PVPOJ20))
             {
-                StatementResult result = RegisterService(Partner.VZP_NIS, MessageType.VZPNIS_356);
+                StatementResult result = RegisterService(Partner.Cssz, MessageType.CSSZ_PVPOJ20);
                 updateResult.StatementsResults.Add(result);
             }
         }
@@ -62,14 +62,14 @@ namespace BrireDex.Upgrade
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
             //RP o vzp
-            if (!VrepChannelMappingsExists(MessageType.VZPNIS_356, ChannelTypeIdentifier.DemoRZP))
+            if (!VrepChannelMappingsExists(MessageType.CSSZ_PVPOJ20, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VZPNIS_356, ChannelTypeIdentifier.DemoRZP);
+                InsertChannelMapping(ref scriptResult, MessageType.CSSZ_PVPOJ20, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VZPNIS_356, ChannelTypeIdentifier.ProdukcniRZP))
+            if (!VrepChannelMappingsExists(MessageType.CSSZ_PVPOJ20, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VZPNIS_356, ChannelTypeIdentifier.ProdukcniRZP);
+                InsertChannelMapping(ref scriptResult, MessageType.CSSZ_PVPOJ20, ChannelTypeIdentifier.VREP2);
             }
         }
 

@@ -48,13 +48,13 @@ namespace BrireDex.Upgrade
         /// </summary>
         private void UpdateVrepChannelsURL(ref UpdateScriptResult scriptResult)
         {
-            if (EngineHelper.SqlCe.RecordExists(DbConnection, "ChannelTypes", (int)ChannelTypeIdentifier.DemoRZP))
+            if (EngineHelper.SqlCe.RecordExists(DbConnection, "ChannelTypes", (int)ChannelTypeIdentifier.VREP1))
             {
                 StatementResult result = ExecuteNonQuery("UPDATE [ChannelTypes] SET [Url]='https://epodani.cssz.cz/VREP/submission', [DefaultUrl]='https://epodani.cssz.cz/VREP/submission' WHERE [ID]=2");
                 scriptResult.StatementsResults.Add(result);
             }
 
-            if (EngineHelper.SqlCe.RecordExists(DbConnection, "ChannelTypes", (int)ChannelTypeIdentifier.ProdukcniRZP))
+            if (EngineHelper.SqlCe.RecordExists(DbConnection, "ChannelTypes", (int)ChannelTypeIdentifier.VREP2))
             {
                 StatementResult result = ExecuteNonQuery("UPDATE [ChannelTypes] SET [Url]='https://epodani.cssz.cz/VREP/submission', [DefaultUrl]='https://epodani.cssz.cz/VREP/submission' WHERE [ID]=3");
                 scriptResult.StatementsResults.Add(result);

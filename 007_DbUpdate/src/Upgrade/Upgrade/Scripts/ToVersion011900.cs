@@ -49,9 +49,9 @@ namespace BrireDex.Upgrade
         /// </summary>
         private void RegisterNewServices(ref UpdateScriptResult updateResult)
         {
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP_NIS, MessageType.VZPNIS_234))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Cssz, MessageType.CSSZ_OSVC_2020))
             {
-                StatementResult result = RegisterService(Partner.VZP_NIS, MessageType.VZPNIS_234);
+                StatementResult result = RegisterService(Partner.Cssz, MessageType.CSSZ_OSVC_2020);
                 updateResult.StatementsResults.Add(result);
             }
         }
@@ -62,14 +62,14 @@ namespace BrireDex.Upgrade
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
             //RP o vzp
-            if (!VrepChannelMappingsExists(MessageType.VZPNIS_234, ChannelTypeIdentifier.DemoRZP))
+            if (!VrepChannelMappingsExists(MessageType.CSSZ_OSVC_2020, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VZPNIS_234, ChannelTypeIdentifier.DemoRZP);
+                InsertChannelMapping(ref scriptResult, MessageType.CSSZ_OSVC_2020, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VZPNIS_234, ChannelTypeIdentifier.ProdukcniRZP))
+            if (!VrepChannelMappingsExists(MessageType.CSSZ_OSVC_2020, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VZPNIS_234, ChannelTypeIdentifier.ProdukcniRZP);
+                InsertChannelMapping(ref scriptResult, MessageType.CSSZ_OSVC_2020, ChannelTypeIdentifier.VREP2);
             }
         }
 

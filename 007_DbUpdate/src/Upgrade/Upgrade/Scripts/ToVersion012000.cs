@@ -50,21 +50,21 @@ namespace BrireDex.Upgrade
         /// </summary>
         private void RegisterNewServices(ref UpdateScriptResult updateResult)
         {
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP_NIS, MessageType.VZPNIS_357))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Cssz, MessageType.CSSZ_PVPOJ21))
             {
-                StatementResult result = RegisterService(Partner.VZP_NIS, MessageType.VZPNIS_357);
+                StatementResult result = RegisterService(Partner.Cssz, MessageType.CSSZ_PVPOJ21);
                 updateResult.StatementsResults.Add(result);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZPPoint, MessageType.VZPPoint_51))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZPPoint, MessageType.VZPPoint_HOZ))
             {
-                StatementResult result = RegisterService(Partner.VZPPoint, MessageType.VZPPoint_51);
+                StatementResult result = RegisterService(Partner.VZPPoint, MessageType.VZPPoint_HOZ);
                 updateResult.StatementsResults.Add(result);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZPPoint, MessageType.VZPPoint_52))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZPPoint, MessageType.VZPPoint_PPPZ))
             {
-                StatementResult result = RegisterService(Partner.VZPPoint, MessageType.VZPPoint_52);
+                StatementResult result = RegisterService(Partner.VZPPoint, MessageType.VZPPoint_PPPZ);
                 updateResult.StatementsResults.Add(result);
             }
         }
@@ -75,14 +75,14 @@ namespace BrireDex.Upgrade
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
             //RP o vzp
-            if (!VrepChannelMappingsExists(MessageType.VZPNIS_357, ChannelTypeIdentifier.DemoRZP))
+            if (!VrepChannelMappingsExists(MessageType.CSSZ_PVPOJ21, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VZPNIS_357, ChannelTypeIdentifier.DemoRZP);
+                InsertChannelMapping(ref scriptResult, MessageType.CSSZ_PVPOJ21, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VZPNIS_357, ChannelTypeIdentifier.ProdukcniRZP))
+            if (!VrepChannelMappingsExists(MessageType.CSSZ_PVPOJ21, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VZPNIS_357, ChannelTypeIdentifier.ProdukcniRZP);
+                InsertChannelMapping(ref scriptResult, MessageType.CSSZ_PVPOJ21, ChannelTypeIdentifier.VREP2);
             }
         }
         #endregion

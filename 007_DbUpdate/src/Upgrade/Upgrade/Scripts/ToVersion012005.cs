@@ -49,9 +49,9 @@ namespace BrireDex.Upgrade
         /// </summary>
         private void RegisterNewServices(ref UpdateScriptResult updateResult)
         {
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP_NIS, MessageType.VZPNIS_235))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Cssz, MessageType.CSSZ_HZUPN20V11))
             {
-                StatementResult result = RegisterService(Partner.VZP_NIS, MessageType.VZPNIS_235);
+                StatementResult result = RegisterService(Partner.Cssz, MessageType.CSSZ_HZUPN20V11);
                 updateResult.StatementsResults.Add(result);
             }
         }
@@ -62,14 +62,14 @@ namespace BrireDex.Upgrade
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
             //RP o vzp
-            if (!VrepChannelMappingsExists(MessageType.VZPNIS_235, ChannelTypeIdentifier.DemoRZP))
+            if (!VrepChannelMappingsExists(MessageType.CSSZ_HZUPN20V11, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VZPNIS_235, ChannelTypeIdentifier.DemoRZP);
+                InsertChannelMapping(ref scriptResult, MessageType.CSSZ_HZUPN20V11, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VZPNIS_235, ChannelTypeIdentifier.ProdukcniRZP))
+            if (!VrepChannelMappingsExists(MessageType.CSSZ_HZUPN20V11, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VZPNIS_235, ChannelTypeIdentifier.ProdukcniRZP);
+                InsertChannelMapping(ref scriptResult, MessageType.CSSZ_HZUPN20V11, ChannelTypeIdentifier.VREP2);
             }
         }
 

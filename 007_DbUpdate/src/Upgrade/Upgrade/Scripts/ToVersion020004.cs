@@ -49,32 +49,32 @@ namespace BrireDex.Upgrade
         /// </summary>
         private void RegisterNewServices(ref UpdateScriptResult updateResult)
         {
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.VZP_358))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPPDP8_2021))
             {
-                StatementResult result = RegisterService(Partner.VZP, MessageType.VZP_358);
+                StatementResult result = RegisterService(Partner.Mf, MessageType.MF_DPPDP8_2021);
                 updateResult.StatementsResults.Add(result);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.VZP_359))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPPDP9))
             {
-                StatementResult result = RegisterService(Partner.VZP, MessageType.VZP_359);
+                StatementResult result = RegisterService(Partner.Mf, MessageType.MF_DPPDP9);
                 updateResult.StatementsResults.Add(result);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.VZP_360))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPFOPR))
             {
-                StatementResult result = RegisterService(Partner.VZP, MessageType.VZP_360);
+                StatementResult result = RegisterService(Partner.Mf, MessageType.MF_DPFOPR);
                 updateResult.StatementsResults.Add(result);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.VZP_361))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPSZD1))
             {
-                StatementResult result = RegisterService(Partner.VZP, MessageType.VZP_361);
+                StatementResult result = RegisterService(Partner.Mf, MessageType.MF_DPSZD1);
                 updateResult.StatementsResults.Add(result);
             }
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.VZP_362))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DSLDP2))
             {
-                StatementResult result = RegisterService(Partner.VZP, MessageType.VZP_362);
+                StatementResult result = RegisterService(Partner.Mf, MessageType.MF_DSLDP2);
                 updateResult.StatementsResults.Add(result);
             }
         }
@@ -85,14 +85,14 @@ namespace BrireDex.Upgrade
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
             //RP o vzp
-            if (!VrepChannelMappingsExists(MessageType.VZPNIS_235, ChannelTypeIdentifier.DemoRZP))
+            if (!VrepChannelMappingsExists(MessageType.CSSZ_HZUPN20V11, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VZPNIS_235, ChannelTypeIdentifier.DemoRZP);
+                InsertChannelMapping(ref scriptResult, MessageType.CSSZ_HZUPN20V11, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VZPNIS_235, ChannelTypeIdentifier.ProdukcniRZP))
+            if (!VrepChannelMappingsExists(MessageType.CSSZ_HZUPN20V11, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VZPNIS_235, ChannelTypeIdentifier.ProdukcniRZP);
+                InsertChannelMapping(ref scriptResult, MessageType.CSSZ_HZUPN20V11, ChannelTypeIdentifier.VREP2);
             }
         }
 

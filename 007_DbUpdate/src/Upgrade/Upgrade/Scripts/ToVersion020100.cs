@@ -51,9 +51,9 @@ namespace BrireDex.Upgrade
         /// </summary>
         private void RegisterNewServices(ref UpdateScriptResult updateResult)
         {
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.VZP, MessageType.VZP_363))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DNEDP5))
             {
-                StatementResult result = RegisterService(Partner.VZP, MessageType.VZP_363);
+                StatementResult result = RegisterService(Partner.Mf, MessageType.MF_DNEDP5);
                 updateResult.StatementsResults.Add(result);
             }
         }

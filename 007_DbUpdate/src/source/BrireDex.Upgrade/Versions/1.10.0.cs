@@ -67,33 +67,33 @@ namespace BrireDex.Upgrade
         /// <param name="updateResult">Result of the update phase - used for insertion of statement results to be presented to the user.</param>
         private void RegisterNewServices(ref UpdateScriptResult updateResult)
         {
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.PVS, MessageType.CIPRegPrehled_17))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.VZP_OPZ_2016))
             {
-                StatementResult insertStatement = RegisterService(Partner.PVS, MessageType.CIPRegPrehled_17);
+                StatementResult insertStatement = RegisterService(Partner.B2B_Vzp, MessageType.VZP_OPZ_2016);
                 updateResult.StatementsResults.Add(insertStatement);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.PVS, MessageType.CIPRegDotaz_16))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.VZP_OZEZ_2016))
             {
-                StatementResult insertStatement = RegisterService(Partner.PVS, MessageType.CIPRegDotaz_16);
+                StatementResult insertStatement = RegisterService(Partner.B2B_Vzp, MessageType.VZP_OZEZ_2016);
                 updateResult.StatementsResults.Add(insertStatement);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.PVS, MessageType.CIPRegSeznam_18))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.VZP_PPZ_2016))
             {
-                StatementResult insertStatement = RegisterService(Partner.PVS, MessageType.CIPRegSeznam_18);
+                StatementResult insertStatement = RegisterService(Partner.B2B_Vzp, MessageType.VZP_PPZ_2016);
                 updateResult.StatementsResults.Add(insertStatement);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.PVS, MessageType.CIPCentDotaz_14))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.VZP_UOZ_2016))
             {
-                StatementResult insertStatement = RegisterService(Partner.PVS, MessageType.CIPCentDotaz_14);
+                StatementResult insertStatement = RegisterService(Partner.B2B_Vzp, MessageType.VZP_UOZ_2016);
                 updateResult.StatementsResults.Add(insertStatement);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.PVS, MessageType.CIPCentSeznam_15))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.B2B_Vzp, MessageType.VZP_VYZ_2016))
             {
-                StatementResult insertStatement = RegisterService(Partner.PVS, MessageType.CIPCentSeznam_15);
+                StatementResult insertStatement = RegisterService(Partner.B2B_Vzp, MessageType.VZP_VYZ_2016);
                 updateResult.StatementsResults.Add(insertStatement);
             }
 
@@ -122,34 +122,34 @@ namespace BrireDex.Upgrade
         /// <param name="scriptResult">Script Result</param>
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.Vrep_115_2, ChannelTypeIdentifier.S3RestChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_115_2, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_115_2, ChannelTypeIdentifier.S3RestChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_115_2, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_115_2, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_115_2, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_115_2, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_115_2, ChannelTypeIdentifier.VREP2);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_117_2, ChannelTypeIdentifier.S3RestChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_117_2, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_117_2, ChannelTypeIdentifier.S3RestChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_117_2, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_117_2, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_117_2, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_117_2, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_117_2, ChannelTypeIdentifier.VREP2);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_118_2, ChannelTypeIdentifier.S3RestChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_118_2, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_118_2, ChannelTypeIdentifier.S3RestChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_118_2, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_118_2, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_118_2, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_118_2, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_118_2, ChannelTypeIdentifier.VREP2);
             }
         }
 

@@ -68,39 +68,39 @@ namespace BrireDex.Upgrade
         /// <param name="updateResult">Result of the update phase - used for insertion of statement results to be presented to the user.</param>
         private void RegisterNewServices(ref UpdateScriptResult updateResult)
         {
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.VOZDalsiPoukaz21_347))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPFDP5))
             {
-                StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.VOZDalsiPoukaz21_347);
+                StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_DPFDP5);
                 updateResult.StatementsResults.Add(insertStatement);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.VOZDalsiPoukaz21Odpoved_348))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPFZC1))
             {
-                StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.VOZDalsiPoukaz21Odpoved_348);
+                StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_DPFZC1);
                 updateResult.StatementsResults.Add(insertStatement);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.VOZDalsiPoukaz23_349))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPPDP8))
             {
-                StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.VOZDalsiPoukaz23_349);
+                StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_DPPDP8);
                 updateResult.StatementsResults.Add(insertStatement);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.VOZDalsiPoukaz23Odpoved_350))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPHKH1_2017))
             {
-                StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.VOZDalsiPoukaz23Odpoved_350);
+                StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_DPHKH1_2017);
                 updateResult.StatementsResults.Add(insertStatement);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.VOZDalsiPoukaz30_351))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPSVD2_2017))
             {
-                StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.VOZDalsiPoukaz30_351);
+                StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_DPSVD2_2017);
                 updateResult.StatementsResults.Add(insertStatement);
             }
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.VOZDalsiPoukaz30Odpoved_352))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPSHL1))
             {
-                StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.VOZDalsiPoukaz30Odpoved_352);
+                StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_DPSHL1);
                 updateResult.StatementsResults.Add(insertStatement);
             }
         }

@@ -87,14 +87,14 @@ namespace BrireDex.Upgrade
         /// <param name="scriptResult">Script Result</param>
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.Vrep_123_2, ChannelTypeIdentifier.S3RestChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_123_2, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_123_2, ChannelTypeIdentifier.S3RestChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_123_2, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_120_2, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_120_2, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_120_2, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_120_2, ChannelTypeIdentifier.VREP2);
             }
         }
 

@@ -81,14 +81,14 @@ namespace BrireDex.Upgrade
         /// <param name="scriptResult">Script Result</param>
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.Obch_125_1, ChannelTypeIdentifier.S3RestChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Obch_125_1, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Obch_125_1, ChannelTypeIdentifier.S3RestChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Obch_125_1, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Obch_125_1, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Obch_125_1, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Obch_125_1, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Obch_125_1, ChannelTypeIdentifier.VREP2);
             }
         }
 

@@ -99,44 +99,44 @@ namespace BrireDex.Upgrade
         /// <param name="scriptResult">Script Result</param>
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            if (!VrepChannelMappingsExists(MessageType.Vrep_134_201000, ChannelTypeIdentifier.S3RestChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_134_201000, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_134_201000, ChannelTypeIdentifier.S3RestChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_134_201000, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_134_201000, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_134_201000, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_134_201000, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_134_201000, ChannelTypeIdentifier.VREP2);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_135_3, ChannelTypeIdentifier.S3RestChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_135_3, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_135_3, ChannelTypeIdentifier.S3RestChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_135_3, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_135_3, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_135_3, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_135_3, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_135_3, ChannelTypeIdentifier.VREP2);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_138_1, ChannelTypeIdentifier.S3RestChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_138_1, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_138_1, ChannelTypeIdentifier.S3RestChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_138_1, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_138_1, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_138_1, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_138_1, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_138_1, ChannelTypeIdentifier.VREP2);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_141_2, ChannelTypeIdentifier.S3RestChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_141_2, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_141_2, ChannelTypeIdentifier.S3RestChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_141_2, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.Vrep_141_2, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier))
+            if (!VrepChannelMappingsExists(MessageType.Vrep_141_2, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.Vrep_141_2, ChannelTypeIdentifier.NzisVrepChannelTypeIdentifier);
+                InsertChannelMapping(ref scriptResult, MessageType.Vrep_141_2, ChannelTypeIdentifier.VREP2);
             }
         }
 

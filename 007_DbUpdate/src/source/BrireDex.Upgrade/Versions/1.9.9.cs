@@ -72,69 +72,69 @@ namespace BrireDex.Upgrade
 		/// <param name="updateResult">Result of the update phase - used for insertion of statement results to be presented to the user.</param>
 		private void RegisterNewServices(ref UpdateScriptResult updateResult)
 		{
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.EET11_OfflineStatus_336))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPHKH1))
 			{
-				StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.EET11_OfflineStatus_336);
+				StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_DPHKH1);
 				updateResult.StatementsResults.Add(insertStatement);
 			}
 
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.EET11_OfflineListPofID_337))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_FATHLA))
 			{
-				StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.EET11_OfflineListPofID_337);
+				StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_FATHLA);
 				updateResult.StatementsResults.Add(insertStatement);
 			}
 
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.EET11_OfflineList_338))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_IRSPH1))
 			{
-				StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.EET11_OfflineList_338);
+				StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_IRSPH1);
 				updateResult.StatementsResults.Add(insertStatement);
 			}
 
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.EET11_OnlineList_339))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DNEDP4_2015))
 			{
-				StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.EET11_OnlineList_339);
+				StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_DNEDP4_2015);
 				updateResult.StatementsResults.Add(insertStatement);
 			}
 
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.EET11_OnlineList_340))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPPDP7_2015))
 			{
-				StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.EET11_OnlineList_340);
+				StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_DPPDP7_2015);
 				updateResult.StatementsResults.Add(insertStatement);
 			}
 
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.EET11_OnlineList_341))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_PDSHL1_2015))
 			{
-				StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.EET11_OnlineList_341);
+				StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_PDSHL1_2015);
 				updateResult.StatementsResults.Add(insertStatement);
 			}
 
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.EET11_OfflineList_342))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_PDSNA1_2015))
 			{
-				StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.EET11_OfflineList_342);
+				StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_PDSNA1_2015);
 				updateResult.StatementsResults.Add(insertStatement);
 			}
 
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.EET11_OfflineList_343))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPSVD2_2015))
 			{
-				StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.EET11_OfflineList_343);
+				StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_DPSVD2_2015);
 				updateResult.StatementsResults.Add(insertStatement);
 			}
 
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.EET11_OfflineList_344))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DPZVD6_2015))
 			{
-				StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.EET11_OfflineList_344);
+				StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_DPZVD6_2015);
 				updateResult.StatementsResults.Add(insertStatement);
 			}
 
-			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.EET11_OfflineList_345))
+			if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_DSLDP1_2015))
 			{
-				StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.EET11_OfflineList_345);
+				StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_DSLDP1_2015);
 				updateResult.StatementsResults.Add(insertStatement);
 			}
 
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DUVERA, MessageType.EET11_OfflineList_346))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.Mf, MessageType.MF_PDSVD1_2015))
             {
-                StatementResult insertStatement = RegisterService(Partner.DUVERA, MessageType.EET11_OfflineList_346);
+                StatementResult insertStatement = RegisterService(Partner.Mf, MessageType.MF_PDSVD1_2015);
                 updateResult.StatementsResults.Add(insertStatement);
             }
         }
@@ -168,7 +168,7 @@ namespace BrireDex.Upgrade
 		/// <param name="scriptResult">Script Result</param>
 		private void DeletePVSChannelMappings(ref UpdateScriptResult scriptResult)
 		{
-			StatementResult statementResult = ExecuteNonQuery("DELETE FROM [ChannelMappings] WHERE [ChannelTypeId] = {0}", (Int32)ChannelTypeIdentifier.PvsVrepTypeIdentifier);
+			StatementResult statementResult = ExecuteNonQuery("DELETE FROM [ChannelMappings] WHERE [ChannelTypeId] = {0}", (Int32)ChannelTypeIdentifier.PVS);
 			scriptResult.StatementsResults.Add(statementResult);
 		}
 		#endregion

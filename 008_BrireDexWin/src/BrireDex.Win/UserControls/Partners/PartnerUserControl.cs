@@ -185,7 +185,7 @@ namespace BrireDex.Win.UserControls.Partners
 
         public virtual MessageType MessageType
         {
-            get { return MessageType.NOTSET; }
+            get { return MessageType.Unknown; }
         }
 
         public virtual void ReloadData()

@@ -26,7 +26,7 @@ namespace BrireDex.Win.UserControls.Partners
         public override void ReloadData()
         {
             base.ReloadData();
-            if (!LicenseManager.IsModuleLicensed(Partner.VZP, MessageType.OVEREPJ))
+            if (!LicenseManager.IsModuleLicensed(Partner.B2B_Vzp, MessageType.ZP_EHIC))
             {
                 cmdOkay.Enabled = false;
                 ctrlResult1.Text = Resources.UI_NoLicense;
@@ -41,7 +41,7 @@ namespace BrireDex.Win.UserControls.Partners
 
         private void cmdOkay_Click(object sender, EventArgs e)
         {
-            if (!LicenseManager.IsModuleLicensed(Partner.VZP, MessageType.OVEREPJ))
+            if (!LicenseManager.IsModuleLicensed(Partner.B2B_Vzp, MessageType.ZP_EHIC))
                 return;
             ctrlResult1.Text = ctrlResult2.Text = ctrlResult3.Text = ctrlResult4.Text = string.Empty;
             try
@@ -54,7 +54,7 @@ namespace BrireDex.Win.UserControls.Partners
                         KDatu = ctrlKDatu.DateTime.Date
                     });
                 ctrlResult1.Text = response.StavVyrizeniPozadavkuToString();
-                if (response.StavVyrizeniPozadavku == OverPrukazPojistenceStav.PRUKAZ_PROVEREN_PLATNY_NEBO_NEPLATNY)
+                if (response.StavVyrizeniPozadavku == OverPrukazPojistenceStav.Status1)
                 {
                     ctrlResult2.Text = string.Format("Datum platnosti: {0}", response.DatumPlatnosti);
                     ctrlResult3.Text = string.Format("Platnost: {0}", response.Platnost);

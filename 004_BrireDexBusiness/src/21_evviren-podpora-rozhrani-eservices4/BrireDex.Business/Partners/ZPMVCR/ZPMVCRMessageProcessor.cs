@@ -331,13 +331,13 @@ namespace BrireDex.Business.Partners.ZPMVCR
             var connectionSettings = AppContext.Current.AppSettings.ConnectionSettings;
             switch (connectionSettings.ConnectionType)
             {
-                case ConnectionType.Direct:
+                case ConnectionType.NoProxy:
                     httpWebRequest.Proxy = null;
                     break;
-                case ConnectionType.System:
+                case ConnectionType.IESettings:
                     httpWebRequest.Proxy = System.Net.WebRequest.DefaultWebProxy;
                     break;
-                case ConnectionType.WebProxy:
+                case ConnectionType.CustomSettings:
                     httpWebRequest.Proxy = ConnectionSettings.GetWebProxy(connectionSettings);
                     break;
             }

@@ -902,6 +902,520 @@ namespace BrireDex.Business.Model
         /// Spustí zpracování všech zpráv
         /// </summary>
         [EnumName("GETALLWAITING", "Spustí zpracování všech zpráv")]
-        GETALLWAITING = 1000
+        GETALLWAITING = 1000,
+
+        #region Typy zpráv bez protějšku (jen ve volajících jiných částí)
+
+        #region Náhledy formulářů (BrireDex.Transform - XsltManager)
+
+        /// <summary>
+        /// Podání DOPR
+        /// </summary>
+        [EnumName("DOPR", "Podání DOPR")]
+        DOPR = 10000,
+
+        /// <summary>
+        /// Podání DPPOZP
+        /// </summary>
+        [EnumName("DPPOZP", "Podání DPPOZP")]
+        DPPOZP = 10001,
+
+        /// <summary>
+        /// Podání DOPF
+        /// </summary>
+        [EnumName("DOPF", "Podání DOPF")]
+        DOPF = 10002,
+
+        /// <summary>
+        /// Podání DOPS
+        /// </summary>
+        [EnumName("DOPS", "Podání DOPS")]
+        DOPS = 10003,
+
+        /// <summary>
+        /// Oznámení zaměstnavatele - proplacení 97 (VZP)
+        /// </summary>
+        [EnumName("Proplacení 97 VZP", "Oznámení zaměstnavatele - proplacení 97 (VZP)")]
+        OznámenízaměstnavateleProplacení97VZP = 10004,
+
+        /// <summary>
+        /// Oznámení zaměstnavatele - proplacení 127 (VZP)
+        /// </summary>
+        [EnumName("Proplacení 127 VZP", "Oznámení zaměstnavatele - proplacení 127 (VZP)")]
+        OznámenízaměstnavateleProplacení127VZP = 10005,
+
+        /// <summary>
+        /// Dávka VZP
+        /// </summary>
+        [EnumName("Dávka VZP", "Dávka VZP")]
+        DavkaVZP = 10006,
+
+        /// <summary>
+        /// Odpověď VZP
+        /// </summary>
+        [EnumName("Odpověď VZP", "Odpověď VZP")]
+        OdpovedVZP = 10007,
+
+        /// <summary>
+        /// Stav VZP
+        /// </summary>
+        [EnumName("Stav VZP", "Stav VZP")]
+        StavVZP = 10008,
+
+        #endregion
+
+        #region Aplikace (BrireDex.Win)
+
+        /// <summary>
+        /// VZP B2B - podání do TMM
+        /// </summary>
+        [EnumName("Podání do TMM", "VZP B2B - podání do TMM")]
+        VzpB2bPodaniDoTmm = 10100,
+
+        /// <summary>
+        /// Komprimované podání EPO
+        /// </summary>
+        [EnumName("EPO", "Komprimované podání EPO")]
+        EpoRequest = 10101,
+
+        /// <summary>
+        /// Žádost o vyplacení přídavku
+        /// </summary>
+        [EnumName("MPSV8", "Žádost o vyplacení přídavku")]
+        MPSV8 = 10102,
+
+        /// <summary>
+        /// Prohlášení k DoPPP
+        /// </summary>
+        [EnumName("MPSV9", "Prohlášení k DoPPP")]
+        MPSV9 = 10103,
+
+        /// <summary>
+        /// Žádost o prohlášení DoPP
+        /// </summary>
+        [EnumName("MPSV22", "Žádost o prohlášení DoPP")]
+        MPSV22 = 10104,
+
+        /// <summary>
+        /// Žádost o zapojení do DoPP
+        /// </summary>
+        [EnumName("MPSV26", "Žádost o zapojení do DoPP")]
+        MPSV26 = 10105,
+
+        #endregion
+
+        #region Aktualizace databáze (BrireDex.Upgrade)
+
+        /// <summary>
+        /// Rozšířené vyhledání údajů o zdravotním pojištěnci
+        /// </summary>
+        [EnumName("ExtendedFindDataOZdravPojistenci", "Rozšířené vyhledání údajů o zdravotním pojištěnci")]
+        ExtendedFindDataOZdravPojistenci = 10200,
+
+        /// <summary>
+        /// Vyhledání vystavených předpisů
+        /// </summary>
+        [EnumName("FindIssuedDue", "Vyhledání vystavených předpisů")]
+        FindIssuedDue = 10201,
+
+        /// <summary>
+        /// Vyhledání vystavených předpisů podle data
+        /// </summary>
+        [EnumName("FindIssuedDueByDate", "Vyhledání vystavených předpisů podle data")]
+        FindIssuedDueByDate = 10202,
+
+        /// <summary>
+        /// Získání údajů o prevenci pacienta
+        /// </summary>
+        [EnumName("PacientPrevenceGet", "Získání údajů o prevenci pacienta")]
+        PacientPrevenceGet = 10203,
+
+        /// <summary>
+        /// Získání seznamu dávek B2B
+        /// </summary>
+        [EnumName("VyziskaniSeznamuDavekB2B", "Získání seznamu dávek B2B")]
+        VyziskaniSeznamuDavekB2B = 10204,
+
+        /// <summary>
+        /// Odeslání pracovního seznamu poskytovatele
+        /// </summary>
+        [EnumName("PracovniseznamPoskytovateleSend", "Odeslání pracovního seznamu poskytovatele")]
+        PracovniseznamPoskytovateleSend = 10205,
+
+        /// <summary>
+        /// Vývoj - validace
+        /// </summary>
+        [EnumName("Development_Validate", "Vývoj - validace")]
+        Development_Validate = 10206,
+
+        /// <summary>
+        /// Vývoj - echo
+        /// </summary>
+        [EnumName("Development_Echo", "Vývoj - echo")]
+        Development_Echo = 10207,
+
+        /// <summary>
+        /// Vývoj - příjem všech typů
+        /// </summary>
+        [EnumName("Development_ReceiveAllTypes", "Vývoj - příjem všech typů")]
+        Development_ReceiveAllTypes = 10208,
+
+        /// <summary>
+        /// Vývoj - simulace, získání požadavku
+        /// </summary>
+        [EnumName("Development_SimulationRequestGet", "Vývoj - simulace, získání požadavku")]
+        Development_SimulationRequestGet = 10209,
+
+        /// <summary>
+        /// Lokální vývoj - simulace, získání požadavku
+        /// </summary>
+        [EnumName("LocalDevelopment_SimulationRequestGet", "Lokální vývoj - simulace, získání požadavku")]
+        LocalDevelopment_SimulationRequestGet = 10210,
+
+        /// <summary>
+        /// Lokální vývoj - simulace, odeslání odpovědi
+        /// </summary>
+        [EnumName("LocalDevelopment_SimulationResponseSend", "Lokální vývoj - simulace, odeslání odpovědi")]
+        LocalDevelopment_SimulationResponseSend = 10211,
+
+        /// <summary>
+        /// Lokální vývoj - simulace, získání odpovědi
+        /// </summary>
+        [EnumName("LocalDevelopment_SimulationResponseGet", "Lokální vývoj - simulace, získání odpovědi")]
+        LocalDevelopment_SimulationResponseGet = 10212,
+
+        /// <summary>
+        /// Lokální vývoj - simulace, odeslání požadavku
+        /// </summary>
+        [EnumName("LocalDevelopment_SimulationRequestSend", "Lokální vývoj - simulace, odeslání požadavku")]
+        LocalDevelopment_SimulationRequestSend = 10213,
+
+        /// <summary>
+        /// Lokální vývoj - echo
+        /// </summary>
+        [EnumName("LocalDevelopment_Echo", "Lokální vývoj - echo")]
+        LocalDevelopment_Echo = 10214,
+
+        /// <summary>
+        /// Adaptace dat RUS pro výkaz bodů
+        /// </summary>
+        [EnumName("AdaptaceRusDataProVykazBodu", "Adaptace dat RUS pro výkaz bodů")]
+        AdaptaceRusDataProVykazBodu = 10215,
+
+        /// <summary>
+        /// Aktualizace RUS
+        /// </summary>
+        [EnumName("UpdateRus", "Aktualizace RUS")]
+        UpdateRus = 10216,
+
+        /// <summary>
+        /// Informace o aktualizaci RUS
+        /// </summary>
+        [EnumName("InformaceORUpdatuRus", "Informace o aktualizaci RUS")]
+        InformaceORUpdatuRus = 10217,
+
+        /// <summary>
+        /// Potvrzení o aktualizaci RUS
+        /// </summary>
+        [EnumName("PotvrzeniORUpdatuRus", "Potvrzení o aktualizaci RUS")]
+        PotvrzeniORUpdatuRus = 10218,
+
+        /// <summary>
+        /// Dosažené výsledky zpracování RUS
+        /// </summary>
+        [EnumName("DosazeneVysledkyZpracovaniRus", "Dosažené výsledky zpracování RUS")]
+        DosazeneVysledkyZpracovaniRus = 10219,
+
+        /// <summary>
+        /// Neúplnost dat RUS
+        /// </summary>
+        [EnumName("NeuplnostDatRus", "Neúplnost dat RUS")]
+        NeuplnostDatRus = 10220,
+
+        /// <summary>
+        /// VREP OUT - dávka CEBIA
+        /// </summary>
+        [EnumName("VREP_OUT_CEBIA_DAVKA", "VREP OUT - dávka CEBIA")]
+        VREP_OUT_CEBIA_DAVKA = 10221,
+
+        /// <summary>
+        /// VREP OUT - ZV OS 2
+        /// </summary>
+        [EnumName("VREP_OUT_ZV_OS_2", "VREP OUT - ZV OS 2")]
+        VREP_OUT_ZV_OS_2 = 10222,
+
+        /// <summary>
+        /// VREP OUT - oznámení odhlášení
+        /// </summary>
+        [EnumName("VREP_OUT_OZNAMENI_ODHLSENI", "VREP OUT - oznámení odhlášení")]
+        VREP_OUT_OZNAMENI_ODHLSENI = 10223,
+
+        /// <summary>
+        /// VREP OUT - oznámení přihlášení
+        /// </summary>
+        [EnumName("VREP_OUT_OZNAMENI_PRIHLASENI", "VREP OUT - oznámení přihlášení")]
+        VREP_OUT_OZNAMENI_PRIHLASENI = 10224,
+
+        /// <summary>
+        /// VREP IN - oznámení odhlášení
+        /// </summary>
+        [EnumName("VREP_IN_OZNAMENI_ODHLSENI", "VREP IN - oznámení odhlášení")]
+        VREP_IN_OZNAMENI_ODHLSENI = 10225,
+
+        /// <summary>
+        /// VREP IN - oznámení odhlášení (SOAP)
+        /// </summary>
+        [EnumName("VREP_IN_OZNAMENI_ODHLSENI_SOAP", "VREP IN - oznámení odhlášení (SOAP)")]
+        VREP_IN_OZNAMENI_ODHLSENI_SOAP = 10226,
+
+        /// <summary>
+        /// VREP IN - oznámení odhlášení (SOAP, WEB 006)
+        /// </summary>
+        [EnumName("VREP_IN_OZNAMENI_ODHLSENI_SOAP_WEB_006", "VREP IN - oznámení odhlášení (SOAP, WEB 006)")]
+        VREP_IN_OZNAMENI_ODHLSENI_SOAP_WEB_006 = 10227,
+
+        /// <summary>
+        /// VREP IN - oznámení odhlášení (WEB 002)
+        /// </summary>
+        [EnumName("VREP_IN_OZNAMENI_ODHLSENI_WEB_002", "VREP IN - oznámení odhlášení (WEB 002)")]
+        VREP_IN_OZNAMENI_ODHLSENI_WEB_002 = 10228,
+
+        /// <summary>
+        /// SOAP IN - ukončení nároku na dávku
+        /// </summary>
+        [EnumName("SOAP_IN_UKONCERNIANAMONDAVKA", "SOAP IN - ukončení nároku na dávku")]
+        SOAP_IN_UKONCERNIANAMONDAVKA = 10229,
+
+        /// <summary>
+        /// VREP OUT - žádost o EHIC
+        /// </summary>
+        [EnumName("VREP_OUT_ZADOST_O_EHIC", "VREP OUT - žádost o EHIC")]
+        VREP_OUT_ZADOST_O_EHIC = 10230,
+
+        /// <summary>
+        /// VREP OUT - tisk EHIC
+        /// </summary>
+        [EnumName("VREP_OUT_TISK_EHIC", "VREP OUT - tisk EHIC")]
+        VREP_OUT_TISK_EHIC = 10231,
+
+        /// <summary>
+        /// VREP IN - žádost o EHIC
+        /// </summary>
+        [EnumName("VREP_IN_ZADOST_O_EHIC", "VREP IN - žádost o EHIC")]
+        VREP_IN_ZADOST_O_EHIC = 10232,
+
+        /// <summary>
+        /// VREP IN - žádost o EHIC (SOAP)
+        /// </summary>
+        [EnumName("VREP_IN_ZADOST_O_EHIC_SOAP", "VREP IN - žádost o EHIC (SOAP)")]
+        VREP_IN_ZADOST_O_EHIC_SOAP = 10233,
+
+        /// <summary>
+        /// VREP IN - žádost o EHIC (SOAP, WEB 006)
+        /// </summary>
+        [EnumName("VREP_IN_ZADOST_O_EHIC_SOAP_WEB_006", "VREP IN - žádost o EHIC (SOAP, WEB 006)")]
+        VREP_IN_ZADOST_O_EHIC_SOAP_WEB_006 = 10234,
+
+        /// <summary>
+        /// VREP IN - žádost o EHIC (WEB 002)
+        /// </summary>
+        [EnumName("VREP_IN_ZADOST_O_EHIC_WEB_002", "VREP IN - žádost o EHIC (WEB 002)")]
+        VREP_IN_ZADOST_O_EHIC_WEB_002 = 10235,
+
+        /// <summary>
+        /// VREP IN - žádost o EHIC (SOAP, WEB 002)
+        /// </summary>
+        [EnumName("VREP_IN_ZADOST_O_EHIC_SOAP_WEB_002", "VREP IN - žádost o EHIC (SOAP, WEB 002)")]
+        VREP_IN_ZADOST_O_EHIC_SOAP_WEB_002 = 10236,
+
+        /// <summary>
+        /// VREP IN - žádost o EHIC (WEB 004)
+        /// </summary>
+        [EnumName("VREP_IN_ZADOST_O_EHIC_WEB_004", "VREP IN - žádost o EHIC (WEB 004)")]
+        VREP_IN_ZADOST_O_EHIC_WEB_004 = 10237,
+
+        /// <summary>
+        /// VREP OUT - ZV o odvodech
+        /// </summary>
+        [EnumName("VREP_OUT_ZV_O_ODVODECH", "VREP OUT - ZV o odvodech")]
+        VREP_OUT_ZV_O_ODVODECH = 10238,
+
+        /// <summary>
+        /// VREP OUT - ZV pojistné
+        /// </summary>
+        [EnumName("VREP_OUT_ZV_POJISTNE", "VREP OUT - ZV pojistné")]
+        VREP_OUT_ZV_POJISTNE = 10239,
+
+        /// <summary>
+        /// VREP 681 - přerušení OUT
+        /// </summary>
+        [EnumName("VREP_681_BREAK_OUT", "VREP 681 - přerušení OUT")]
+        VREP_681_BREAK_OUT = 10240,
+
+        /// <summary>
+        /// VREP IN
+        /// </summary>
+        [EnumName("VREP_IN", "VREP IN")]
+        VREP_IN = 10241,
+
+        /// <summary>
+        /// VREP OUT
+        /// </summary>
+        [EnumName("VREP_OUT", "VREP OUT")]
+        VREP_OUT = 10242,
+
+        /// <summary>
+        /// Vrep 115 verze 2
+        /// </summary>
+        [EnumName("Vrep_115_2", "Vrep 115 verze 2")]
+        Vrep_115_2 = 10243,
+
+        /// <summary>
+        /// Vrep 117 verze 2
+        /// </summary>
+        [EnumName("Vrep_117_2", "Vrep 117 verze 2")]
+        Vrep_117_2 = 10244,
+
+        /// <summary>
+        /// Vrep 118 verze 2
+        /// </summary>
+        [EnumName("Vrep_118_2", "Vrep 118 verze 2")]
+        Vrep_118_2 = 10245,
+
+        /// <summary>
+        /// Vrep 119 verze 3
+        /// </summary>
+        [EnumName("Vrep_119_3", "Vrep 119 verze 3")]
+        Vrep_119_3 = 10246,
+
+        /// <summary>
+        /// Vrep 123 verze 2
+        /// </summary>
+        [EnumName("Vrep_123_2", "Vrep 123 verze 2")]
+        Vrep_123_2 = 10247,
+
+        /// <summary>
+        /// Vrep 120 verze 2
+        /// </summary>
+        [EnumName("Vrep_120_2", "Vrep 120 verze 2")]
+        Vrep_120_2 = 10248,
+
+        /// <summary>
+        /// Obch 125 verze 1
+        /// </summary>
+        [EnumName("Obch_125_1", "Obch 125 verze 1")]
+        Obch_125_1 = 10249,
+
+        /// <summary>
+        /// Vrep 134 verze 201000
+        /// </summary>
+        [EnumName("Vrep_134_201000", "Vrep 134 verze 201000")]
+        Vrep_134_201000 = 10250,
+
+        /// <summary>
+        /// Vrep 135 verze 3
+        /// </summary>
+        [EnumName("Vrep_135_3", "Vrep 135 verze 3")]
+        Vrep_135_3 = 10251,
+
+        /// <summary>
+        /// Vrep 138 verze 1
+        /// </summary>
+        [EnumName("Vrep_138_1", "Vrep 138 verze 1")]
+        Vrep_138_1 = 10252,
+
+        /// <summary>
+        /// Vrep 141 verze 2
+        /// </summary>
+        [EnumName("Vrep_141_2", "Vrep 141 verze 2")]
+        Vrep_141_2 = 10253,
+
+        /// <summary>
+        /// DMV - předpoklady pro kontrolu 1
+        /// </summary>
+        [EnumName("DMV_Prerequisites_For_Check_1", "DMV - předpoklady pro kontrolu 1")]
+        DMV_Prerequisites_For_Check_1 = 10254,
+
+        /// <summary>
+        /// DMV - předpoklady pro kontrolu 2
+        /// </summary>
+        [EnumName("DMV_Prerequisites_For_Check_2", "DMV - předpoklady pro kontrolu 2")]
+        DMV_Prerequisites_For_Check_2 = 10255,
+
+        /// <summary>
+        /// DMV - předpoklady pro kontrolu 3
+        /// </summary>
+        [EnumName("DMV_Prerequisites_For_Check_3", "DMV - předpoklady pro kontrolu 3")]
+        DMV_Prerequisites_For_Check_3 = 10256,
+
+        /// <summary>
+        /// Vrep - vyhodnocení obrany, zpětné volání
+        /// </summary>
+        [EnumName("Vrep_Defense_Evaluation_Callback", "Vrep - vyhodnocení obrany, zpětné volání")]
+        Vrep_Defense_Evaluation_Callback = 10257,
+
+        /// <summary>
+        /// Vrep - vyhodnocení obrany, požadavek
+        /// </summary>
+        [EnumName("Vrep_Defense_Evaluation_Request", "Vrep - vyhodnocení obrany, požadavek")]
+        Vrep_Defense_Evaluation_Request = 10258,
+
+        /// <summary>
+        /// Odmítnutí státního občanství ČR (v238)
+        /// </summary>
+        [EnumName("Vusc_RejectionOfCzechCitizenship_v238", "Odmítnutí státního občanství ČR (v238)")]
+        Vusc_RejectionOfCzechCitizenship_v238 = 10259,
+
+        /// <summary>
+        /// Zrušení státního občanství ČR (v239)
+        /// </summary>
+        [EnumName("Vusc_CancellationOfCzechCitizenship_v239", "Zrušení státního občanství ČR (v239)")]
+        Vusc_CancellationOfCzechCitizenship_v239 = 10260,
+
+        /// <summary>
+        /// Registr vozidel - prázdná informace jako odpověď na žádost (v1)
+        /// </summary>
+        [EnumName("CarRegistry_InformationAboutCarRegistryIfEmptyAsAnswerToRequest_v1", "Registr vozidel - prázdná informace jako odpověď na žádost (v1)")]
+        CarRegistry_InformationAboutCarRegistryIfEmptyAsAnswerToRequest_v1 = 10261,
+
+        /// <summary>
+        /// Registr vozidel - informace jako odpověď na žádost (v1)
+        /// </summary>
+        [EnumName("CarRegistry_InformationAboutCarRegistryIsAsAnswerToRequest_v1", "Registr vozidel - informace jako odpověď na žádost (v1)")]
+        CarRegistry_InformationAboutCarRegistryIsAsAnswerToRequest_v1 = 10262,
+
+        /// <summary>
+        /// Registr vozidel - prázdná informace jako oznámení (v1)
+        /// </summary>
+        [EnumName("CarRegistry_InformationAboutCarRegistryIfEmptyAsanAnnouncement_v1", "Registr vozidel - prázdná informace jako oznámení (v1)")]
+        CarRegistry_InformationAboutCarRegistryIfEmptyAsanAnnouncement_v1 = 10263,
+
+        /// <summary>
+        /// Registr vozidel - informace jako oznámení (v1)
+        /// </summary>
+        [EnumName("CarRegistry_InformationAboutCarRegistryIsAsanAnnouncement_v1", "Registr vozidel - informace jako oznámení (v1)")]
+        CarRegistry_InformationAboutCarRegistryIsAsanAnnouncement_v1 = 10264,
+
+        /// <summary>
+        /// Katastr nemovitostí - zápis na list vlastnictví (v301)
+        /// </summary>
+        [EnumName("AddToCadastreOfRealEstate_AddToCardOfOwner_v301", "Katastr nemovitostí - zápis na list vlastnictví (v301)")]
+        AddToCadastreOfRealEstate_AddToCardOfOwner_v301 = 10265,
+
+        /// <summary>
+        /// USOF - odpověď na kódovanou evidenční kartu (v1)
+        /// </summary>
+        [EnumName("UsofResponse_ToOpCodedEvidenceCardResponse_v1", "USOF - odpověď na kódovanou evidenční kartu (v1)")]
+        UsofResponse_ToOpCodedEvidenceCardResponse_v1 = 10266,
+
+        /// <summary>
+        /// MV - informace o občanovi s upozorněním (v325)
+        /// </summary>
+        [EnumName("MinistryOfInterior_InformationAboutCitizenWithWarnings_v325", "MV - informace o občanovi s upozorněním (v325)")]
+        MinistryOfInterior_InformationAboutCitizenWithWarnings_v325 = 10267,
+
+        #endregion
+
+        #endregion
     }
 }

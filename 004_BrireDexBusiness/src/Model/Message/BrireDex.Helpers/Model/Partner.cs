@@ -45,5 +45,44 @@ namespace BrireDex.Business.Model
 
         [EnumName("VZP Point", "Všeobecná zdravotní pojišťovna (VZP Point)")]
         VZPPoint = 18,
+
+        #region Partneři bez protějšku (jen ve volajících jiných částí)
+
+        // Aktualizace databáze (BrireDex.Upgrade)
+        [EnumName("Development", "Vývojové služby")]
+        Development = 100,
+
+        [EnumName("Local Development", "Lokální vývojové služby")]
+        LocalDevelopment = 101,
+
+        [EnumName("Test", "Testovací služby")]
+        Test = 102,
+
+        [EnumName("VREP", "Služby VREP")]
+        VREP = 103,
+
+        [EnumName("GALNEVIA", "Služby GALNEVIA")]
+        GALNEVIA = 104,
+
+        [EnumName("DAVKA", "Dávkové služby")]
+        DAVKA = 105,
+
+        [EnumName("NZ", "Služby NZ")]
+        NZ = 106,
+
+        [EnumName("Služby partnera", "Služby na straně partnera")]
+        ServicesOnPartner = 107,
+
+        // Aplikace (BrireDex.Win)
+        [EnumName("Ostatní EPO", "Ostatní podání EPO")]
+        OstatniEEPO = 110,
+
+        [EnumName("eForms", "Elektronické formuláře")]
+        eForms = 111,
+
+        [EnumName("SSZ", "Podání SSZ")]
+        SSZ = 112,
+
+        #endregion
     }
 }

@@ -8,7 +8,7 @@ using ZallaDor.Framework.Common.Xml;
 using ZallaDor.Framework.Common.Zip;
 using ZallaDor.Framework.Win.Forms;
 using BrireDex.Business;
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using BrireDex.Business.Model;
 using BrireDex.Business.Model.Data;
 using BrireDex.Business.Partners.Cssz;
@@ -126,7 +126,7 @@ namespace BrireDex.Win
 
 		private void UpdateChannelTypesComboBox()
 		{
-			if (this.m_messageInfo.Partner == Partner.CsszNemoc) // Pokud je to zpráva z Nemocenky ze ČSSZ. (VREPy podporuje pouze ČSSZ)
+			if (this.m_messageInfo.Partner == Partner.Cssz) // Pokud je to zpráva z Nemocenky ze ČSSZ. (VREPy podporuje pouze ČSSZ)
 			{
                 IList<ChannelType> channelTypes = ChannelType.GetAllowedChannelsEx(Business.AppContext.DataContext, m_messageInfo.MessageType, true);
 
@@ -211,7 +211,7 @@ namespace BrireDex.Win
 
                 m_certificate = settings.SignCertificate;
             }
-            else if (this.m_messageInfo.Partner == Partner.CsszNemoc)           // Pokud se pracuje s odesláním zprávy ze Nemocenky, kterou podepisuji certifikátem ČSSZ
+            else if (this.m_messageInfo.Partner == Partner.Cssz)           // Pokud se pracuje s odesláním zprávy ze Nemocenky, kterou podepisuji certifikátem ČSSZ
             {
                 m_certificate = CsszSettings.SignCertificate;
             }
@@ -219,7 +219,7 @@ namespace BrireDex.Win
             {
                 m_certificate = MfSettings.SignCertificate;
             }
-            else if (this.m_messageInfo.Partner == Partner.CsszInstat)
+            else if (this.m_messageInfo.Partner == Partner.Instat)
             {
                 m_certificate = InstatSettings.SignCertificate;
             }
@@ -258,7 +258,7 @@ namespace BrireDex.Win
                 // Uložím si, zda se má certifikát pamatovat i pro další zprávy partnera
                 m_rememberCertificate[m_messageInfo.Partner] = this.ctrlRemember.Checked;
 
-                if (m_messageInfo.Partner == Partner.CsszNemoc)      
+                if (m_messageInfo.Partner == Partner.Cssz)      
                 {
                     ChannelType.SetLastChannelUsed(Business.AppContext.DataContext, m_messageInfo.MessageType, (ChannelTypeIdentifier)(int)((ChannelType)this.ctrlChannelType.SelectedItem).ID);
                 }
@@ -360,7 +360,7 @@ namespace BrireDex.Win
                 this.MaximumSize = new Size(920, 100000);
                 this.MinimumSize = new Size(920, 320);
             }
-            else if (m_messageInfo.Partner == Partner.CsszNemoc)
+            else if (m_messageInfo.Partner == Partner.Cssz)
             {
                 encoding = PvsHelper.PvsCsszEncodingUTF8;
             }

@@ -193,7 +193,7 @@ namespace BrireDex.Win.UserControls.Partners
             int partnerId = (int) Partner.PortalZP;
             int messageTypeId = (int) m_messageType;
 
-            var messages = this.MessageType == MessageType.All
+            var messages = this.MessageType == MessageType.Unknown
                 ? BrireDex.Business.AppContext.DataContext.MessageInfos.Include("MessageInfoDetails")
                     .Where(it => it.PartnerId == partnerId && !(it.IsDeleted || it.IsArchived == true))
                 : BrireDex.Business.AppContext.DataContext.MessageInfos.Include("MessageInfoDetails")

@@ -42,6 +42,15 @@ namespace BrireDex.Business.Partners.Pvs
             DataResponse = 7,
             [Description("Zpráva rozšifrována")]
             SubmissionResponseDecrypted = 8,
+            // bez protějšku, jen ve volajících (BrireDex.Win: PvsDetailControl, VzpDetailControl)
+            [Description("Chybová zpráva")]
+            ExtractErrorMessage = 9,
+            [Description("Chybová odpověď")]
+            AnyErrorResponse = 10,
+            [Description("Chybová odpověď VZP")]
+            OdpovedVzpErr = 11,
+            [Description("Chyba komunikace")]
+            Chyba_Komunikace = 12,
         }
 
         public object GetFormat(Type type)

@@ -20,7 +20,7 @@ using ZallaDor.Framework.Common.Win;
 using ZallaDor.Framework.Win.Extensions;
 using ZallaDor.Framework.Win.Forms;
 using ZallaDor.Framework.Win.Helper;
-using BrireDex.Business.Consts;
+using static BrireDex.Business.Consts;
 using BrireDex.Business.Extensions;
 using BrireDex.Business.Model;
 using BrireDex.Business.Model.Data;
@@ -233,8 +233,8 @@ namespace BrireDex.Win.UserControls.Partners
 			ctrlGrid.DataSource = query.ToList();
 			m_stateHelper.LoadViewInfo(ctrlGridView);
 
-			int messageStateNew = (int)Business.Model.Data.MessageState.New;
-			int messageStateReadyToSend = (int)Business.Model.Data.MessageState.ReadyToSend;
+			int messageStateNew = (int)Business.Model.MessageState.New;
+			int messageStateReadyToSend = (int)Business.Model.MessageState.ReadyToSend;
 			var filteredCount = query.Where(item => item.MessageStateId == messageStateNew || item.MessageStateId == messageStateReadyToSend).Count();
 			var text = StringHelper.Format(Resources.UI_Info_MessageCountOf, query.Count(), filteredCount);
 			BrireDexApplication.MainForm.SetStatusBarAdditionalInfo(text);
