@@ -23,7 +23,7 @@ namespace BrireDex.Business
         [ThreadStatic]
         private static DataEntities m_dataContext = null;
         [ThreadStatic]
-        private volatile AppSettings s_AppSettings;
+        private static volatile AppSettings s_AppSettings;
 
         #endregion Fields
 

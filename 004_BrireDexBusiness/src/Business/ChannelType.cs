@@ -42,7 +42,7 @@ namespace BrireDex.Business.Model.Data
         public static IList<ChannelType> GetAllowedChannelsEx(DataEntities context, MessageType messageType,
             bool atLeastDefaultChannel)
         {
-            if (s_messageTypeCache.ContainsKey(messageType))
+            if (atLeastDefaultChannel && s_messageTypeCache.ContainsKey(messageType))
             {
                 return s_messageTypeCache[messageType];
             }
@@ -71,7 +71,7 @@ namespace BrireDex.Business.Model.Data
                 var defaultChannelTypeId = (int) s_defaultChannelType;
                 channels.Add(allChannels.Where(item => item.ID == defaultChannelTypeId).FirstOrDefault());
             }
-            s_messageTypeCache[messageType] = channels;
+            if (atLeastDefaultChannel) s_messageTypeCache[messageType] = channels;
             return channels;
         }
 

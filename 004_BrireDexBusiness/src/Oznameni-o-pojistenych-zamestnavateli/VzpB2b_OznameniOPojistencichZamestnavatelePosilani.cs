@@ -1,7 +1,6 @@
 using NLog;
 using BrireDex.Business;
 using BrireDex.Business.Ws;
-using SecureBlackbox;
 using System;
 using System.Xml.Serialization;
 

@@ -434,6 +434,14 @@ namespace EPO
             // načtení odpovědi od serveru
             using (BinaryReader reader = new BinaryReader(httpWebResponse.GetResponseStream()))
             {
+                // délka odpovědi není známa (chunked): načte se celý proud
+                if (httpWebResponse.ContentLength < 0)
+                {
+                    MemoryStream all = new MemoryStream();
+                    reader.BaseStream.CopyTo(all);
+                    return all.ToArray();
+                }
+
                 resultBytes = new byte[httpWebResponse.ContentLength];
 
                 int remainingSize = (int)httpWebResponse.ContentLength;
@@ -449,6 +457,8 @@ namespace EPO
                         toRead = remainingSize;
 
                     int read = reader.Read(resultBytes, bytesRead, toRead);
+                    if (read == 0)
+                        throw new ApplicationException("Odpověď ze serveru je neúplná.");
 
                     LogManager.DebugFormat("!!!!!!!!! Debug ReadResponseAsBytes: {0} {1} {2} {3}", bytesRead, toRead, read, remainingSize);                
 

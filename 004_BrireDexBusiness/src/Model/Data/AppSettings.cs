@@ -10,6 +10,7 @@ using SBUtils;
 
 using ZallaDor.Framework.Common;
 using ZallaDor.eSojka.Common;
+using DataHelper = BrireDex.Business.Utility.DataHelper;
 
 namespace BrireDex.Business.Model.Data
 {
@@ -255,7 +256,7 @@ namespace BrireDex.Business.Model.Data
                 {
                     SetSystemValue(Consts.Data.SettingsKeyDbVersion, value.ToString(), "Database version");
                 }
-
+                m_dbVersion = value;
             }
         }
 
@@ -320,6 +321,7 @@ namespace BrireDex.Business.Model.Data
                 appSetting = new AppSetting()
                 {
                     Id = DataHelper.GetNewIdentifier(),
+                    UserId = Consts.Data.SystemUserId,
                     Key = key,
                     Value = value,
                     Description = description

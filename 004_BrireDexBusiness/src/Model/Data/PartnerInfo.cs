@@ -47,7 +47,7 @@ namespace BrireDex.Business.Model.Data
 					pi = new PartnerInfo() { Name = "Vojenská zdravotní pojišťovna", Code = "201", Abbreviation = "VoZP" };
 					break;
 				case Partner.PortalZP_PZP:
-					pi = new PartnerInfo() { Name = "Porál zdravotních pojišťoven", Code = "000", Abbreviation = "PZP"};
+					pi = new PartnerInfo() { Name = "Portál zdravotních pojišťoven", Code = "000", Abbreviation = "PZP"};
 					break;
 			}
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using ZallaDor.Framework.Common;
-using ZallaDor.Framework.Exceptions;
 
 using SBUtils;
 using BrireDex.Business.Utility;

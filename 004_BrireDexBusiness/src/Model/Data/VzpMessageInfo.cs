@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ZallaDor.Framework.Common;
-using ZallaDor.Framework.Exceptions;
 
 using SBUtils;
 using BrireDex.Business.Utility;
@@ -11,7 +10,7 @@ namespace BrireDex.Business.Model.Data
 	/// <summary>
 	/// Doplňující informace movité o zprávě do systému Vzp od ostatních systémů.
 	/// </summary>
-	public class VzpMessageInfo
+	public partial class VzpMessageInfo
 	{
 		public VzpMessageInfo()
 		{
@@ -77,7 +76,7 @@ namespace BrireDex.Business.Model.Data
 		#endregion
 	}
 
-	public class VzpMessageInfoDetail
+	public partial class VzpMessageInfoDetail
 	{
 		public Guid Id
 		{

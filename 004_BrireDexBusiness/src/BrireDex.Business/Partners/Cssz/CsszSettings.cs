@@ -349,6 +349,7 @@ namespace BrireDex.Business.Partners.Cssz
         {
             m_signCertificate = null;
             m_cryptCertificate = null;
+            m_decryptCertificate = null;
         }
     }
 }

@@ -154,7 +154,7 @@ namespace BrireDex.Business.Partners.Pvs
             PDSVD1, // Vyúčtování pojistného na důchodové spoření
             [Description("ČSSZ Přehled o příjmech a výdajích OSVČ za rok 2013")]
             Osvc2013, // Přehled o příjmech a výdajích OSVČ za rok 2013
-            [Description("ČSSZ Přehled o výši pojistného a vyplacených dávkách pro období 201")]
+            [Description("ČSSZ Přehled o výši pojistného a vyplacených dávkách pro období 2014")]
             PVPOJ14, // PVPOJ pro období 2014
             [Description("ČSSZ Opravný přehled o výši pojistného a vyplacených dávkách pro období 2014")]
             PVPOJ14Z, // Opravný PVPOJ pro období 2014
@@ -178,7 +178,7 @@ namespace BrireDex.Business.Partners.Pvs
             NEMPRI15, //Příloha k žádosti o dávky nemocenského pojištění určené pro rok 2015
             [Description("Příloha k žádosti o dávku nemocenského pojištění pro období 2015")]
             NEMPRI15SR, //Příloha k žádosti o dávky nemocenského pojištění platná od 1.1.2015 Slovenská Pojišťovna
-            [Description("Přiznání k dani z nemovitých věcí (verze 1.2.2)")]
+            [Description("Kontrolní hlášení DPH (verze 1.1.3)")]
             DPHKH1, //Kontrolní hlášení DPH platné od 1.1.2015 (verze 1.1.3)
             [Description("Oznámení o finančních účtech FATCA (verze 1.1.1)")]
             FATHLA, //Oznámení o finančních účtech FATCA
@@ -315,7 +315,7 @@ namespace BrireDex.Business.Partners.Pvs
             [Description("ČSSZ Přehled o příjmech a výdajích OSVČ za rok 2023")]
             Osvc2023, // Přehled o příjmech a výdajích OSVČ za rok 2023
             [Description("ČSSZ Přehled o výši pojistného a vyplacených dávkách pro období 2024")]
-            PVPOJ23V21, // PVPOJ pro období 2024
+            PVPOJ23V11, // PVPOJ pro období 2024
             [Description("ČSSZ Opravný přehled o výši pojistného a vyplacených dávkách pro období 2024")]
             PVPOJ23V11Z, // Opravný PVPOJ pro období 2024
             [Description("ČSSZ Storno přehled o výši pojistného a vyplacených dávkách pro období 2024")]
@@ -344,7 +344,7 @@ namespace BrireDex.Business.Partners.Pvs
             ZZVDPN25, //Žádost o změnu výplaty dávky nemocenského pojištění V5.0
             [Description("Žádost o změnu výplaty dávky nemocenského pojištění")]
             ZZVDPN25SR, //Žádost o změnu výplaty dávky nemocenského pojištění V5.0 SR
-            [Description("ČSSZ Přehled o výši pojistného a vyplacených dávkách pro období 2024")]
+            [Description("ČSSZ Přehled o výši pojistného a vyplacených dávkách pro období 2025")]
             PVPOJ25, // PVPOJ pro období 2025
             [Description("ČSSZ Opravný přehled o výši pojistného a vyplacených dávkách pro období 2025")]
             PVPOJ25Z, // Opravný PVPOJ pro období 2025

@@ -1,0 +1,40 @@
+using System;
+using AppContext = BrireDex.Business.AppContext;
+using BrireDex.Business.Model.Data;
+using Xunit;
+
+namespace BrireDex.Tests.Business
+{
+    [Collection("DataDirectory")]
+    public class AppSettingsTests
+    {
+        [Fact]
+        public void SettingWrittenForUserOverridesSystemValueAndSurvivesNewContext()
+        {
+            using (var database = new BusinessDatabase())
+            {
+                AppContext.DataContext.Users.Add(new User { Id = Guid.NewGuid(), UserName = "Jan Novák", Login = "novak", Password = "", IsSystem = false });
+                AppContext.DataContext.SaveChanges();
+                AppContext.Current.LoginUser("novak", "");
+                AppSettings settings = AppContext.Current.AppSettings;
+                Assert.Equal(10, settings.WatchTimeout);
+
+                settings.WatchTimeout = 25;
+                settings.SaveData();
+                database.NewContext();
+                settings.Reload();
+
+                Assert.Equal(25, settings.WatchTimeout);
+                Assert.Equal("10", settings.GetDefaultValue("WatchTimeout"));
+
+                AppContext.Current.LogoutUser();
+                Assert.Equal(10, settings.WatchTimeout);
+
+                AppContext.Current.LoginUser("novak", "");
+                Assert.Equal(25, settings.WatchTimeout);
+                settings.RestoreDefaultSetting("WatchTimeout");
+                Assert.Equal(10, settings.WatchTimeout);
+            }
+        }
+    }
+}
