@@ -153,15 +153,15 @@ namespace BrireDex.Upgrade
 
         private void UpdateSettings(ref UpdateScriptResult scriptResult)
         {
-            UpdateConfigurationKey("VZP_B2B_FOLDER_AUTO", @"Messages\VZP\Auto", "VZP - Složka pro automatické zpracování zpráv");
-            UpdateConfigurationKey("VZP_B2B_FOLDER_ARCHIVE", @"Messages\VZP\Archive", "VZP - Složka pro archvivaci zpráv");
-            UpdateConfigurationKey("VZP_B2B_FOLDER_MANUAL", @"Messages\VZP\Manual", "VZP - Složka pro manuální zpracování zpráv");
-            UpdateConfigurationKey("VZP_B2B_FOLDER_ATTACHMENTS", @"Messages\VZP\Attachments", "VZP - Složka pro ukládání příloh z odpovědí VZP");
+            scriptResult.StatementsResults.Add(UpdateConfigurationKey("VZP_B2B_FOLDER_AUTO", @"Messages\VZP\Auto", "VZP - Složka pro automatické zpracování zpráv"));
+            scriptResult.StatementsResults.Add(UpdateConfigurationKey("VZP_B2B_FOLDER_ARCHIVE", @"Messages\VZP\Archive", "VZP - Složka pro archvivaci zpráv"));
+            scriptResult.StatementsResults.Add(UpdateConfigurationKey("VZP_B2B_FOLDER_MANUAL", @"Messages\VZP\Manual", "VZP - Složka pro manuální zpracování zpráv"));
+            scriptResult.StatementsResults.Add(UpdateConfigurationKey("VZP_B2B_FOLDER_ATTACHMENTS", @"Messages\VZP\Attachments", "VZP - Složka pro ukládání příloh z odpovědí VZP"));
 
-            UpdateConfigurationKey("VZP_B2B_ARCHIVE", "1", "VZP - Archivovat zprávy");
-            UpdateConfigurationKey("VZP_B2B_DELETE", "1", "VZP - Odstranit zprávy");
-            UpdateConfigurationKey("VZP_B2B_FILE_PATTERN", "^.+[.]xml$", "VZP - Vzor pro sledované soubory (regulární výraz)");
-            UpdateConfigurationKey("VZP_B2B_UID", "", "VZP - Přidělený uživatelský identifikátor");
+            scriptResult.StatementsResults.Add(UpdateConfigurationKey("VZP_B2B_ARCHIVE", "1", "VZP - Archivovat zprávy"));
+            scriptResult.StatementsResults.Add(UpdateConfigurationKey("VZP_B2B_DELETE", "1", "VZP - Odstranit zprávy"));
+            scriptResult.StatementsResults.Add(UpdateConfigurationKey("VZP_B2B_FILE_PATTERN", "^.+[.]xml$", "VZP - Vzor pro sledované soubory (regulární výraz)"));
+            scriptResult.StatementsResults.Add(UpdateConfigurationKey("VZP_B2B_UID", "", "VZP - Přidělený uživatelský identifikátor"));
         }
     }
 }

@@ -31,9 +31,9 @@ namespace BrireDex.Upgrade
         {
             if (EngineHelper.IsDatabaseEmpty(DbConnection))
             {
-                UpdateConfigurationKey("PVS_FOLDER_AUTO", @"Messages\General\Auto", "VZP - Složka pro automatické zpracování zpráv");
-                UpdateConfigurationKey("PVS_FOLDER_ARCHIVE", @"Messages\General\Archive", "VZP - Složka pro archvivaci zpráv");
-                UpdateConfigurationKey("PVS_FOLDER_MANUAL", @"Messages\General\Manual", "VZP - Složka pro manuální zpracování zpráv");
+                scriptResult.StatementsResults.Add(UpdateConfigurationKey("PVS_FOLDER_AUTO", @"Messages\General\Auto", "PVS - Složka pro automatické zpracování zpráv"));
+                scriptResult.StatementsResults.Add(UpdateConfigurationKey("PVS_FOLDER_ARCHIVE", @"Messages\General\Archive", "PVS - Složka pro archvivaci zpráv"));
+                scriptResult.StatementsResults.Add(UpdateConfigurationKey("PVS_FOLDER_MANUAL", @"Messages\General\Manual", "PVS - Složka pro manuální zpracování zpráv"));
             }
         }
         

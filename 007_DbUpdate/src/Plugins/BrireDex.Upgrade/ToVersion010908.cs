@@ -83,12 +83,12 @@ namespace BrireDex.Upgrade
 
         private void UpdateSettings(ref UpdateScriptResult scriptResult)
         {
-            UpdateConfigurationKey("ZPMVCR_FOLDER_AUTO", "Messages\\ZPMVCR\\Auto", "ZPMVCR - Složka pro automatické zpracování zpráv");
-            UpdateConfigurationKey("ZPMVCR_FOLDER_ARCHIVE", "Messages\\ZPMVCR\\Archive", "ZPMVCR - Složka pro archvivaci zpráv");
-            UpdateConfigurationKey("ZPMVCR_FOLDER_MANUAL", "Messages\\ZPMVCR\\Manual", "ZPMVCR - Složka pro manuální zpracování zpráv");
-            UpdateConfigurationKey("ZPMVCR_ARCHIVE", "1", "ZPMVCR - Archivovat zprávy");
-            UpdateConfigurationKey("ZPMVCR_DELETE", "1", "ZPMVCR - Odstranit zprávy");
-            UpdateConfigurationKey("ZPMVCR_URL", "https://eforms.zpmvcr.cz/eServices3", "ZPMVCR - Komunikační URL adresa");
+            scriptResult.StatementsResults.Add(UpdateConfigurationKey("ZPMVCR_FOLDER_AUTO", "Messages\\ZPMVCR\\Auto", "ZPMVCR - Složka pro automatické zpracování zpráv"));
+            scriptResult.StatementsResults.Add(UpdateConfigurationKey("ZPMVCR_FOLDER_ARCHIVE", "Messages\\ZPMVCR\\Archive", "ZPMVCR - Složka pro archvivaci zpráv"));
+            scriptResult.StatementsResults.Add(UpdateConfigurationKey("ZPMVCR_FOLDER_MANUAL", "Messages\\ZPMVCR\\Manual", "ZPMVCR - Složka pro manuální zpracování zpráv"));
+            scriptResult.StatementsResults.Add(UpdateConfigurationKey("ZPMVCR_ARCHIVE", "1", "ZPMVCR - Archivovat zprávy"));
+            scriptResult.StatementsResults.Add(UpdateConfigurationKey("ZPMVCR_DELETE", "1", "ZPMVCR - Odstranit zprávy"));
+            scriptResult.StatementsResults.Add(UpdateConfigurationKey("ZPMVCR_URL", "https://eforms.zpmvcr.cz/eServices3", "ZPMVCR - Komunikační URL adresa"));
         }
         #endregion
     }

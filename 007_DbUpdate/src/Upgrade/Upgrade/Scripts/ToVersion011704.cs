@@ -6,7 +6,6 @@ using ZallaDor.Framework.Common;
 
 using BrireDex.Business.Model;
 
-using EngineHelper = BrireDex.Business.Data.EngineHelper;
 
 namespace BrireDex.Upgrade
 {

@@ -3,15 +3,8 @@ using System;
 using ZallaDor.Framework;
 using ZallaDor.Framework.Common;
 
-using BrireDex.Business.Administration.Tasks;
-using BrireDex.Business.Data;
-using BrireDex.Business.Helpers;
-using BrireDex.Business.Logins;
 using BrireDex.Business.Model;
-using BrireDex.Business.Partners.RZP;
-using BrireDex.Business.Partners.VZPPoint;
 
-using EngineHelper = BrireDex.Business.Data.EngineHelper;
 
 namespace BrireDex.Upgrade
 {

@@ -3,15 +3,8 @@ using System;
 using ZallaDor.Framework;
 using ZallaDor.Framework.Common;
 
-using BrireDex.Business.Administration.Tasks;
-using BrireDex.Business.Data;
-using BrireDex.Business.Helpers;
-using BrireDex.Business.Logins;
 using BrireDex.Business.Model;
-using BrireDex.Business.Partners.RZP;
-using BrireDex.Business.Partners.VZPPoint;
 
-using EngineHelper = BrireDex.Business.Data.EngineHelper;
 
 namespace BrireDex.Upgrade
 {
@@ -94,15 +87,15 @@ namespace BrireDex.Upgrade
         /// </summary>
         private void UpdateConfigurationKeys(ref UpdateScriptResult scriptResult)
         {
-            StatementResult result = UpdateConfigurationKey(VZPPointSettings.UrlKey, "https://point.vzp.cz/kom_brana.phtml", "VZP Point - URL adresa");
+            StatementResult result = UpdateConfigurationKey("VZP_POINT_URL", "https://point.vzp.cz/kom_brana.phtml", "VZP Point - URL adresa");
             scriptResult.StatementsResults.Add(result);
-            result = UpdateConfigurationKey(VZPPointSettings.FolderAuto, "Messages/VZPPoint/Auto", "VZP Point - Adresář pro automatické načítání zpráv");
+            result = UpdateConfigurationKey("VZP_POINT_FOLDER_AUTO", "Messages/VZPPoint/Auto", "VZP Point - Adresář pro automatické načítání zpráv");
             scriptResult.StatementsResults.Add(result);
-            result = UpdateConfigurationKey(VZPPointSettings.FolderArchive, "Messages/VZPPoint/Archive", "VZP Point - Adresář pro archivaci odesílaných zpráv");
+            result = UpdateConfigurationKey("VZP_POINT_FOLDER_ARCHIVE", "Messages/VZPPoint/Archive", "VZP Point - Adresář pro archivaci odesílaných zpráv");
             scriptResult.StatementsResults.Add(result);
-            result = UpdateConfigurationKey(VZPPointSettings.FolderAttachments, "Messages/VZPPoint/Attachments", "VZP Point - Adresář pro ukládání souborů z přijatých zpráv");
+            result = UpdateConfigurationKey("VZP_POINT_FOLDER_ATTACHMENTS", "Messages/VZPPoint/Attachments", "VZP Point - Adresář pro ukládání souborů z přijatých zpráv");
             scriptResult.StatementsResults.Add(result);
-            result = UpdateConfigurationKey(VZPPointSettings.FolderManual, "Messages/VZPPoint/Manual", "VZP Point - Výchozí adresář pro manuální načítání zpráv");
+            result = UpdateConfigurationKey("VZP_POINT_FOLDER_MANUAL", "Messages/VZPPoint/Manual", "VZP Point - Výchozí adresář pro manuální načítání zpráv");
             scriptResult.StatementsResults.Add(result);
         }
         #endregion

@@ -3,10 +3,8 @@ using System;
 using ZallaDor.Framework;
 using ZallaDor.Framework.Common;
 
-using BrireDex.Business.Logins;
 using BrireDex.Business.Model;
 
-using EngineHelper = BrireDex.Business.Data.EngineHelper;
 
 namespace BrireDex.Upgrade
 {

@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+
+using BrireDex.Business.Model;
+
+namespace BrireDex.Business
+{
+    /// <summary>
+    /// Konstanty aplikace BrireDex.
+    /// </summary>
+    public static class Consts
+    {
+        /// <summary>
+        /// Konstanty databáze (uživatelé, klíče nastavení, skupiny partnerů).
+        /// </summary>
+        public static class Data
+        {
+            #region Users
+
+            /// <summary>
+            /// Identifikátor systémového účtu (řádek '#system' tabulky Users); nese systémová nastavení.
+            /// </summary>
+            public static readonly Guid SystemUserId = new Guid("00000000-0000-0000-0000-000000000001");
+
+            /// <summary>
+            /// Identifikátor výchozího uživatele (řádek '#briredex' tabulky Users).
+            /// </summary>
+            public static readonly Guid DefaultUserId = new Guid("00000000-0000-0000-0000-000000000002");
+
+            #endregion
+
+            #region Settings keys
+
+            /// <summary>
+            /// Klíč systémového nastavení s verzí databáze.
+            /// </summary>
+            public static readonly string SettingsKeyDbVersion = "DbVersion";
+
+            #endregion
+
+            #region Partners
+
+            /// <summary>
+            /// Partneři Portálu ZP (pojišťovny portálu a jeho testovací partner).
+            /// </summary>
+            public static readonly IList<Partner> PortalZpPartners = new List<Partner>
+            {
+                Partner.PortalZP_CPZP,
+                Partner.PortalZP_OZP,
+                Partner.PortalZP_RBP,
+                Partner.PortalZP_ZPS,
+                Partner.PortalZP_VOZP,
+                Partner.PortalZP_PZP,
+                Partner.PortalZP,
+                Partner.Test,
+            }.AsReadOnly();
+
+            #endregion
+        }
+    }
+}
