@@ -1,5 +1,11 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
+
+using ZallaDor.Framework.Common;
+
+using BrireDex.Business.Utility;
+using BrireDex.Upgrade;
 
 namespace BrireDex.Win
 {
@@ -17,9 +23,44 @@ namespace BrireDex.Win
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
+            if (!UpdateDatabase())
+            {
+                return;
+            }
+
             var form = new FormMain();
             BrireDexApplication.MainForm = form;
             Application.Run(form);
+        }
+
+        /// <summary>
+        /// Vytvoří (chybí-li) a aktualizuje databázi ve složce dat uživatele. Chybu ukáže a vrátí false.
+        /// </summary>
+        private static bool UpdateDatabase()
+        {
+            string error;
+            try
+            {
+                var errors = UpdateManager.UpdateDatabase()
+                    .SelectMany(result => result.StatementsResults
+                        .Where(statement => statement.State == StatementState.Error)
+                        .Select(statement => StringHelper.Format("{0}: {1}", result.Script.Name, statement.ErrorText)))
+                    .ToList();
+                if (errors.Count == 0)
+                {
+                    return true;
+                }
+                error = string.Join(Environment.NewLine, errors);
+            }
+            catch (Exception ex)
+            {
+                LogManager.ErrorFormat(ex, "{0}.UpdateDatabase failed", typeof(Program).FullName);
+                error = ex.Message;
+            }
+
+            MessageBox.Show(StringHelper.Format("Databázi programu ve složce {0} se nepodařilo vytvořit nebo aktualizovat.{1}{1}{2}", DataHelper.DataPath, Environment.NewLine, error),
+                "BrireDex", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return false;
         }
     }
 }
