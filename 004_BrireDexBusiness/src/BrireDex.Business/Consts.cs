@@ -10,6 +10,33 @@ namespace BrireDex.Business
     /// </summary>
     public static class Consts
     {
+        #region Keys
+
+        /// <summary>
+        /// Klíč šifrování hesel (uživatelé, hesla v nastavení).
+        /// </summary>
+        public static readonly string Key = "BrireDex.2.0-ZallaDor-Key";
+
+        /// <summary>
+        /// Klíč šifrování hesel starších verzí (hesla uživatelů zašifrovaná před podpisem sestavení).
+        /// </summary>
+        public static readonly string KeyWithoutSNK = "BrireDex-ZallaDor-Key";
+
+        /// <summary>
+        /// Název licenčního souboru ve složce programu.
+        /// </summary>
+        public static readonly string LicenseFileName = "BrireDex.lic";
+
+        /// <summary>
+        /// Klíč šifrování data ze serveru licencí (DateService).
+        /// </summary>
+        public static string GetKeyNzs()
+        {
+            return "ZallaDor-Nzs-DateService";
+        }
+
+        #endregion
+
         /// <summary>
         /// Konstanty databáze (uživatelé, klíče nastavení, skupiny partnerů).
         /// </summary>
@@ -39,6 +66,16 @@ namespace BrireDex.Business
             #endregion
 
             #region Partners
+
+            /// <summary>
+            /// Partneři, kterým se zprávy posílají bránou PVS (GovTalk).
+            /// </summary>
+            public static readonly IList<Partner> PvsPartners = new List<Partner>
+            {
+                Partner.Cssz,
+                Partner.Mf,
+                Partner.Instat,
+            }.AsReadOnly();
 
             /// <summary>
             /// Partneři Portálu ZP (pojišťovny portálu a jeho testovací partner).

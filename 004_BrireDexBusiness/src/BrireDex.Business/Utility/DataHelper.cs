@@ -2,6 +2,14 @@ using System;
 using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
+using System.Linq;
+using System.Text;
+using System.Xml;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+
+using BrireDex.Business.Model;
+using BrireDex.Business.Model.Data;
 
 namespace BrireDex.Business.Utility
 {
@@ -62,6 +70,61 @@ namespace BrireDex.Business.Utility
         public static Guid GetNewIdentifier()
         {
             return Guid.NewGuid();
+        }
+
+        /// <summary>
+        /// Zprávy, které smí vidět aktuální uživatel: nepřihlášený (výchozí) uživatel a uživatel s právem na cizí
+        /// dokumenty vidí všechny, ostatní jen své a ty, které nemají vlastníka.
+        /// </summary>
+        public static IQueryable<MessageInfo> FilterMessagesByUserRights(this IQueryable<MessageInfo> messages)
+        {
+            if (!User.IsLogged || User.HasRight(UserRights.OthersDocuments))
+            {
+                return messages;
+            }
+
+            Guid userId = User.Current.Id;
+            return messages.Where(item => item.OwnerId == null || item.OwnerId == userId);
+        }
+
+        /// <summary>
+        /// Odstraní z XML deklarace oborů názvů a předpony: elementy i atributy mají jen místní názvy.
+        /// </summary>
+        public static string RemoveNamespaceDefinitions(string xml)
+        {
+            XElement root = XElement.Parse(xml, LoadOptions.PreserveWhitespace);
+            foreach (XElement element in root.DescendantsAndSelf())
+            {
+                element.Name = element.Name.LocalName;
+                foreach (XAttribute attribute in element.Attributes().ToList())
+                {
+                    if (attribute.IsNamespaceDeclaration || attribute.Name.Namespace != XNamespace.None)
+                    {
+                        attribute.Remove();
+                        if (!attribute.IsNamespaceDeclaration && element.Attribute(attribute.Name.LocalName) == null)
+                        {
+                            element.Add(new XAttribute(attribute.Name.LocalName, attribute.Value));
+                        }
+                    }
+                }
+            }
+            return root.ToString(SaveOptions.DisableFormatting);
+        }
+
+        /// <summary>
+        /// Převede objekt na XML (XmlSerializer) v kódování UTF-8.
+        /// </summary>
+        public static string Serialize(object data)
+        {
+            var serializer = new XmlSerializer(data.GetType());
+            using (var stream = new MemoryStream())
+            {
+                using (XmlWriter writer = XmlWriter.Create(stream, new XmlWriterSettings { Encoding = new UTF8Encoding(false), Indent = true }))
+                {
+                    serializer.Serialize(writer, data);
+                }
+                return Encoding.UTF8.GetString(stream.ToArray());
+            }
         }
 
         #endregion
