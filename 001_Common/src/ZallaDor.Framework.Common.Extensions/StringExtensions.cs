@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -10,11 +9,9 @@ namespace ZallaDor.Framework.Common.Extensions
     /// </summary>
     public static class StringExtensions
     {
-        private const int c_ivLength = 16;
-
         /// <summary>
-        /// Zašifruje text. Výsledek (Base64) obsahuje náhodný inicializační vektor, stejný text tedy dává pokaždé jiný výsledek.
-        /// Null a prázdný text vrací beze změny.
+        /// Zašifruje text. Stejný text se stejným klíčem dává vždy stejný výsledek (Base64),
+        /// takže zašifrovaná hesla lze porovnávat. Null a prázdný text vrací beze změny.
         /// </summary>
         /// <param name="value">Text k zašifrování.</param>
         /// <param name="key">Klíč.</param>
@@ -26,19 +23,10 @@ namespace ZallaDor.Framework.Common.Extensions
             }
 
             using (Aes aes = CreateAes(key))
+            using (ICryptoTransform encryptor = aes.CreateEncryptor())
             {
-                aes.GenerateIV();
-                using (var output = new MemoryStream())
-                {
-                    output.Write(aes.IV, 0, aes.IV.Length);
-                    using (var crypto = new CryptoStream(output, aes.CreateEncryptor(), CryptoStreamMode.Write))
-                    {
-                        byte[] data = Encoding.UTF8.GetBytes(value);
-                        crypto.Write(data, 0, data.Length);
-                    }
-
-                    return Convert.ToBase64String(output.ToArray());
-                }
+                byte[] data = Encoding.UTF8.GetBytes(value);
+                return Convert.ToBase64String(encryptor.TransformFinalBlock(data, 0, data.Length));
             }
         }
 
@@ -57,21 +45,11 @@ namespace ZallaDor.Framework.Common.Extensions
             }
 
             byte[] data = Convert.FromBase64String(value);
-            if (data.Length <= c_ivLength)
-            {
-                throw new CryptographicException("Zašifrovaný text je příliš krátký.");
-            }
-
             using (Aes aes = CreateAes(key))
+            using (ICryptoTransform decryptor = aes.CreateDecryptor())
             {
-                byte[] iv = new byte[c_ivLength];
-                Array.Copy(data, iv, c_ivLength);
-                aes.IV = iv;
-                using (ICryptoTransform decryptor = aes.CreateDecryptor())
-                {
-                    byte[] plain = decryptor.TransformFinalBlock(data, c_ivLength, data.Length - c_ivLength);
-                    return Encoding.UTF8.GetString(plain);
-                }
+                byte[] plain = decryptor.TransformFinalBlock(data, 0, data.Length);
+                return Encoding.UTF8.GetString(plain);
             }
         }
 
@@ -80,9 +58,15 @@ namespace ZallaDor.Framework.Common.Extensions
             Aes aes = Aes.Create();
             aes.Mode = CipherMode.CBC;
             aes.Padding = PaddingMode.PKCS7;
+            byte[] keyBytes = Encoding.UTF8.GetBytes(key ?? string.Empty);
             using (SHA256 sha = SHA256.Create())
             {
-                aes.Key = sha.ComputeHash(Encoding.UTF8.GetBytes(key ?? string.Empty));
+                aes.Key = sha.ComputeHash(keyBytes);
+            }
+
+            using (MD5 md5 = MD5.Create())
+            {
+                aes.IV = md5.ComputeHash(keyBytes);
             }
 
             return aes;

@@ -2,6 +2,7 @@ using System;
 using AppContext = BrireDex.Business.AppContext;
 using BrireDex.Business.Model.Data;
 using Xunit;
+using ZallaDor.Framework.Common.Extensions;
 using static BrireDex.Business.Consts;
 
 namespace BrireDex.Tests.Business
@@ -43,11 +44,17 @@ namespace BrireDex.Tests.Business
         }
 
         [Fact]
-        public void WrongPasswordAndSystemAccountsAreRefused()
+        public void PasswordIsCheckedAndSystemAccountsAreRefused()
         {
             using (new BusinessDatabase())
             {
                 AddUser("novak", "");
+                AddUser("dvorak", "tajne".Encrypt(Key));
+
+                Assert.Null(AppContext.Current.LoginUser("dvorak", "jine"));
+                Assert.Equal("dvorak", AppContext.Current.LoginUser("dvorak", "tajne").Login);
+                AppContext.Current.LogoutUser();
+
                 AddUser("servis", "", isSystem: true);
 
                 Assert.Null(AppContext.Current.LoginUser("novak", "heslo"));

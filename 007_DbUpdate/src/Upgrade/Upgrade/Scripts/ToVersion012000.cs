@@ -4,6 +4,7 @@ using ZallaDor.Framework;
 using ZallaDor.Framework.Common;
 
 using BrireDex.Business.Model;
+using BrireDex.Business.Partners.VZPPoint;
 
 
 namespace BrireDex.Upgrade
@@ -87,7 +88,7 @@ namespace BrireDex.Upgrade
         /// </summary>
         private void UpdateConfigurationKeys(ref UpdateScriptResult scriptResult)
         {
-            StatementResult result = UpdateConfigurationKey("VZP_POINT_URL", "https://point.vzp.cz/kom_brana.phtml", "VZP Point - URL adresa");
+            StatementResult result = UpdateConfigurationKey(VZPPointSettings.UrlKey, "https://point.vzp.cz/kom_brana.phtml", "VZP Point - URL adresa");
             scriptResult.StatementsResults.Add(result);
             result = UpdateConfigurationKey("VZP_POINT_FOLDER_AUTO", "Messages/VZPPoint/Auto", "VZP Point - Adresář pro automatické načítání zpráv");
             scriptResult.StatementsResults.Add(result);
