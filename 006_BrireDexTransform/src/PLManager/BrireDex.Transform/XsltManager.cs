@@ -653,6 +653,7 @@ namespace BrireDex.Transform {
                 fileNames.XsltFileName = CreateTempFile(xslt, s_fileNameXslt, tempFileId, fileEncoding);
                 fileNames.XmlFileName = CreateTempFileDetectEnc(messageDecodedResponse, s_fileNameXml, tempFileId);
                 fileNames.HtmlFileName = CreateTempHtmlFile(tempFileId, fileEncoding, out error);
+                fileNames.Error = error;
             }
 
             return fileNames;
@@ -762,7 +763,7 @@ namespace BrireDex.Transform {
                 pppzam.Add(new XElement("logoFilePath", logoFilePath));
                 xml = pppzam.ToString();
             } else {
-                XElement hoz = body.Descendants("HOZ").FirstOrDefault();
+                XElement hoz = body.Descendants("HOZ").FirstOrDefault() ?? body.Root;
                 hoz.Add(new XElement("logoFilePath", logoFilePath));
                 xml = hoz.ToString();
             }
