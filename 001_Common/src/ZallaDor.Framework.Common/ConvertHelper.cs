@@ -17,12 +17,18 @@ namespace ZallaDor.Framework.Common
         }
 
         /// <summary>
-        /// Logická hodnota z textu ("True"/"False"); nejde-li text převést, vrací <paramref name="defaultValue"/>.
+        /// Logická hodnota z textu ("True"/"False", jak ji ukládá nastavení, nebo "1"/"0", jak ji zapisují skripty databáze);
+        /// nejde-li text převést, vrací <paramref name="defaultValue"/>.
         /// </summary>
         public static bool GetValue(string value, bool defaultValue)
         {
             bool result;
-            return bool.TryParse(value, out result) ? result : defaultValue;
+            if (bool.TryParse(value, out result))
+            {
+                return result;
+            }
+
+            return value == "1" ? true : value == "0" ? false : defaultValue;
         }
 
         /// <summary>

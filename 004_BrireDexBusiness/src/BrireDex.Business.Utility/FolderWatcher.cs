@@ -346,12 +346,11 @@ namespace BrireDex.Business.Utility
         }
 
         /// <summary>
-        /// Příznak z nastavení: skripty databáze zapisují "1", nastavení aplikace "True".
+        /// Příznak z nastavení.
         /// </summary>
         private static bool GetFlag(string key)
         {
-            string value = AppContext.Current.AppSettings[key];
-            return value == "1" || ConvertHelper.GetValue(value, false);
+            return ConvertHelper.GetValue(AppContext.Current.AppSettings[key], false);
         }
 
         #endregion
