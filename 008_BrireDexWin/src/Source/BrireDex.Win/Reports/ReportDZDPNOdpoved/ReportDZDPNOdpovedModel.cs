@@ -369,8 +369,6 @@ namespace BrireDex.Win.Reports.ReportDZDPNOdpoved
                         }
                         else
                         {
-                            detailItemData.LekarNazevPzs = "Neuvedeno";
-                            detailItemData.LekarJmeno = "Neuvedeno";
                             detailItemData.LekarAdresaIcpe = "Neuvedeno";
                         }
                     }
