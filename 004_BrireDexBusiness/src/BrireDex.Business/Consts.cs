@@ -63,6 +63,11 @@ namespace BrireDex.Business
             /// </summary>
             public static readonly string SettingsKeyDbVersion = "DbVersion";
 
+            /// <summary>
+            /// Předpona klíčů nastavení, která si ukládá aplikace sama (např. rozložení oken).
+            /// </summary>
+            public static readonly string SettingsApplicationKeyPrefix = "Application_";
+
             #endregion
 
             #region Partners

@@ -295,6 +295,7 @@ namespace BrireDex.Win
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Seznam služeb (modulů)";
+            this.Load += new System.EventHandler(this.FormServicesList_Load);
             ((System.ComponentModel.ISupportInitialize)(this.treeList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).EndInit();
             this.xtraTabControl1.ResumeLayout(false);

@@ -126,11 +126,11 @@ namespace BrireDex.Win
                 else
                 {
                     treeList.AppendNode(new object[] { "PVPOJ 2025 - Přehled o výši pojistného pro rok 2025", string.Empty, Resources.UI_ServiceInfo_NotLicensed }, rootNode);
-                    if (LicenseManager.IsOnlyModuleLicensed(Partner.Cssz, MessageType.CSSZ_PVPOJ23))
+                    if (LicenseManager.IsOnlyModuleLicensed(Partner.Cssz, MessageType.CSSZ_PVPOJ23V11))
                     {
                         treeList.AppendNode(new object[] { "PVPOJ 2023 v1.1 - Přehled o výši pojistného pro rok 2024", string.Empty, Resources.UI_ServiceInfo_Licensed }, rootNode);
                     }
-                    else if (LicenseManager.IsOnlyModuleLicensed(Partner.Cssz, MessageType.CSSZ_PVPOJ23V11))
+                    else if (LicenseManager.IsOnlyModuleLicensed(Partner.Cssz, MessageType.CSSZ_PVPOJ23))
                     {
                         treeList.AppendNode(new object[] { "PVPOJ 2023 - Přehled o výši pojistného pro rok 2023", string.Empty, Resources.UI_ServiceInfo_Licensed }, rootNode);
                     }
@@ -219,7 +219,7 @@ namespace BrireDex.Win
                 treeList.AppendNode(new object[] { "IRSRPO - Přihláška k registraci pro právnické osoby", string.Empty, LicenseManager.IsOnlyModuleLicensed(Partner.Mf, MessageType.MF_IRSRPO) ? Resources.UI_ServiceInfo_Licensed : Resources.UI_ServiceInfo_NotLicensed }, rootNode);
                 treeList.AppendNode(new object[] { "IRSRPP - Přihláška k registraci pro plátcovy pokladny", string.Empty, LicenseManager.IsOnlyModuleLicensed(Partner.Mf, MessageType.MF_IRSRPP) ? Resources.UI_ServiceInfo_Licensed : Resources.UI_ServiceInfo_NotLicensed }, rootNode);
                 treeList.AppendNode(new object[] { "MF_DPFZC1 - Daň z příjmů fyzických osob pro poplatníky mající pouze příjmy ze závislé činnosti ze zdrojů na území České republiky(včetně daňových nerezidentů České republiky) -pro zdaňovací období roku 2016(verze 1.1.1)", string.Empty, LicenseManager.IsOnlyModuleLicensed(Partner.Mf, MessageType.MF_DPFZC1) ? Resources.UI_ServiceInfo_Licensed : Resources.UI_ServiceInfo_NotLicensed }, rootNode);
-                treeList.AppendNode(new object[] { "MF_DPHKH1 - Kontrolní hlášení DPH platné od 1.1.2016(verze 2.1.1)", string.Empty, LicenseManager.IsOnlyModuleLicensed(Partner.Mf, MessageType.MF_DPFZC1) ? Resources.UI_ServiceInfo_Licensed : Resources.UI_ServiceInfo_NotLicensed }, rootNode);
+                treeList.AppendNode(new object[] { "MF_DPHKH1 - Kontrolní hlášení DPH platné od 1.1.2016(verze 2.1.1)", string.Empty, LicenseManager.IsOnlyModuleLicensed(Partner.Mf, MessageType.MF_DPHKH1_2017) ? Resources.UI_ServiceInfo_Licensed : Resources.UI_ServiceInfo_NotLicensed }, rootNode);
                 treeList.AppendNode(new object[] { "MF_DPSHL1 - Hlášení plátce daně o dani z příjmů vybírané srážkou(veze 1.1.1)", string.Empty, LicenseManager.IsOnlyModuleLicensed(Partner.Mf, MessageType.MF_DPSHL1) ? Resources.UI_ServiceInfo_Licensed : Resources.UI_ServiceInfo_NotLicensed }, rootNode);
                 treeList.AppendNode(new object[] { "MF_DPSVD2 - Vyúčtování daně vybírané srážkou podle zvláštní sazby daně (verze 8.1.1)", string.Empty, LicenseManager.IsOnlyModuleLicensed(Partner.Mf, MessageType.MF_DPSVD2) ? Resources.UI_ServiceInfo_Licensed : Resources.UI_ServiceInfo_NotLicensed }, rootNode);
                 treeList.AppendNode(new object[] { "MF_DPZMB1 - Žádost podle §35d odst. 5 zákona o daních z příjmů", string.Empty, LicenseManager.IsOnlyModuleLicensed(Partner.Mf, MessageType.MF_DPZMB1) ? Resources.UI_ServiceInfo_Licensed : Resources.UI_ServiceInfo_NotLicensed }, rootNode);
@@ -231,7 +231,7 @@ namespace BrireDex.Win
 
                 SetTreeNodeVisibility();
 
-                if (treeList.Nodes.Count() > 0)
+                if (treeList.Nodes.Any(node => node.Visible))
                 {
                     treeList.ExpandAll();
                 }
@@ -277,7 +277,7 @@ namespace BrireDex.Win
                                 }
                             }
 
-                            if ((l_node2.GetValue(2).ToString() != Resources.UI_ServiceInfo_NotLicensed) || l_visible2 == true)
+                            if ((!l_node2.HasChildren && l_node2.GetValue(2).ToString() != Resources.UI_ServiceInfo_NotLicensed) || l_visible2 == true)
                             {
                                 l_node2.Visible = true;
                                 l_visible       = true;
@@ -341,7 +341,7 @@ namespace BrireDex.Win
 
         private void checkBox_ShowOnlyLicenced_CheckedChanged(object sender, EventArgs e)
         {
-            SetTreeNodeVisibility();
+            PopulateModulesTree();
         }
     }
 }
