@@ -69,7 +69,7 @@ namespace BrireDex.Win.UserControls.Partners
 
         private bool ValidateVS(string text)
         {
-            return (Regex.Match(text, @"^\d{1,10}$").Success || this.checkedListBoxControlVS.CheckedItems.Count > 0);
+            return (Regex.Match(text, @"^\d{1,10}$").Success || (this.checkEdit_UsePredefinedVS.Checked && this.checkedListBoxControlVS.CheckedItems.Count > 0));
         }
 
         public CsszDZDPNAddNew()

@@ -178,6 +178,7 @@ namespace BrireDex.Win.UserControls.Settings
             this.ctrlManualDelete.Properties.Caption = "Po načtení datové věty vymazat zdrojový soyubor";
             this.ctrlManualDelete.Size = new System.Drawing.Size(272, 18);
             this.ctrlManualDelete.TabIndex = 4;
+            this.ctrlManualDelete.CheckedChanged += new System.EventHandler(this.ctrlManualPath_EditValueChanged);
             // 
             // ctrlManualPath
             // 

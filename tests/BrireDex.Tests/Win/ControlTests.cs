@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using AppContext = BrireDex.Business.AppContext;
+using BrireDex.Business.Model.Data;
+using BrireDex.Business.Partners.Cssz;
+using BrireDex.Tests.Business;
+using BrireDex.Win.UserControls.Partners;
+using BrireDex.Win.UserControls.Settings;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BrireDex.Tests.Win
+{
+    [Collection("DataDirectory")]
+    public class ControlTests
+    {
+        static IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        [Fact]
+        public void DzdpnRequestNeedsATypedOrAChosenPredefinedVariableSymbol()
+        {
+            using (new BusinessDatabase())
+            {
+                AppContext.DataContext.Users.Add(new User { Id = Guid.NewGuid(), UserName = "Jan Novák", Login = "novak", Password = "", IsSystem = false });
+                AppContext.DataContext.SaveChanges();
+                AppContext.Current.LoginUser("novak", "");
+                CsszSettings.DZDPNVS = "1234|#|Firma a.s.|@|5678|#|Pobočka|@|";
+
+                using (var control = new CsszDZDPNAddNew())
+                {
+                    Assert.Equal(new[] { "1234 - Firma a.s.", "5678 - Pobočka" }, All(control).OfType<CheckedListBoxControl>().Single().Items.Cast<object>().Select(i => i.ToString()));
+                    Assert.True(control.IsValid);
+
+                    All(control).OfType<CheckEdit>().Single(c => c.Name == "checkEdit_UsePredefinedVS").Checked = false;
+                    Assert.False(control.IsValid);
+
+                    var vs = All(control).OfType<TextEdit>().Single(c => c.Name == "textEdit_VS");
+                    vs.Text = "12345";
+                    Assert.True(control.IsValid);
+                    vs.Text = "12a";
+                    Assert.False(control.IsValid);
+                }
+            }
+        }
+
+        [Fact]
+        public void FolderPagesReportEveryChangeOfTheirOptions()
+        {
+            using (var page = new DataFolder())
+            {
+                var changes = 0;
+                page.OptionsChanged += (sender, e) => changes++;
+                page.AutoProcessMessages = true;
+                page.AutoProcessPath = "Vstup";
+                page.AutoProcessInterval = 60;
+                page.ManualProcessPath = "Ručně";
+                page.ManualDelete = true;
+                page.ArchiveMessages = true;
+                page.ArchivePath = "Archiv";
+
+                Assert.Equal(7, changes);
+                Assert.Equal((true, "Vstup", 60, "Ručně", true, true, "Archiv"),
+                    (page.AutoProcessMessages, page.AutoProcessPath, page.AutoProcessInterval, page.ManualProcessPath, page.ManualDelete, page.ArchiveMessages, page.ArchivePath));
+            }
+
+            using (var page = new DataFolderSimple())
+            {
+                var changes = 0;
+                page.OptionsChanged += (sender, e) => changes++;
+                page.ManualDelete = true;
+                Assert.Equal(1, changes);
+            }
+        }
+    }
+}
