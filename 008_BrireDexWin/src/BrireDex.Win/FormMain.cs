@@ -1,5 +1,12 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
+
+using DevExpress.XtraBars;
+
+using ZallaDor.Framework.Design.Images;
+
+using BrireDex.Business.Utility;
 
 namespace BrireDex.Win
 {
@@ -15,6 +22,30 @@ namespace BrireDex.Win
         private ToolStripMenuItem menuKonec;
         private StatusStrip ctrlStatusBar;
         private ToolStripStatusLabel ctrlStatusInfo;
+        private ToolStripStatusLabel ctrlStatusAdditionalInfo;
+
+        #endregion
+
+        #region Events
+
+        /// <summary>
+        /// Uživatel se přihlásil.
+        /// </summary>
+        public event EventHandler UserLoggedIn;
+
+        /// <summary>
+        /// Uživatel se odhlásil.
+        /// </summary>
+        public event EventHandler UserLoggedOut;
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// Hlídání složek se zprávami portálů.
+        /// </summary>
+        public MessageWatcher MessageWatcher { get; } = new MessageWatcher();
 
         #endregion
 
@@ -23,6 +54,42 @@ namespace BrireDex.Win
         public FormMain()
         {
             InitializeComponent();
+        }
+
+        #endregion
+
+        #region Public Methods
+
+        /// <summary>
+        /// Nastaví kurzor hlavního okna.
+        /// </summary>
+        public void SetCursor(Cursor cursor)
+        {
+            Cursor = cursor;
+        }
+
+        /// <summary>
+        /// Zobrazí text v hlavním poli stavového řádku.
+        /// </summary>
+        public void SetStatusBarInfo(string text)
+        {
+            ctrlStatusInfo.Text = text;
+        }
+
+        /// <summary>
+        /// Zobrazí text v doplňkovém poli stavového řádku.
+        /// </summary>
+        public void SetStatusBarAdditionalInfo(string text)
+        {
+            ctrlStatusAdditionalInfo.Text = text;
+        }
+
+        /// <summary>
+        /// Nastaví tlačítku panelu 32bodový obrázek společné sady (<see cref="ICommonImages"/>) daného jména.
+        /// </summary>
+        public static void SetButtonLargeImage32(BarLargeButtonItem button, string imageName)
+        {
+            button.LargeGlyph = (Image)typeof(ICommonImages).GetProperty(imageName).GetValue(ImageManager.Normal32);
         }
 
         #endregion
@@ -36,10 +103,12 @@ namespace BrireDex.Win
             menuKonec = new ToolStripMenuItem("&Konec", null, (sender, e) => Close());
             ctrlStatusBar = new StatusStrip();
             ctrlStatusInfo = new ToolStripStatusLabel { Spring = true, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
+            ctrlStatusAdditionalInfo = new ToolStripStatusLabel();
 
             menuSoubor.DropDownItems.Add(menuKonec);
             ctrlMenu.Items.Add(menuSoubor);
             ctrlStatusBar.Items.Add(ctrlStatusInfo);
+            ctrlStatusBar.Items.Add(ctrlStatusAdditionalInfo);
 
             Text = "BrireDex";
             ClientSize = new System.Drawing.Size(1024, 700);

@@ -22,11 +22,11 @@ namespace BrireDex.Win
             this.ctrlOkay = new DevExpress.XtraEditors.SimpleButton();
             this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
             this.tpRequestForm = new DevExpress.XtraTab.XtraTabPage();
-            this.ctrlFormView = new System.Windows.Forms.WebBrowser();
+            this.ctrlFormView = new HtmlView.WebBrowser();
             this.tpRequestXml = new DevExpress.XtraTab.XtraTabPage();
-            this.ctrlXmlView = new System.Windows.Forms.WebBrowser();
+            this.ctrlXmlView = new HtmlView.WebBrowser();
             this.tpResponse = new DevExpress.XtraTab.XtraTabPage();
-            this.ctrlResponseView = new System.Windows.Forms.WebBrowser();
+            this.ctrlResponseView = new HtmlView.WebBrowser();
             this.panelControl_DZNPPrint = new DevExpress.XtraEditors.PanelControl();
             this.simpleButton_PHDZD = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton_PDP = new DevExpress.XtraEditors.SimpleButton();
@@ -739,9 +739,9 @@ namespace BrireDex.Win
         private DevExpress.XtraEditors.LabelControl labelControl2;
         private DevExpress.XtraEditors.TextEdit ctrlInternalId;
         private DevExpress.XtraEditors.LabelControl labelControl1;
-        private System.Windows.Forms.WebBrowser ctrlFormView;
+        private HtmlView.WebBrowser ctrlFormView;
         private DevExpress.XtraTab.XtraTabPage tpRequestXml;
-        private System.Windows.Forms.WebBrowser ctrlXmlView;
+        private HtmlView.WebBrowser ctrlXmlView;
         private DevExpress.XtraTab.XtraTabPage tpDetails;
         private DevExpress.XtraEditors.PanelControl panelControl_Attachments;
         private DevExpress.XtraEditors.LabelControl labelControl_AttachmentFileName;
@@ -757,7 +757,7 @@ namespace BrireDex.Win
         private DevExpress.XtraEditors.SimpleButton simpleButton_Storno;
         private DevExpress.XtraEditors.LabelControl labelControl6;
         private DevExpress.XtraEditors.SimpleButton simpleButton_AllDPN;
-        private System.Windows.Forms.WebBrowser ctrlResponseView;
+        private HtmlView.WebBrowser ctrlResponseView;
         private DevExpress.XtraEditors.PanelControl panelControl_TryDecrypt;
         private DevExpress.XtraEditors.LabelControl labelControl7;
         private DevExpress.XtraEditors.SimpleButton btnDZDPNDecrypt;

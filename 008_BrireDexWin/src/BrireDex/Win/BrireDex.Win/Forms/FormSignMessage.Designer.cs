@@ -30,9 +30,9 @@ namespace BrireDex.Win
             this.cmdSign = new DevExpress.XtraEditors.SimpleButton();
             this.cmdCancel = new DevExpress.XtraEditors.SimpleButton();
             this.tpSource = new DevExpress.XtraTab.XtraTabPage();
-            this.ctrlMessageSourceXml = new System.Windows.Forms.WebBrowser();
+            this.ctrlMessageSourceXml = new HtmlView.WebBrowser();
             this.tpFormView = new DevExpress.XtraTab.XtraTabPage();
-            this.ctrlMessage = new System.Windows.Forms.WebBrowser();
+            this.ctrlMessage = new HtmlView.WebBrowser();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.ctrlPartner = new DevExpress.XtraEditors.TextEdit();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
@@ -345,9 +345,9 @@ namespace BrireDex.Win
         private DevExpress.XtraEditors.CheckEdit ctrlRemember;
         private DevExpress.XtraEditors.LabelControl ctrlCertificateInfo;
         private DevExpress.XtraTab.XtraTabPage tpSource;
-        private System.Windows.Forms.WebBrowser ctrlMessageSourceXml;
+        private HtmlView.WebBrowser ctrlMessageSourceXml;
         private DevExpress.XtraTab.XtraTabPage tpFormView;
-        private System.Windows.Forms.WebBrowser ctrlMessage;
+        private HtmlView.WebBrowser ctrlMessage;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.TextEdit ctrlPartner;
         private System.Windows.Forms.PictureBox pictureBox1;

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors.Controls;
 using ZallaDor.Framework.Common;
 using ZallaDor.Framework.Common.Extensions;
 using ZallaDor.Framework.Common.Security;
-using ZallaDor.Framework.Common.Xml;
 using ZallaDor.Framework.Common.Zip;
 using ZallaDor.Framework.Win.Forms;
 using BrireDex.Business;
@@ -344,7 +343,7 @@ namespace BrireDex.Win
         private void FormSignMessage_Load(object sender, EventArgs e)
         {
             // Aktivování aplikace.
-            FlashWindow(this.Handle, true);
+            try { FlashWindow(this.Handle, true); } catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException) { } // mimo Windows (Mono) user32 není
         }
 
         private FormViewFileNames PrepareFormPreviewFileNames()
