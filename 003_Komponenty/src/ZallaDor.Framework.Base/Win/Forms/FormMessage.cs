@@ -96,7 +96,7 @@ namespace ZallaDor.Framework.Win.Forms
                 }
                 else
                     frm.ctrlDetail.Text = detail;
-                frm.Height = y;
+                frm.Height = String.IsNullOrEmpty(detail) ? y - frm.ctrlPanelDetail.Height : y;
                 frm.Width = x;
                 frm.ShowDialog();
             }
@@ -275,7 +275,7 @@ namespace ZallaDor.Framework.Win.Forms
           resources.ApplyResources(this.cmdDetail, "cmdDetail");
           this.cmdDetail.Appearance.Font = ((System.Drawing.Font)(resources.GetObject("cmdDetail.Appearance.Font")));
           this.cmdDetail.Appearance.Options.UseFont = true;
-          this.cmdDetail.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+          this.cmdDetail.DialogResult = System.Windows.Forms.DialogResult.None;
           this.cmdDetail.Name = "cmdDetail";
           this.cmdDetail.Click += new System.EventHandler(this.cmdDetail_Click);
           // 
