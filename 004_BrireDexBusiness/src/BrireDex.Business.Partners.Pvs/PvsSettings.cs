@@ -82,10 +82,10 @@ namespace BrireDex.Business.Partners.Pvs
         /// <summary>
         /// Certifikát pro přihlášení: cesta k souboru nebo otisk v úložišti.
         /// </summary>
-        private static string SignCertificateData
+        public static string SignCertificateData
         {
             get { return AppContext.Current.AppSettings[KEY_SIGN_CERTIFICATE_DATA]; }
-            set { AppContext.Current.AppSettings[KEY_SIGN_CERTIFICATE_DATA] = value; }
+            private set { AppContext.Current.AppSettings[KEY_SIGN_CERTIFICATE_DATA] = value; }
         }
 
         /// <summary>

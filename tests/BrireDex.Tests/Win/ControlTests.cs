@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using AppContext = BrireDex.Business.AppContext;
 using BrireDex.Business.Model.Data;
 using BrireDex.Business.Partners.Cssz;
+using BrireDex.Business.Partners.Pvs;
+using BrireDex.Business.Partners.VZPPoint;
 using BrireDex.Tests.Business;
 using BrireDex.Win.UserControls.Partners;
 using BrireDex.Win.UserControls.Settings;
@@ -42,6 +44,53 @@ namespace BrireDex.Tests.Win
                     vs.Text = "12a";
                     Assert.False(control.IsValid);
                 }
+            }
+        }
+
+        [Fact]
+        public void SettingsPagesShowAndStoreTheirSettings()
+        {
+            using (new BusinessDatabase())
+            {
+                AppContext.DataContext.Users.Add(new User { Id = Guid.NewGuid(), UserName = "Jan Novák", Login = "novak", Password = "", IsSystem = false });
+                AppContext.DataContext.SaveChanges();
+                AppContext.Current.LoginUser("novak", "");
+
+                VZPPointSettings.Url = "https://point.example/ws/";
+                VZPPointSettings.VzpUid = "UID-1";
+                using (var page = new VzpPoint())
+                {
+                    page.LoadSettings();
+                    var url = All(page).OfType<TextEdit>().Single(c => c.Name == "ctrlUrl");
+                    Assert.Equal("https://point.example/ws/", url.Text);
+                    All(page).OfType<TextEdit>().Single(c => c.Name == "ctrlUid").Text = "UID-2";
+                    page.SaveSettings();
+                    Assert.Equal("UID-2", VZPPointSettings.VzpUid);
+                }
+
+                PvsSettings.SignUserName = "firma";
+                using (var page = new Pvs_Sign())
+                {
+                    page.LoadSettings();
+                    Assert.Equal("firma", All(page).OfType<TextEdit>().Single(c => c.Name == "ctrlUserName").Text);
+                    All(page).OfType<TextEdit>().Single(c => c.Name == "ctrlPassword").Text = "tajné";
+                    page.SaveSettings();
+                    Assert.Equal("tajné", PvsSettings.SignPassword);
+                }
+
+                CsszSettings.DZDPNNotificationEmail = "1@firma.cz";
+                using (var page = new Cssz_General())
+                {
+                    page.LoadSettings();
+                    var error = All(page).OfType<LabelControl>().Single(c => c.Name == "labelControl_Error");
+                    All(page).OfType<CheckEdit>().Single(c => c.Name == "checkEdit_EmailNotifications").Checked = true;
+                    Assert.False(error.Visible);
+                    All(page).OfType<TextEdit>().Single(c => c.Name == "textEdit_Email").Text = "jan.novak+dpn@firma";
+                    Assert.True(error.Visible);
+                    page.SaveSettings();
+                    Assert.Equal((true, "jan.novak+dpn@firma"), (CsszSettings.DZDPNSendEmailNotification, CsszSettings.DZDPNNotificationEmail));
+                }
+                Assert.True(Cssz_General.IsEmail("j+dpn@firma.cz"));
             }
         }
 

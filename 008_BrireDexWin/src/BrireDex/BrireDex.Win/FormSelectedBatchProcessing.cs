@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BrireDex.Business.Applications;
 using BrireDex.Business.Model;
 using ZallaDor.Framework.Common.Extensions;
 using BrireDex.Business.Partners.Pvs;

@@ -74,10 +74,9 @@ namespace BrireDex.Win.UserControls.Settings
             this.ctrlUid.Location = new System.Drawing.Point(17, 215);
             this.ctrlUid.Name = "ctrlUid";
             this.ctrlUid.Size = new System.Drawing.Size(438, 20);
-            toolTipTitleItem1.Text = "URL pro komunikaci s B2B bránou VZP.";
+            toolTipTitleItem1.Text = "Uživatelský identifikátor pro VZP Point.";
             toolTipItem1.LeftIndent = 6;
-            toolTipItem1.Text = "URL zadávejte bez názvu konkrétní služby a <b>včetně</b> případného koncového lomít" +
-    "ka.";
+            toolTipItem1.Text = "Zadejte <b>UID</b> přidělený při registraci na VZP Point.";
             superToolTip1.AllowHtmlText = DevExpress.Utils.DefaultBoolean.True;
             superToolTip1.Items.Add(toolTipTitleItem1);
             superToolTip1.Items.Add(toolTipItem1);
@@ -148,7 +147,7 @@ namespace BrireDex.Win.UserControls.Settings
             certificateInfo1.Type = ZallaDor.Framework.Common.Security.CertificateType.None;
             certificateInfo1.X509Certificate = null;
             this.ctrlCertificate.Certificate = certificateInfo1;
-            this.ctrlCertificate.CertType = ZallaDor.Framework.Common.Security.CertificateType.PFX;
+            this.ctrlCertificate.CertType = ZallaDor.Framework.Common.Security.CertificateType.File;
             this.ctrlCertificate.DefaultExtension = "pfx";
             this.ctrlCertificate.FileFilter = "Podpisový certifikát (*.pfx)|*.pfx|Všechny soubory (*.*)|*.*";
             this.ctrlCertificate.Location = new System.Drawing.Point(17, 103);

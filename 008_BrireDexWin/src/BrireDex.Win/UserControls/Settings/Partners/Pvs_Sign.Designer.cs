@@ -64,7 +64,7 @@ namespace BrireDex.Win.UserControls.Settings
 			this.ctrlCertificateData.CertData = "";
 			certificateInfo3.Data = null;
 			certificateInfo3.Password = null;
-			certificateInfo3.Type = ZallaDor.Framework.Common.Security.CertificateType.NotSet;
+			certificateInfo3.Type = ZallaDor.Framework.Common.Security.CertificateType.None;
 			certificateInfo3.X509Certificate = null;
 			this.ctrlCertificateData.Certificate = certificateInfo3;
 			this.ctrlCertificateData.CertType = ZallaDor.Framework.Common.Security.CertificateType.File;

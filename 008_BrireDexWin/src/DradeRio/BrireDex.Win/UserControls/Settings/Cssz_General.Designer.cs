@@ -137,7 +137,7 @@ namespace BrireDex.Win.UserControls.Settings
             certificateInfo1.Type = ZallaDor.Framework.Common.Security.CertificateType.None;
             certificateInfo1.X509Certificate = null;
             this.ctrlDecryptCertificate.Certificate = certificateInfo1;
-            this.ctrlDecryptCertificate.CertType = ZallaDor.Framework.Common.Security.CertificateType.PrivateKey;
+            this.ctrlDecryptCertificate.CertType = ZallaDor.Framework.Common.Security.CertificateType.CurrentUserStorePrivate;
             this.ctrlDecryptCertificate.DefaultExtension = "cer";
             this.ctrlDecryptCertificate.FileFilter = "Šifrovací certifikát (*.cer)|*.cer|Všechny soubory (*.*)|*.*";
             this.ctrlDecryptCertificate.Location = new System.Drawing.Point(13, 84);
@@ -162,7 +162,7 @@ namespace BrireDex.Win.UserControls.Settings
             certificateInfo2.Type = ZallaDor.Framework.Common.Security.CertificateType.None;
             certificateInfo2.X509Certificate = null;
             this.ctrlEncryptCertificate.Certificate = certificateInfo2;
-            this.ctrlEncryptCertificate.CertType = ZallaDor.Framework.Common.Security.CertificateType.PublicKey;
+            this.ctrlEncryptCertificate.CertType = ZallaDor.Framework.Common.Security.CertificateType.CurrentUserStorePublic;
             this.ctrlEncryptCertificate.DefaultExtension = "cer";
             this.ctrlEncryptCertificate.FileFilter = "Šifrovací certifikát (*.cer)|*.cer|Všechny soubory (*.*)|*.*";
             this.ctrlEncryptCertificate.Location = new System.Drawing.Point(13, 172);
@@ -186,7 +186,7 @@ namespace BrireDex.Win.UserControls.Settings
             certificateInfo3.Type = ZallaDor.Framework.Common.Security.CertificateType.None;
             certificateInfo3.X509Certificate = null;
             this.ctrlSignCertificate.Certificate = certificateInfo3;
-            this.ctrlSignCertificate.CertType = ZallaDor.Framework.Common.Security.CertificateType.PrivateKey;
+            this.ctrlSignCertificate.CertType = ZallaDor.Framework.Common.Security.CertificateType.CurrentUserStorePrivate;
             this.ctrlSignCertificate.DefaultExtension = "pfx";
             this.ctrlSignCertificate.FileFilter = "Podpisový certifikát (*.pfx)|*.pfx|Všechny soubory (*.*)|*.*";
             this.ctrlSignCertificate.Location = new System.Drawing.Point(13, 0);

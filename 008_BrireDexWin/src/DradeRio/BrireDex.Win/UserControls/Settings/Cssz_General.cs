@@ -11,7 +11,7 @@ namespace BrireDex.Win.UserControls.Settings
     public partial class Cssz_General : DevExpress.XtraEditors.XtraUserControl
     {
         private const string MatchEmailPattern
-          = @"^[a-zA-Z][\w\.-]*[a-zA-Z0-9]@[a-zA-Z0-9][\w\.-]*[a-zA-Z0-9]\.[a-zA-Z][a-zA-Z\.]*[a-zA-Z]$";
+          = @"^[\w.+-]+@[a-zA-Z0-9][\w\.-]*[a-zA-Z0-9]\.[a-zA-Z][a-zA-Z\.]*[a-zA-Z]$";
         
         public Cssz_General()
         {

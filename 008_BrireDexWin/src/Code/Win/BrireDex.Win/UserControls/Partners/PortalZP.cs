@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
@@ -16,7 +15,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using ZallaDor.Framework.Common;
 using ZallaDor.Framework.Common.Utility;
-using ZallaDor.Framework.Common.Win;
 using ZallaDor.Framework.Win.Extensions;
 using ZallaDor.Framework.Win.Forms;
 using ZallaDor.Framework.Win.Helper;
@@ -27,7 +25,6 @@ using BrireDex.Business.Model.Data;
 using BrireDex.Business.Partners.PortalZP;
 using BrireDex.Business.Utility;
 using BrireDex.Win.Properties;
-using BrireDex.Win.UserControls.PartnerComponents;
 
 
 namespace BrireDex.Win.UserControls.Partners

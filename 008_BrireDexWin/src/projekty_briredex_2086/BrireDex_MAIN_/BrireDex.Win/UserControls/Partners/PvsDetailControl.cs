@@ -14,7 +14,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Xsl;
 using ZallaDor.Framework.Win.Forms;
-using BrireDex.Business.Model.Data.Common;
 
 namespace BrireDex.Win.UserControls.Partners
 {
