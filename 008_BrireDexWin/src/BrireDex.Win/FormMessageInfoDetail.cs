@@ -144,7 +144,7 @@ namespace BrireDex.Win
                     {
                         if (submissionResponseEncrypted.IndexOf("<Chyby>") >= 0)
                         {
-                            ctrlResponseView.DocumentText = string.Format("<html><head><title>Info</title></head><body><p style=\"color: Red;\">Při zpracovávání požadavku došlo k následujícím chybám:</p><p style=\"color: Red; font-weight: bold;\">{0}</p></body></html>", GetMFErrorDescription(m_messageInfo.Response));
+                            ctrlResponseView.DocumentText = string.Format("<html><head><title>Info</title></head><body><p style=\"color: Red;\">Při zpracovávání požadavku došlo k následujícím chybám:</p><p style=\"color: Red; font-weight: bold;\">{0}</p></body></html>", GetMFErrorDescription(submissionResponseEncrypted));
                         }
                         else if (submissionResponseEncrypted.IndexOf("<Stav>") >= 0)
                         {
@@ -260,6 +260,7 @@ namespace BrireDex.Win
         private void PrepareResponsePage(string messageName, Encoding fileEncoding, PvsMessageInfoDetail submissionResponseDecrypted)
         {
             m_messageInfo.Response = DataHelper.RemoveNamespaceDefinitions(submissionResponseDecrypted.ResultResponse);
+            Business.AppContext.DataContext.Entry(m_messageInfo).State = System.Data.Entity.EntityState.Unchanged; // jen k zobrazení, neukládat
             if (m_messageInfo.Response != null)
             {
                 bool isOdeslani = m_messageInfo.MessageType == MessageType.CSSZ_DZDPN20 || m_messageInfo.MessageType == MessageType.CSSZ_DZDPN20V2;

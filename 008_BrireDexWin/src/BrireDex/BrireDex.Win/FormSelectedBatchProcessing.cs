@@ -241,17 +241,17 @@ namespace BrireDex.Win
         {
             switch (messageState)
             {
-                case MessageState.New:
+                case MessageState.ReadyToSend:
                     return ResourcePartners.Pvs_BatchProcessingStateSingle_New;
 
-                case MessageState.Sent:
+                case MessageState.SubmissionPoll:
                     return ResourcePartners.Pvs_BatchProcessingStateSingle_Sent;
 
-                case MessageState.Processed:
+                case MessageState.SubmissionResponse:
                     return ResourcePartners.Pvs_BatchProcessingStateSingle_Processed;
 
                 default:
-                    return ResourcePartners.Pvs_BatchProcessingState_RecoverError;
+                    return ResourcePartners.Pvs_BatchProcessingStateSingle_RecoverError;
             }
         }
 

@@ -34,7 +34,7 @@ namespace BrireDex.Win.UserControls.Partners
 
       if (!AppContext.DataContext.Entry(messageInfo).Reference(r => r.PvsMessageInfo).IsLoaded)
       { 
-        AppContext.DataContext.Entry(messageInfo).Reference(r => r.PvsMessageInfo);
+        AppContext.DataContext.Entry(messageInfo).Reference(r => r.PvsMessageInfo).Load();
       }
 
       m_item = messageInfo.PvsMessageInfo;

@@ -92,7 +92,6 @@ namespace BrireDex.Win.UserControls.Partners
             // 
             // cmdOkay
             // 
-            this.cmdOkay.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.cmdOkay.Enabled = false;
             this.cmdOkay.Location = new System.Drawing.Point(206, 76);
             this.cmdOkay.Name = "cmdOkay";

@@ -442,6 +442,7 @@ namespace BrireDex.Win.UserControls.Partners
             // colMessageTypeTitle
             // 
             this.colMessageTypeTitle.Caption = "Typ dokladu";
+            this.colMessageTypeTitle.FieldName = "MessageTypeTitle";
             this.colMessageTypeTitle.Name = "colMessageTypeTitle";
             this.colMessageTypeTitle.Visible = true;
             this.colMessageTypeTitle.VisibleIndex = 6;

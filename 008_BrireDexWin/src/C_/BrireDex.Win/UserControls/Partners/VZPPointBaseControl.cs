@@ -162,7 +162,7 @@ namespace BrireDex.Win.UserControls.Partners
 
         public override bool IsPartner(Partner partner)
         {
-            return BrireDex.Business.Consts.Data.PortalZpPartners.Contains(partner);
+            return partner == Partner.VZPPoint;
         }
 
         public override MessageType MessageType
@@ -190,7 +190,7 @@ namespace BrireDex.Win.UserControls.Partners
         /// </summary>
         private void LoadData()
         {
-            int partnerId = (int) Partner.PortalZP;
+            int partnerId = (int) Partner.VZPPoint;
             int messageTypeId = (int) m_messageType;
 
             var messages = this.MessageType == MessageType.Unknown
@@ -365,7 +365,7 @@ namespace BrireDex.Win.UserControls.Partners
                 ofd.InitialDirectory = Path.GetDirectoryName(data);
 
                 // Process manually loaded message.
-                var result = BrireDexApplication.MainForm.MessageWatcher.ProcessManualInput(Portal.PortalZP, data);
+                var result = BrireDexApplication.MainForm.MessageWatcher.ProcessManualInput(Portal.VzpPoint, data);
                 if (result.Messages.Count == 0)
                 {
                     MessageForm.ShowError(Properties.Resources.UI_Info, Properties.Resources.UI_Message_Not_Processed, null);
@@ -423,7 +423,7 @@ namespace BrireDex.Win.UserControls.Partners
                     {
                         e.Value = 2;
                     }
-                    else if (state >= 101)
+                    else if (state >= 101 && state != 3002)
                     {
                         e.Value = 0;
                     }
