@@ -103,6 +103,7 @@ namespace VzpPrivateWs
             Stream responseStream = response.GetResponseStream();
             var data = new XmlDocument();
             data.Load(responseStream);
+            response.Close();
 
             try { _Logger.Debug("CallWebService Response: {0}", data.OuterXml); }
             catch { }

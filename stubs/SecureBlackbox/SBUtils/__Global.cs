@@ -1,4 +1,6 @@
 // Stand-in for SBUtils.__Global of EldoS SecureBlackbox: the library-wide functions.
+using System;
+
 namespace SBUtils
 {
     /// <summary>
@@ -12,6 +14,14 @@ namespace SBUtils
         /// </summary>
         public static void SetLicenseKey(string key)
         {
+        }
+
+        /// <summary>
+        /// The bytes as upper-case hexadecimal text without separators.
+        /// </summary>
+        public static string BinaryToString(byte[] buffer)
+        {
+            return BitConverter.ToString(buffer).Replace("-", string.Empty);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace BrireDex.Tests.Common
     {
         private const string Password = "heslo";
 
-        private static string PfxPath => Path.Combine(Path.GetDirectoryName(new Uri(typeof(SecurityTests).Assembly.CodeBase).LocalPath), "Common", "BrireDexTest.pfx");
+        internal static string PfxPath => Path.Combine(Path.GetDirectoryName(new Uri(typeof(SecurityTests).Assembly.CodeBase).LocalPath), "Common", "BrireDexTest.pfx");
 
         [Fact]
         public void HashOfKnownInput()
@@ -91,7 +91,7 @@ namespace BrireDex.Tests.Common
         /// Mono's store keeps only the certificate; it finds the key in a key container named by the SHA-256 of the
         /// certificate's tbsCertificate (as certmgr -add leaves it).
         /// </summary>
-        private sealed class StoreEntry : IDisposable
+        internal sealed class StoreEntry : IDisposable
         {
             private readonly X509Certificate2 m_certificate;
             private readonly RSACryptoServiceProvider m_key;

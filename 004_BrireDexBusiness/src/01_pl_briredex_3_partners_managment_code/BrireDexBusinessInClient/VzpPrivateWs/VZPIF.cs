@@ -5,11 +5,8 @@ using System.Diagnostics;
 using System.Security.Cryptography.X509Certificates;
 using SoapMessageLib;
 using VzpB2b_WSSAdapter;
-using WebBrowserSecurityCompliant;
 using System.Windows.Forms;
 using System.IO;
-using Interfaces;
-using Functions;
 using BrireDex.Business.Partners.Vzp;
 
 namespace VzpPrivateWs

@@ -6,7 +6,6 @@ using System.Xml;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using SBXMLTransform;
-using SBXMLDefs;
 using SBXMLCore;
 using SBXMLSig;
 using SBXMLSec;
@@ -47,7 +46,7 @@ namespace ZallaDor.Common
             var hlavniId = mrn != null && mrn.Trim().Length > 0 ? string.Format(" HlavniID=\"{0}\"", mrn) : "";
             var vedlejsiId = domena != "NCTS" || (domena == "NCTS" && string.IsNullOrEmpty(mrn)) ? string.Format(" VedlejsiID=\"{0}\"", lrn) : "";
             var guidScenareString = guidScenare != null && guidScenare.Trim().Length > 0 ? string.Format(" GuidScenare=\"{0}\"", guidScenare) : "";
-            var currentTimeZone = String.Format("+0{0}:00", TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now).Hours);
+            var currentTimeZone = DateTime.Now.ToString("zzz");
             var currentDateTimeString = DateTime.Now.ToString("s") + currentTimeZone;
             var applicationVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 

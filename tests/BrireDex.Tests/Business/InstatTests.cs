@@ -1,0 +1,37 @@
+using System.Xml;
+using BrireDex.Business.Partners.Instat.EcrMessage;
+using Xunit;
+
+namespace BrireDex.Tests.Business
+{
+    public class InstatTests
+    {
+        [Fact]
+        public void EcrErrorRepliesAreReadByKindOfReply()
+        {
+            var ker = new XmlDocument();
+            ker.LoadXml("<CZ907A><KER><KER01>G-1</KER01><KER02>2024-05-06</KER02><KER02T>10:11:12</KER02T><KER03>E12</KER03>" +
+                        "<KER04>Chybný kód zboží</KER04><KER05>řádek 3</KER05><KER06>kód 1234</KER06></KER></CZ907A>");
+            var van = new XmlDocument();
+            van.LoadXml("<ChybaVAN><Chyba Typ=\"V3\" Popis=\"Neplatný podpis\" DatumCas=\"2024-05-06T10:11:12\"/>" +
+                        "<Zprava GuidZpravy=\"G-2\" DeklarantIDSubjektu=\"CZ1\" OperatorIDSubjektu=\"CZ2\" DeklarantEmail=\"a@b.cz\"><Obsah/></Zprava></ChybaVAN>");
+
+            var kerReply = new EcrMessage(ker);
+            var vanReply = new EcrMessage(van);
+
+            Assert.Null(kerReply.Van);
+            Assert.Equal(new[] { "G-1", "2024-05-06", "10:11:12", "řádek 3", "kód 1234" },
+                new[] { kerReply.Ker.GuidZpravy, kerReply.Ker.Datum, kerReply.Ker.Cas, kerReply.Ker.ChybaDetail1, kerReply.Ker.ChybaDeatil2 });
+            Assert.Equal("Kód: E12; Typ chyby: KER; Popis chyby: Chybný kód zboží", kerReply.Chyba.AsText());
+
+            Assert.Null(vanReply.Ker);
+            Assert.Equal(new[] { "2024-05-06T10:11:12", "G-2", "CZ1", "CZ2", "a@b.cz", "<Obsah />" },
+                new[] { vanReply.Van.DatumCas, vanReply.Van.GuidZpravy, vanReply.Van.DeklarantIDSubjektu, vanReply.Van.OperatorIDSubjektu, vanReply.Van.DeklarantEmail, vanReply.Van.Zprava });
+            Assert.Equal("Kód: V3; Typ chyby: VAN; Popis chyby: Neplatný podpis", vanReply.Chyba.AsText());
+
+            var other = new XmlDocument();
+            other.LoadXml("<EcrObalka/>");
+            Assert.Null(new EcrMessage(other).Chyba);
+        }
+    }
+}
