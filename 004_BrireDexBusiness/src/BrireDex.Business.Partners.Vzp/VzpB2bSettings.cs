@@ -1,3 +1,4 @@
+using System.IO;
 using ZallaDor.Framework.Common;
 using ZallaDor.Framework.Common.Extensions;
 using ZallaDor.Framework.Common.Security;
@@ -35,11 +36,15 @@ namespace BrireDex.Business.Partners.Vzp
         }
 
         /// <summary>
-        /// Adresář pro ukládání příloh z odpovědí VZP.
+        /// Adresář pro ukládání příloh z odpovědí VZP (relativní cesta z nastavení je vůči složce aplikace).
         /// </summary>
         public static string FolderAttachments
         {
-            get { return AppContext.Current.AppSettings[KEY_FOLDER_ATTACHMENTS]; }
+            get
+            {
+                string path = AppContext.Current.AppSettings[KEY_FOLDER_ATTACHMENTS];
+                return string.IsNullOrEmpty(path) ? path : Path.Combine(AppContext.Current.ApplicationPath, path.Replace('\\', Path.DirectorySeparatorChar));
+            }
             set { AppContext.Current.AppSettings[KEY_FOLDER_ATTACHMENTS] = value; }
         }
 
