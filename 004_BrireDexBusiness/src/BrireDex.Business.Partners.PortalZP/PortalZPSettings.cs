@@ -14,6 +14,7 @@ namespace BrireDex.Business.Partners.PortalZP
 
         private static readonly string KEY_FOLDER_MANUAL = "PortalZP_FOLDER_MANUAL";
 
+        private const string KEY_URL = "{0}_URL";
         private const string KEY_SIGN_CERTIFICATE_TYPE = "{0}_SIGN_CERTIFICATE_TYPE";
         private const string KEY_SIGN_CERTIFICATE_DATA = "{0}_SIGN_CERTIFICATE_DATA";
         private const string KEY_SIGN_CERTIFICATE_PWD = "{0}_SIGN_CERTIFICATE_PWD";
@@ -47,6 +48,14 @@ namespace BrireDex.Business.Partners.PortalZP
         {
             get { return AppContext.Current.AppSettings[KEY_FOLDER_MANUAL]; }
             set { AppContext.Current.AppSettings[KEY_FOLDER_MANUAL] = value; }
+        }
+
+        /// <summary>
+        /// Adresa komunikační brány pojišťovny.
+        /// </summary>
+        public string Url
+        {
+            get { return AppContext.Current.AppSettings[Key(KEY_URL)]; }
         }
 
         private CertificateType SignCertificateType

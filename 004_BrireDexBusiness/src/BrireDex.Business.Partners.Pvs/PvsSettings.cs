@@ -33,6 +33,7 @@ namespace BrireDex.Business.Partners.Pvs
         private static readonly string KEY_SIGN_CERTIFICATE_TYPE = "PVS_SIGN_CERTIFICATE_TYPE";
         private static readonly string KEY_SIGN_CERTIFICATE_DATA = "PVS_SIGN_CERTIFICATE_DATA";
         private static readonly string KEY_SIGN_CERTIFICATE_PWD = "PVS_SIGN_CERTIFICATE_PWD";
+        private static readonly string KEY_POLL_LIMIT = "PVS_POLL_LIMIT";
 
         /// <summary>
         /// Načtený certifikát pro přihlášení.
@@ -133,6 +134,14 @@ namespace BrireDex.Business.Partners.Pvs
                     SignCertificatePassword = m_signCertificate.Password;
                 }
             }
+        }
+
+        /// <summary>
+        /// Nejvyšší počet dotazů na výsledek zpracování jednoho podání; výchozí 20.
+        /// </summary>
+        public static int PollLimit
+        {
+            get { return ConvertHelper.GetValue(AppContext.Current.AppSettings[KEY_POLL_LIMIT], 20); }
         }
 
         #endregion

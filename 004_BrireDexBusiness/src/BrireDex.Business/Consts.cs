@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 using BrireDex.Business.Model;
 
@@ -78,6 +79,11 @@ namespace BrireDex.Business
             }.AsReadOnly();
 
             /// <summary>
+            /// Čísla partnerů brány PVS (pro dotazy do databáze).
+            /// </summary>
+            public static readonly int[] PvsPartnersInt = PvsPartners.Select(item => (int)item).ToArray();
+
+            /// <summary>
             /// Partneři Portálu ZP (pojišťovny portálu a jeho testovací partner).
             /// </summary>
             public static readonly IList<Partner> PortalZpPartners = new List<Partner>
@@ -91,6 +97,11 @@ namespace BrireDex.Business
                 Partner.PortalZP,
                 Partner.Test,
             }.AsReadOnly();
+
+            /// <summary>
+            /// Čísla partnerů Portálu ZP (pro dotazy do databáze).
+            /// </summary>
+            public static readonly int[] PortalZpPartnersInt = PortalZpPartners.Select(item => (int)item).ToArray();
 
             #endregion
         }

@@ -310,7 +310,7 @@ namespace BrireDex.Business.Partners.Pvs
         [System.ComponentModel.Description("Příloha k žádosti o dávku nemocenského pojištění  pro období 2015")]
         NEMPRI15SR,
 
-        [System.ComponentModel.Description("Přiznání k dani z nemovitých věcí (verze 1.2.2)")]
+        [System.ComponentModel.Description("Kontrolní hlášení DPH (verze 1.2.2)")]
         DPHKH1,
 
         [System.ComponentModel.Description("Oznámení o finančních účtech FATCA (verze 1.1.1)")]
@@ -400,7 +400,7 @@ namespace BrireDex.Business.Partners.Pvs
         [System.ComponentModel.Description("Příloha k žádosti o dávku nemocenského pojištění  pro období 2018")]
         NEMPRI18SR,
 
-        [System.ComponentModel.Description("ČSSZ Přehled o příjmech a výdajích OSVČ za rok 2019")]
+        [System.ComponentModel.Description("ČSSZ Přehled o příjmech a výdajích OSVČ za rok 2018")]
         Osvc2018,
 
         [System.ComponentModel.Description("Daň z příjmů fyzických osob - od roku 2013 (verze 6.1.1)")]

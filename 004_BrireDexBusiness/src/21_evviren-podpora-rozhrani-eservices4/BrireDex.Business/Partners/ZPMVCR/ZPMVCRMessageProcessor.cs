@@ -78,7 +78,7 @@ namespace BrireDex.Business.Partners.ZPMVCR
 
         protected override string GetServiceUrl(MessageInfo messageInfo)
         {
-            return ZPMVCRSettings.Url + (ZPMVCRSettings.Url[ZPMVCRSettings.Url.Length - 1] == '/' ? "" : "/") + "setFormularRequest";
+            return ZPMVCRSettings.Url + (ZPMVCRSettings.Url.EndsWith("/") ? "" : "/") + "setFormularRequest";
         }
 
         #endregion
@@ -135,6 +135,7 @@ namespace BrireDex.Business.Partners.ZPMVCR
             }
             catch (WebException ex)
             {
+                if (ex.Response == null) throw;
                 using (var stream = ex.Response.GetResponseStream())
                 {
                     result = new StreamReader(stream).ReadToEnd();

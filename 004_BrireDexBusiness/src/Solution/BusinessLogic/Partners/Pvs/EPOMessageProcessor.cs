@@ -6,7 +6,6 @@ using System.Xml;
 using System.Xml.Linq;
 using EPO;
 using ZallaDor.Framework.Common;
-using ZallaDor.Framework.eSojka;
 using BrireDex.Business.Model;
 using BrireDex.Business.Model.Data;
 using BrireDex.Business.Properties;
@@ -54,11 +53,11 @@ namespace BrireDex.Business.Partners.Pvs {
 
         protected override System.Collections.Generic.IEnumerable<MessageInfo> GetMessagesToProcess()
         {
-            int intMessageStateNew = (int)MessageState.New;
+            int intMessageStateSubmissionPoll = (int)MessageState.SubmissionPoll;
             int intMessageStateReadyToSend = (int)MessageState.ReadyToSend;
 
             return AppContext.DataContext.MessageInfos.Where(it => it.PartnerId == ((int)Partner.Mf)
-                             && (it.MessageStateId == intMessageStateNew || it.MessageStateId == intMessageStateReadyToSend)
+                             && (it.MessageStateId == intMessageStateSubmissionPoll || it.MessageStateId == intMessageStateReadyToSend)
                              && !it.IsDeleted);
         } //GetMessagesToProcess
 
@@ -137,10 +136,9 @@ namespace BrireDex.Business.Partners.Pvs {
                             #region FOBJINT-1710 - je nutné zjistit ID
 
                             // V tabulce PvsMessageInfo se nastaví CorrelationID
-                            messageInfo.PvsMessageInfo = null;
 
                             try{
-                                if (messageInfo.PvsMessageInfo == null) {
+                                if (messageInfo.PvsMessageInfo == null || messageInfo.PvsMessageInfo.CorrelationID != info.CorrelationID) {
                                     ZallaDor.Framework.Common.LogManager.DebugFormat("!!!!!!!!! Debug ProcessServiceResponse-3: {0}", "messageInfo.PvsMessageInfo je Null, pokusíme se vytvořit pomocí EnsurePvsMessgeInfo");
                                     messageInfo.PvsMessageInfo = PvsMessageInfo.EnsurePvsMessgeInfo(messageInfo);
                                     if (messageInfo.PvsMessageInfo == null) {

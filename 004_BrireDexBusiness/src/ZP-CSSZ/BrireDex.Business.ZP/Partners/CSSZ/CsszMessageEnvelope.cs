@@ -100,7 +100,7 @@ namespace BrireDex.Business.Partners.Cssz
                     actType = "OSVC11";
                     break;
                 case ETypes.Osvc12:
-                    actType = "OSVC11";
+                    actType = "OSVC12";
                     break;
                 case ETypes.Osvc13:
                     actType = "OSVC13";
@@ -122,6 +122,9 @@ namespace BrireDex.Business.Partners.Cssz
                     break;
                 case ETypes.Osvc20:
                     actType = "OSVC20";
+                    break;
+                case ETypes.Osvc23:
+                    actType = "OSVC23";
                     break;
                 case ETypes.Osvc21:
                     actType = "OSVC21";
@@ -219,6 +222,9 @@ namespace BrireDex.Business.Partners.Cssz
                     break;
                 case ETypes.Pvpoj20:
                     actType = "PVPOJ20";
+                    break;
+                case ETypes.Pvpoj19:
+                    actType = "PVPOJ19";
                     break;
                 case ETypes.Pvpoj21:
                     actType = "PVPOJ21";

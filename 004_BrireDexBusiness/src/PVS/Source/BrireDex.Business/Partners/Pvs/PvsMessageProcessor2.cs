@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZallaDor.Framework.Common;
+using BrireDex.Business.Model;
 using BrireDex.Business.Model.Data;
 using BrireDex.Business.Properties;
 using BrireDex.Business.Utility;

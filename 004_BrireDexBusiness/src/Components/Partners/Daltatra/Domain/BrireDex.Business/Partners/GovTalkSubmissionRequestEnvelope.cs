@@ -180,9 +180,11 @@ namespace BrireDex.Business.Partners.Pvs
         (this.govTalkMessageClass == CSSZ_ELDP09_MESSAGE_CLASS) ||
         (this.govTalkMessageClass == CSSZ_POSTP09_MESSAGE_CLASS) ||
         (this.govTalkMessageClass == CSSZ_PVPOJ_MESSAGE_CLASS) ||
+        (this.govTalkMessageClass == CSSZ_OZUSPOJ_MESSAGE_CLASS) ||
         (this.govTalkMessageClass == CSSZ_NEMPRI_MESSAGE_CLASS) ||
         (this.govTalkMessageClass == CSSZ_ZZVDPN_MESSAGE_CLASS) ||
         (this.govTalkMessageClass == CSSZ_DZDPN_MESSAGE_CLASS) ||
+        (this.govTalkMessageClass == CSSZ_DZNP_MESSAGE_CLASS) ||
         (this.govTalkMessageClass == CSSZ_VPDPP_MESSAGE_CLASS) ||
         (this.govTalkMessageClass == CSSZ_PSZZ24_MESSAGE_CLASS) ||
         (this.govTalkMessageClass == MPSV_JMHZ25_MESSAGE_CLASS) ||
