@@ -1,11 +1,54 @@
+using System.Security.Cryptography.X509Certificates;
+using System.Security.Cryptography.Xml;
 using System.Xml;
+using BrireDex.Business.Partners.Cssz;
+using BrireDex.Business.Partners.Instat;
 using BrireDex.Business.Partners.Instat.EcrMessage;
+using BrireDex.Tests.Common;
 using Xunit;
+using ZallaDor.Common;
+using ZallaDor.Framework.Common.Security;
 
 namespace BrireDex.Tests.Business
 {
+    [Collection("DataDirectory")]
     public class InstatTests
     {
+        /// <summary>
+        /// CreateECR2Zipped: the envelope is signed through the sign request (here SecureBlackbox's signer with the
+        /// certificate from the user's store) and its Data encrypted for the Intrastat certificate.
+        /// </summary>
+        [Fact]
+        public void EcrEnvelopeIsSignedAndEncryptedAndItsSignatureVerifies()
+        {
+            using (new BusinessDatabase())
+            {
+                X509Certificate2 certificate = CertificateInfo.LoadCertificateFromFile(SecurityTests.PfxPath, "heslo");
+                InstatSettings.EncryptCertificate = new CertificateInfo { X509Certificate = new X509Certificate2(certificate.RawData) };
+                var envelope = new XmlDocument { PreserveWhitespace = true };
+                using (new SecurityTests.StoreEntry(certificate))
+                {
+                    envelope.LoadXml(EcrEnvelope.CreateECR2Zipped("CZ12345678", "OBALKA-1", "UEsDBA==", null,
+                        (sender, data, message) => ECR20Helpers.PodepisIntrastatBlackBoxem((string)data, certificate).OuterXml));
+                    Assert.DoesNotContain("UEsDBA==", envelope.OuterXml);
+                    XmlDocumentCrypter.DecryptDocument(envelope);
+                }
+
+                var ns = new XmlNamespaceManager(envelope.NameTable);
+                ns.AddNamespace("e", "http://www.cs.mfcr.cz/schemas/EcrObalka/V_2.0");
+                Assert.Equal("UEsDBA==", envelope.SelectSingleNode("/e:EcrObalka/e:BinarniZprava/e:Data", ns).InnerText);
+                Assert.Equal("OBALKA-1", envelope.SelectSingleNode("/e:EcrObalka/e:Zprava[@Typ='INSTAT']/@HlavniID", ns).Value);
+
+                var signedXml = new SignedXml(envelope);
+                signedXml.SafeCanonicalizationMethods.Add(SignedXml.XmlDsigXPathTransformUrl);
+                signedXml.LoadXml((XmlElement)envelope.SelectSingleNode("/e:EcrObalka/e:BinarniZprava/*[local-name()='Signature']", ns));
+                Assert.True(signedXml.CheckSignature(certificate, true));
+
+                envelope.SelectSingleNode("/e:EcrObalka/e:BinarniZprava/e:Data", ns).InnerText = "UEsDBQ==";
+                Assert.False(signedXml.CheckSignature(certificate, true));
+            }
+        }
+
         [Fact]
         public void EcrErrorRepliesAreReadByKindOfReply()
         {

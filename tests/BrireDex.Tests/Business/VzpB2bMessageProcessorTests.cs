@@ -92,6 +92,10 @@ namespace BrireDex.Tests.Business
             using (var database = new BusinessDatabase())
             using (var server = new LoopbackServer(Reply))
             {
+                // a user of this database, so that the settings below are saved with the messages
+                AppContext.DataContext.Users.Add(new User { Id = Guid.NewGuid(), UserName = "Jan Novák", Login = "novak", Password = "", IsSystem = false });
+                AppContext.DataContext.SaveChanges();
+                AppContext.Current.LoginUser("novak", "");
                 string attachments = Path.Combine(database.Folder.Path, "Prilohy");
                 VzpB2bSettings.Url = server.Url;
                 VzpB2bSettings.FolderAttachments = attachments;

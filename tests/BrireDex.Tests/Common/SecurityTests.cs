@@ -14,6 +14,7 @@ namespace BrireDex.Tests.Common
     /// BrireDexTest.pfx (heslo "heslo"): self-signed RSA 2048, made with openssl req -x509 and exported with
     /// openssl pkcs12 -export -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 (the form Mono 6.8 reads).
     /// </summary>
+    [Collection("DataDirectory")] // StoreEntry changes the user's certificate store, which the Instat tests use too
     public class SecurityTests
     {
         private const string Password = "heslo";
