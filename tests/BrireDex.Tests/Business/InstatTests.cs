@@ -1,3 +1,5 @@
+using System;
+using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Xml;
@@ -47,6 +49,23 @@ namespace BrireDex.Tests.Business
                 envelope.SelectSingleNode("/e:EcrObalka/e:BinarniZprava/e:Data", ns).InnerText = "UEsDBQ==";
                 Assert.False(signedXml.CheckSignature(certificate, true));
             }
+        }
+
+        [Fact]
+        public void InstatMessageIsSignedAndEncryptedAndDecryptedBack()
+        {
+            X509Certificate2 certificate = CertificateInfo.LoadCertificateFromFile(SecurityTests.PfxPath, "heslo");
+            var instat = new InstatMessage();
+
+            string sent = instat.SignAndEncryptMessage("H4sIAAAAAAAA", certificate, new X509Certificate2(certificate.RawData));
+            string signed = instat.DecryptMessage(sent, certificate);
+
+            Assert.Contains("smime-type=enveloped-data", sent);
+            var cms = new SignedCms();
+            cms.Decode(Convert.FromBase64String(InstatMessage.GetMimeBody(signed)));
+            cms.CheckSignature(true);
+            Assert.Equal(certificate.Thumbprint, cms.SignerInfos[0].Certificate.Thumbprint);
+            Assert.Equal("H4sIAAAAAAAA\r\n", InstatMessage.GetMimeBody(cms.ContentInfo.Content));
         }
 
         [Fact]
