@@ -14,11 +14,12 @@ namespace BrireDex.Tests.Common
     /// BrireDexTest.pfx (heslo "heslo"): self-signed RSA 2048, made with openssl req -x509 and exported with
     /// openssl pkcs12 -export -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 (the form Mono 6.8 reads).
     /// </summary>
+    [Collection("DataDirectory")] // StoreEntry changes the user's certificate store, which the Instat tests use too
     public class SecurityTests
     {
         private const string Password = "heslo";
 
-        private static string PfxPath => Path.Combine(Path.GetDirectoryName(new Uri(typeof(SecurityTests).Assembly.CodeBase).LocalPath), "Common", "BrireDexTest.pfx");
+        internal static string PfxPath => Path.Combine(Path.GetDirectoryName(new Uri(typeof(SecurityTests).Assembly.CodeBase).LocalPath), "Common", "BrireDexTest.pfx");
 
         [Fact]
         public void HashOfKnownInput()
@@ -91,7 +92,7 @@ namespace BrireDex.Tests.Common
         /// Mono's store keeps only the certificate; it finds the key in a key container named by the SHA-256 of the
         /// certificate's tbsCertificate (as certmgr -add leaves it).
         /// </summary>
-        private sealed class StoreEntry : IDisposable
+        internal sealed class StoreEntry : IDisposable
         {
             private readonly X509Certificate2 m_certificate;
             private readonly RSACryptoServiceProvider m_key;

@@ -5,8 +5,6 @@ using System.Xml;
 using ZallaDor.Common;
 using ZallaDor.Framework.Common;
 using ZallaDor.Framework.Common.Security;
-using ZallaDor.Framework.Common.Xml;
-using ZallaDor.Framework.eSojka;
 using BrireDex.Business.Model.Data;
 using BrireDex.Business.Partners.Cssz;
 using BrireDex.Business.Utility;
@@ -34,7 +32,7 @@ namespace BrireDex.Business.Partners.Instat
     <Ucastnik Role=""deklarant"" Identifikator=""{4}""{5} DatumCas=""{6}"" AplikaceID=""BrireDex"" AplikaceVerze=""{7}""/>
   </Ucastnici>" + string.Format(@"      <SmimeZprava>{1}</SmimeZprava>{0}", System.Environment.NewLine, smimeMessage) + @"</EcrObalka>", Guid.NewGuid().ToString(), zpravaTyp, string.Empty, string.Format(@" HlavniID=""{0}""", lrn),
            idSubjektu, (guidScenare != null && guidScenare.Trim().Length > 0 ? string.Format(@" GuidScenare=""{0}""", guidScenare) : string.Empty),
-           DateTime.Now.ToString("s") + "+0" + TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now).Hours.ToString() + ":00", // poznámka: pokud by časová zóna byla jiná než GMT+1, je nutné to upravit. 
+           DateTime.Now.ToString("s") + DateTime.Now.ToString("zzz"), // poznámka: pokud by časová zóna byla jiná než GMT+1, je nutné to upravit. 
            Assembly.GetExecutingAssembly().GetName().Version.ToString(), // verze aplikace, která je uložena v ASSEMBLY "Verze souboru"
            domena);
 
@@ -65,7 +63,7 @@ namespace BrireDex.Business.Partners.Instat
   </BinarniZprava>" + @"</EcrObalka>",
             Guid.NewGuid().ToString(), zpravaTyp, string.Empty, string.Format(@" HlavniID=""{0}""", lrn),
            idSubjektu, (guidScenare != null && guidScenare.Trim().Length > 0 ? string.Format(@" GuidScenare=""{0}""", guidScenare) : string.Empty),
-           DateTime.Now.ToString("s") + "+0" + TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now).Hours.ToString() + ":00", // poznámka: pokud by časová zóna byla jiná než GMT+1, je nutné to upravit. 
+           DateTime.Now.ToString("s") + DateTime.Now.ToString("zzz"), // poznámka: pokud by časová zóna byla jiná než GMT+1, je nutné to upravit. 
            Assembly.GetExecutingAssembly().GetName().Version.ToString(), // verze aplikace, která je uložena v ASSEMBLY "Verze souboru"
            domena);
 
