@@ -6,6 +6,7 @@ using DevExpress.XtraBars;
 
 using ZallaDor.Framework.Design.Images;
 
+using BrireDex.Business.Partners;
 using BrireDex.Business.Utility;
 
 namespace BrireDex.Win
@@ -41,6 +42,11 @@ namespace BrireDex.Win
         #endregion
 
         #region Properties
+
+        /// <summary>
+        /// Zpracování zpráv všech partnerů.
+        /// </summary>
+        public MessageProcessorManager MessageProcessor { get; } = new MessageProcessorManager();
 
         /// <summary>
         /// Hlídání složek se zprávami portálů.

@@ -260,7 +260,8 @@ namespace BrireDex.Win
         private void PrepareResponsePage(string messageName, Encoding fileEncoding, PvsMessageInfoDetail submissionResponseDecrypted)
         {
             m_messageInfo.Response = DataHelper.RemoveNamespaceDefinitions(submissionResponseDecrypted.ResultResponse);
-            Business.AppContext.DataContext.Entry(m_messageInfo).State = System.Data.Entity.EntityState.Unchanged; // jen k zobrazení, neukládat
+            Business.AppContext.DataContext.ChangeTracker.DetectChanges();
+            ((System.Data.Entity.Infrastructure.IObjectContextAdapter)Business.AppContext.DataContext).ObjectContext.ObjectStateManager.GetObjectStateEntry(m_messageInfo).AcceptChanges(); // jen k zobrazení, neukládat
             if (m_messageInfo.Response != null)
             {
                 bool isOdeslani = m_messageInfo.MessageType == MessageType.CSSZ_DZDPN20 || m_messageInfo.MessageType == MessageType.CSSZ_DZDPN20V2;

@@ -10,7 +10,7 @@ namespace BrireDex.Tests.Win
 {
     public class ReportTests
     {
-        const string Dzdpn = @"<VratNotifikaceOdpoved>
+        internal const string Dzdpn = @"<VratNotifikaceOdpoved>
   <Zamestnavatel><VS>1234567890</VS></Zamestnavatel>
   <IntervalNotifikaci><DatumOd>2024-03-01</DatumOd><DatumDo>2024-03-31</DatumDo></IntervalNotifikaci>
   <Notifikace>
