@@ -32,6 +32,11 @@ namespace BrireDex.Business.Partners
         /// </summary>
         public event MessageProcessorEventArgs.UserMessageDelegate UserMessage;
 
+        /// <summary>
+        /// Procesor zprávu zpracoval a uložil.
+        /// </summary>
+        public event MessageProcessorEventArgs.MessageProcessedDelegate MessageProcessed;
+
         #endregion
 
         #region Steps of processing
@@ -161,6 +166,7 @@ namespace BrireDex.Business.Partners
             }
 
             SaveMessage(messageInfo, oldState);
+            MessageProcessed?.Invoke(this, messageInfo);
             return true;
         }
 

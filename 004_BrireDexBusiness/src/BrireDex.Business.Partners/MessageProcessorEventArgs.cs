@@ -23,6 +23,11 @@ namespace BrireDex.Business.Partners
         /// </summary>
         public delegate void UserMessageDelegate(object sender, MessageProcessorEventArgs e);
 
+        /// <summary>
+        /// Procesor zprávu zpracoval a uložil (změnil její stav).
+        /// </summary>
+        public delegate void MessageProcessedDelegate(object sender, MessageInfo messageInfo);
+
         #endregion
 
         /// <summary>

@@ -37,6 +37,11 @@ namespace BrireDex.Business.Partners
         /// </summary>
         public event MessageProcessorEventArgs.UserMessageDelegate UserMessage;
 
+        /// <summary>
+        /// Procesor zprávu zpracoval a uložil (vlákno zpracování).
+        /// </summary>
+        public event MessageProcessorEventArgs.MessageProcessedDelegate MessageProcessed;
+
         #endregion
 
         /// <summary>
@@ -58,6 +63,7 @@ namespace BrireDex.Business.Partners
                 processor.MessageNeedSign += (sender, dataToSign, messageInfo) =>
                     MessageNeedSign == null ? null : MessageNeedSign(sender, dataToSign, messageInfo);
                 processor.UserMessage += (sender, e) => UserMessage?.Invoke(sender, e);
+                processor.MessageProcessed += (sender, messageInfo) => MessageProcessed?.Invoke(sender, messageInfo);
             }
         }
 

@@ -25,6 +25,15 @@ namespace BrireDex.Business.Utility
 
         #endregion
 
+        #region Events
+
+        /// <summary>
+        /// Hlídač uložil nové zprávy (vlákno kontroly složek, u ručního načtení vlákno volajícího).
+        /// </summary>
+        public event MessageWatcherEventArgs.NewMessagesDelegate NewMessages;
+
+        #endregion
+
         #region Public methods
 
         /// <summary>
@@ -144,6 +153,7 @@ namespace BrireDex.Business.Utility
         {
             AppContext.DataContext.SaveChanges();
             ((IMessageWatcher)sender).PostProcessMessages(this, e);
+            NewMessages?.Invoke(this, e);
             LogManager.InfoFormat("BrireDex.Business.Utility.MessageWatcher: {0}, nové zprávy: {1}", ((IMessageWatcher)sender).InternalName, e.Messages.Count);
         }
 

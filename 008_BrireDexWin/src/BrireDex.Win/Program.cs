@@ -3,9 +3,11 @@ using System.Linq;
 using System.Windows.Forms;
 
 using ZallaDor.Framework.Common;
+using ZallaDor.Framework.Win.Forms;
 
 using BrireDex.Business.Utility;
 using BrireDex.Upgrade;
+using AppContext = BrireDex.Business.AppContext;
 
 namespace BrireDex.Win
 {
@@ -23,20 +25,31 @@ namespace BrireDex.Win
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            if (!UpdateDatabase())
+            FormMain form;
+            using (ISplashScreen splash = new FormSplashScreen())
             {
-                return;
+                splash.Show();
+                splash.DisplayMessage("Kontrola databáze…");
+                if (!UpdateDatabase(splash))
+                {
+                    return;
+                }
+
+                splash.DisplayMessage("Přihlášení uživatele…");
+                AppContext.Current.LogoutUser();
+
+                splash.DisplayMessage("Otevírání hlavního okna…");
+                form = new FormMain();
+                BrireDexApplication.MainForm = form;
             }
 
-            var form = new FormMain();
-            BrireDexApplication.MainForm = form;
             Application.Run(form);
         }
 
         /// <summary>
-        /// Vytvoří (chybí-li) a aktualizuje databázi ve složce dat uživatele. Chybu ukáže a vrátí false.
+        /// Vytvoří (chybí-li) a aktualizuje databázi ve složce dat uživatele. Chybu ukáže (úvodní okno skryje) a vrátí false.
         /// </summary>
-        private static bool UpdateDatabase()
+        private static bool UpdateDatabase(ISplashScreen splash)
         {
             string error;
             try
@@ -58,6 +71,7 @@ namespace BrireDex.Win
                 error = ex.Message;
             }
 
+            splash.Hide();
             MessageBox.Show(StringHelper.Format("Databázi programu ve složce {0} se nepodařilo vytvořit nebo aktualizovat.{1}{1}{2}", DataHelper.DataPath, Environment.NewLine, error),
                 "BrireDex", MessageBoxButtons.OK, MessageBoxIcon.Error);
             return false;

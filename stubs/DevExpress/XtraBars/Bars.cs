@@ -160,8 +160,9 @@ namespace DevExpress.XtraBars
                     m_strip.Items.Add(new ToolStripSeparator());
                 m_strip.Items.Add(link.Item.Button);
             }
+            // the height from the buttons: the strip's PreferredSize leaves out buttons it laid out into the overflow at height 0
             if (Dock == DockStyle.Top)
-                Height = m_strip.Items.Count == 0 ? 0 : m_strip.PreferredSize.Height;
+                Height = m_strip.Items.Count == 0 ? 0 : m_strip.Items.Cast<ToolStripItem>().Max(i => i.GetPreferredSize(Size.Empty).Height + i.Margin.Vertical) + m_strip.Padding.Vertical + 2;
         }
     }
 }
