@@ -253,6 +253,7 @@ namespace BrireDex.Win
 
             m_screen = screen;
             screen.Visible = true;
+            SetStatusBarAdditionalInfo(string.Empty);
             screen.LoadGridLayout();
             screen.ReloadData();
             SetStatusBarInfo(e.Node.Parent.Text + " – " + e.Node.Text);

@@ -29,6 +29,7 @@ namespace BrireDex.Win
             using (ISplashScreen splash = new FormSplashScreen())
             {
                 splash.Show();
+                Application.DoEvents();
                 splash.DisplayMessage("Kontrola databáze…");
                 if (!UpdateDatabase(splash))
                 {
