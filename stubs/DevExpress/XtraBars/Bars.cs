@@ -142,10 +142,11 @@ namespace DevExpress.XtraBars
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    /// <summary>The strip at a side of the form that holds the bars docked there; empty, it takes no room.</summary>
+    /// <summary>The strip at a side of the form that holds the bars docked there; empty, it takes no room and is hidden
+    /// (Mono fails to paint a tool strip of no height).</summary>
     public class BarDockControl : Control
     {
-        private readonly ToolStrip m_strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
+        private readonly ToolStrip m_strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, Visible = false };
 
         public BarDockControl() { Controls.Add(m_strip); }
 
@@ -160,6 +161,7 @@ namespace DevExpress.XtraBars
                     m_strip.Items.Add(new ToolStripSeparator());
                 m_strip.Items.Add(link.Item.Button);
             }
+            m_strip.Visible = m_strip.Items.Count > 0;
             if (Dock == DockStyle.Top)
                 Height = m_strip.Items.Count == 0 ? 0 : m_strip.PreferredSize.Height;
         }

@@ -121,6 +121,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool InvertSelection { get; set; }
+        public bool MultiSelect { get; set; }
     }
 
     public class GridOptionsView
@@ -269,6 +270,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             return GetRow(m_focused);
         }
 
+        /// <summary>The handles of the selected data rows, in the shown order (without MultiSelect: the focused one).</summary>
+        public int[] GetSelectedRows()
+        {
+            if (m_canvas == null)
+                return m_focused >= 0 ? new[] { m_focused } : new int[0];
+            return m_canvas.SelectedRows.Cast<DataGridViewRow>().Where(r => r.Index < m_rows.Count).Select(r => m_rows[r.Index])
+                .Where(r => r.Handle >= 0 && r.Detail == null).Select(r => r.Handle).Distinct().OrderBy(h => h).ToArray();
+        }
+
         public int FocusedRowHandle
         {
             get { return m_focused; }
@@ -409,6 +419,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     shown.HeaderCell.SortGlyphDirection = sort.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
             }
             m_canvas.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+            m_canvas.MultiSelect = OptionsSelection.MultiSelect;
             m_canvas.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
             m_canvas.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
             m_building = false;

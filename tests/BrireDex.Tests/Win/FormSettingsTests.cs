@@ -7,6 +7,8 @@ using BrireDex.Business.Model.Data;
 using BrireDex.Tests.Business;
 using BrireDex.Win;
 using BrireDex.Win.AppCode;
+using BrireDex.Win.Forms.Settings;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -61,6 +63,81 @@ namespace BrireDex.Tests.Win
 
             var broken = MainFormUiSettings.Load("<UiSettings><MainWindow Left=\"x\"");
             Assert.False(broken.IsLoaded);
+        }
+
+        /// <summary>
+        /// Shows the settings dialog modally, does the steps once it is up and returns how it was closed.
+        /// </summary>
+        static DialogResult ShowSettings(Action<FormSettings> steps)
+        {
+            Exception error = null;
+            using (var dialog = new FormSettings())
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    if (!dialog.Visible)
+                        return;
+                    timer.Stop();
+                    try { steps(dialog); }
+                    catch (Exception ex) { error = ex; dialog.Close(); }
+                };
+                timer.Start();
+                var result = dialog.ShowDialog();
+                if (error != null)
+                    throw error;
+                return result;
+            }
+        }
+
+        static void Select(FormSettings dialog, string key)
+        {
+            var tree = All(dialog).OfType<TreeView>().Single();
+            tree.SelectedNode = tree.Nodes.Find(key, true).Single();
+        }
+
+        static TextEdit Edit(FormSettings dialog, string name) => All(dialog).OfType<TextEdit>().Single(c => c.Name == name && c.Visible);
+
+        static void Press(FormSettings dialog, string name) => All(dialog).OfType<SimpleButton>().Single(b => b.Name == name).PerformClick();
+
+        [Fact]
+        public void SettingsDialogSavesTheChangedPagesOnOkAndDiscardsThemOnCancel()
+        {
+            using (var database = new BusinessDatabase())
+            {
+                AppContext.DataContext.Users.Add(new User { Id = Guid.NewGuid(), UserName = "Jan Novák", Login = "novak", Password = "", IsSystem = false });
+                AppContext.DataContext.SaveChanges();
+                AppContext.Current.LoginUser("novak", "");
+                Func<string, string> stored = key =>
+                {
+                    database.NewContext();
+                    AppContext.Current.AppSettings.Reload();
+                    return AppContext.Current.AppSettings[key];
+                };
+
+                Assert.Equal(DialogResult.OK, ShowSettings(dialog =>
+                {
+                    Select(dialog, "Tree_Pvs_General");
+                    Assert.Equal("Portál veřejné správy", All(dialog).OfType<LabelControl>().Single(c => c.Name == "ctrlCaption").Text);
+                    Assert.DoesNotContain(All(dialog).OfType<TextEdit>(), c => c.Visible);
+                    Select(dialog, "Tree_VzpPoint");
+                    Edit(dialog, "ctrlUid").Text = "UID-2";
+                    Select(dialog, "Tree_Vzp_Folders");
+                    Assert.Equal(@"Messages\VZP\Auto", Edit(dialog, "ctrlAutoPath").Text);
+                    Edit(dialog, "ctrlArchivePath").Text = "Archiv";
+                    Press(dialog, "cmdOk");
+                }));
+                Assert.Equal("UID-2", stored("VZP_POINT_UID"));
+                Assert.Equal(("Archiv", @"Messages\VZP\Auto"), (stored("VZP_B2B_FOLDER_ARCHIVE"), stored("VZP_B2B_FOLDER_AUTO")));
+
+                Assert.Equal(DialogResult.Cancel, ShowSettings(dialog =>
+                {
+                    Select(dialog, "Tree_VzpPoint");
+                    Edit(dialog, "ctrlUid").Text = "UID-3";
+                    Press(dialog, "cmdCancel");
+                }));
+                Assert.Equal("UID-2", stored("VZP_POINT_UID"));
+            }
         }
 
         [Fact]

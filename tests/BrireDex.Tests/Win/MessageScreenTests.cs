@@ -76,6 +76,51 @@ namespace BrireDex.Tests.Win
         }
 
         [Fact]
+        public void PvsListShowsTheCsszMessagesAndOpensTheDetailOfTheSelectedOne()
+        {
+            using (new BusinessDatabase())
+            using (var main = new FormMain())
+            using (var host = new Form())
+            {
+                var user = Login();
+                var message = AddMessage(Partner.Cssz, MessageType.CSSZ_PVPOJ21, MessageState.ReadyToSend, user.Id);
+                AddMessage(Partner.Mf, MessageType.MF_DPHZVD, MessageState.New, user.Id);
+                AppContext.DataContext.SaveChanges();
+                PvsMessageInfo.EnsurePvsMessgeInfo(message).CompanyVS = "1234567890";
+                AppContext.DataContext.SaveChanges();
+                BrireDexApplication.MainForm = main;
+
+                var list = new PvsMessageList(Partner.Cssz) { Dock = DockStyle.Fill };
+                host.Controls.Add(list);
+                list.ToolBar.Visible = true;
+                host.Show();
+                list.ReloadData();
+                var rows = (IList)All(list).OfType<GridControl>().Single().DataSource;
+                Assert.Equal(message.Id, ((MessageInfo)Assert.Single(rows.Cast<object>())).Id);
+                Assert.Equal("Počet zpráv: 1, z toho nových nebo připravených k odeslání: 1", main.Controls.OfType<StatusStrip>().Single().Items[1].Text);
+                var buttons = All(list).OfType<ToolStrip>().Single(s => s.Items.Count > 0).Items.OfType<ToolStripButton>().ToList();
+                Assert.Equal(new[] { "Obnovit", "Detail", "Zpracovat vybrané do konce", "Smazat", "Nový dotaz DZDPN" }, buttons.Select(b => b.Text));
+
+                string shownVs = null;
+                using (var timer = new Timer { Interval = 50 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        var detail = Application.OpenForms.OfType<FormMessageInfoDetail>().FirstOrDefault();
+                        if (detail == null)
+                            return;
+                        timer.Stop();
+                        shownVs = All(detail).OfType<TextEdit>().Single(c => c.Name == "ctrlCompanyVS").Text;
+                        detail.Close();
+                    };
+                    timer.Start();
+                    buttons.Single(b => b.Text == "Detail").PerformClick();
+                }
+                Assert.Equal("1234567890", shownVs);
+            }
+        }
+
+        [Fact]
         public void DzdpnDetailOffersTheReportsOfTheDecryptedAnswerWithoutStoringIt()
         {
             using (new BusinessDatabase())
