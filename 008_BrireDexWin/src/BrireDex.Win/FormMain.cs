@@ -19,6 +19,7 @@ using BrireDex.Upgrade;
 using BrireDex.Upgrade.Maintenance;
 using BrireDex.Win.AppCode;
 using BrireDex.Win.Forms;
+using BrireDex.Win.Forms.Settings;
 using BrireDex.Win.UserControls.Partners;
 using AppContext = BrireDex.Business.AppContext;
 using static BrireDex.Business.Consts;
@@ -194,7 +195,13 @@ namespace BrireDex.Win
         /// </summary>
         private void InitializeNavigation()
         {
-            TreeNode group = AddGroup("navBarGroupPortalZP", "Portál ZP");
+            TreeNode group = AddGroup("navBarGroupPvs", "Portál veřejné správy");
+            foreach (Partner partner in new[] { Partner.Cssz, Partner.Mf, Partner.Instat })
+            {
+                AddScreen(group, "Pvs_" + partner, partner.GetEnumName(), () => new PvsMessageList(partner));
+            }
+
+            group = AddGroup("navBarGroupPortalZP", "Portál ZP");
             AddScreen(group, "PortalZP", "Všechny zprávy", () => new PortalZP(PortalZP.ParamMessageType, MessageType.Unknown));
             foreach (MessageType type in new[] { MessageType.ZP_HOZ, MessageType.ZP_PPPZ, MessageType.ZP_VYU })
             {
@@ -209,6 +216,7 @@ namespace BrireDex.Win
             }
 
             group = AddGroup("navBarGroupVzp", "VZP B2B");
+            AddScreen(group, "Vzp_B2B", "Zprávy", () => new PvsMessageList(Partner.B2B_Vzp));
             AddScreen(group, "VzpOvereniPlatnostiPrukazu", "Ověření platnosti průkazu", () => new VzpOvereniPlatnostiPrukazu());
 
             ctrlNavigation.ExpandAll();
@@ -298,6 +306,23 @@ namespace BrireDex.Win
         #endregion
 
         #region Menu commands
+
+        /// <summary>
+        /// Nastavení; po uložení se hlídání složek spustí znovu (složky podle nového nastavení) a seznam se načte znovu.
+        /// </summary>
+        private void menuSettings_Click(object sender, EventArgs e)
+        {
+            using (var form = new FormSettings())
+            {
+                if (form.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+            }
+
+            MessageWatcher.Start();
+            m_screen?.ReloadData();
+        }
 
         private void menuServices_Click(object sender, EventArgs e)
         {
@@ -404,6 +429,7 @@ namespace BrireDex.Win
             ctrlStatusAdditionalInfo = new ToolStripStatusLabel();
 
             ctrlMenu.Items.Add(new ToolStripMenuItem("&Soubor", null,
+                new ToolStripMenuItem("&Nastavení…", null, menuSettings_Click) { Name = "menuSettings" },
                 new ToolStripMenuItem("Seznam &služeb (modulů)…", null, menuServices_Click) { Name = "menuServices" },
                 new ToolStripMenuItem("Smazat &chybné zprávy…", null, menuDeleteErrorMessages_Click) { Name = "menuDeleteErrorMessages" },
                 new ToolStripSeparator(),

@@ -266,6 +266,7 @@ namespace BrireDex.Win
                 BrireDexApplication.MainForm.MessageProcessor.Stop();
 
                 m_processor.DoMessageToEnd = true;
+                CreateHandle(); // okno ještě není zobrazené: bez handle by InvokeRequired neplatilo a události dávky by běžely ve vlákně úloh
                 m_processor.ProcessAsync(partner, messages);
                 ShowDialog();
             }
