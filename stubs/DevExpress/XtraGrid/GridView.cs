@@ -265,11 +265,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return rowHandle >= 0 && rowHandle < m_order.Length ? m_list[m_order[rowHandle]] : null;
         }
 
-        public object GetFocusedRow()
-        {
-            return GetRow(m_focused);
-        }
-
         /// <summary>The handles of the selected data rows, in the shown order (without MultiSelect: the focused one).</summary>
         public int[] GetSelectedRows()
         {
