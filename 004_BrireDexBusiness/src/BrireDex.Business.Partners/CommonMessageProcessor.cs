@@ -96,7 +96,7 @@ namespace BrireDex.Business.Partners
         public void Process()
         {
             MessageInfo waiting = CreateGetAllWaiting();
-            if (waiting != null)
+            if (waiting != null && LicenseManager.IsModuleLicensed(waiting.Partner, waiting.MessageType))
             {
                 try
                 {

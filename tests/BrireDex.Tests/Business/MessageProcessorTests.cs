@@ -4,6 +4,7 @@ using System.Linq;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Threading;
 using AppContext = BrireDex.Business.AppContext;
 using BrireDex.Business.Model;
 using BrireDex.Business.Model.Data;
@@ -130,6 +131,32 @@ namespace BrireDex.Tests.Business
                 }, events.ToArray());
                 Assert.Equal(new[] { ready.Id, poll.Id, response.Id, recoverable.Id }, changed.ToArray());
                 Assert.All(new[] { ready, poll, response, recoverable }, item => Assert.Equal(MessageState.NoLicence, item.MessageState));
+            }
+        }
+
+        [Fact]
+        public void BatchOfSelectedMessagesIsSavedByItsWorker()
+        {
+            using (var database = new BusinessDatabase())
+            {
+                MessageInfo first = AddMessage(Partner.Cssz, MessageType.CSSZ_PVPOJ25, MessageState.ReadyToSend);
+                MessageInfo second = AddMessage(Partner.Cssz, MessageType.CSSZ_PVPOJ25, MessageState.ReadyToSend);
+                MessageInfo unselected = AddMessage(Partner.Cssz, MessageType.CSSZ_PVPOJ25, MessageState.ReadyToSend);
+                var batch = new PvsBatchProcessor(new MessageProcessorManager());
+                var ended = new ManualResetEventSlim();
+                batch.ProcessEnd += (sender, e) => ended.Set();
+
+                batch.ProcessAsync(Partner.Cssz, new List<MessageInfo> { first, second });
+                Assert.True(ended.Wait(TimeSpan.FromSeconds(60)));
+                database.NewContext();
+
+                foreach (MessageInfo selected in new[] { first, second })
+                {
+                    MessageInfo read = AppContext.DataContext.MessageInfos.Single(item => item.Id == selected.Id);
+                    Assert.Equal(MessageState.NoLicence, read.MessageState);
+                    Assert.Equal(new[] { MessageState.NoLicence }, read.DetailList.Select(item => item.MessageState).ToArray());
+                }
+                Assert.Equal(MessageState.ReadyToSend, AppContext.DataContext.MessageInfos.Single(item => item.Id == unselected.Id).MessageState);
             }
         }
 

@@ -131,5 +131,22 @@ namespace BrireDex.Tests.Business
                     server.Requests.Select(item => item.Path).ToArray());
             }
         }
+
+        [Fact]
+        public void BackgroundRunAsksForNoAnswersWithoutLicence()
+        {
+            using (new BusinessDatabase())
+            using (var server = new LoopbackServer(Reply))
+            {
+                VzpB2bSettings.Url = server.Url;
+                VzpB2bSettings.ClientCertificate = new CertificateInfo(CertificateType.File, Common.SecurityTests.PfxPath, "heslo");
+                AddMessage("A").MessageState = MessageState.WaitingForResponse;
+                AppContext.DataContext.SaveChanges();
+
+                new VzpB2bMessageProcessor().Process();
+
+                Assert.Empty(server.Requests);
+            }
+        }
     }
 }

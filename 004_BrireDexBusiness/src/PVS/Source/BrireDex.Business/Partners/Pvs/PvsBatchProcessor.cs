@@ -222,7 +222,14 @@ namespace BrireDex.Business.Partners.Pvs
         {
             Partner partner = (Partner)((StateObject)state)["Partner"];
 
-            Process(partner, ((StateObject)state).ContainsKey("Messages") ? (IList<MessageInfo>)((StateObject)state)["Messages"] : null);
+            try
+            {
+                Process(partner, ((StateObject)state).ContainsKey("Messages") ? ((IList<MessageInfo>)((StateObject)state)["Messages"]).Select(it => AppContext.DataContext.MessageInfos.Find(it.Id)).ToList() : null);
+            }
+            finally
+            {
+                AppContext.CloseDataContext();
+            }
         }
 
         private static IList<MessageInfo> LoadMessagesToProcess(Partner partner)
