@@ -73,7 +73,7 @@ namespace BrireDex.Win
             Encoding fileEncoding = Encoding.UTF8;
             string submissionResponseEncrypted = string.Empty;
 
-            if (Business.Consts.Data.PortalZpPartners.Contains(m_messageInfo.Partner))
+            if (Business.Consts.Data.PortalZpPartners.Contains(m_messageInfo.Partner) || m_messageInfo.Partner == Business.Model.Partner.VZPPoint)
             {
                 messageName = m_messageInfo.MessageName;
                 Width = 920;

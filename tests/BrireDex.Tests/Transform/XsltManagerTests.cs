@@ -113,11 +113,11 @@ namespace BrireDex.Tests.Transform
         }
 
         [Fact]
-        public void UnknownPartnerOrTypeGivesTheCodesError()
+        public void VyuIsPreparedWithoutAFormAndAnUnknownPartnerGivesTheCodesError()
         {
-            var portalZp = Assert.Throws<NzsException>(() =>
-                XsltManager.PrepareFormPreviewFiles(Message(Partner.PortalZP_OZP, MessageType.ZP_VYU, ""), Encoding.UTF8, "12345678.txt"));
-            Assert.Equal("Application Error: Message Type 'ZP_VYU' does not correspond to Partner 'PortalZP_OZP'.", portalZp.Message);
+            // VYU has no form: its detail gets an empty stylesheet
+            var vyu = XsltManager.PrepareFormPreviewFiles(Message(Partner.PortalZP_OZP, MessageType.ZP_VYU, ""), Encoding.UTF8, "12345678.txt");
+            Assert.Empty(File.ReadAllText(vyu.XsltFileName));
 
             var partner = Assert.Throws<NzsExceptionUnknownCase>(() =>
                 XsltManager.PrepareFormPreviewFiles(Message(Partner.eForms, MessageType.CSSZ_NEMPRI25, "<a/>"), Encoding.UTF8, null));

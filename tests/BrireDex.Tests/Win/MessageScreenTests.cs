@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AppContext = BrireDex.Business.AppContext;
 using BrireDex.Business.Model;
@@ -19,6 +21,13 @@ namespace BrireDex.Tests.Win
     [Collection("DataDirectory")]
     public class MessageScreenTests
     {
+        static MessageScreenTests()
+        {
+            // The parser reads FileFormats.xml beside Assembly.GetEntryAssembly(), which is null inside the test runner.
+            typeof(BrireDex.PortalParser.PortalParser).GetField("fileFormats", BindingFlags.NonPublic | BindingFlags.Static)
+                .SetValue(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FileFormats.xml"));
+        }
+
         static IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
         static User Login()
@@ -148,6 +157,29 @@ namespace BrireDex.Tests.Win
 
                 AppContext.CloseDataContext();
                 Assert.Equal("<Sifrovano/>", AppContext.DataContext.MessageInfos.Single(m => m.Id == message.Id).Response);
+            }
+        }
+
+        [Fact]
+        public void VzpPointHozDetailShowsTheFilesRowsInItsForm()
+        {
+            using (new BusinessDatabase())
+            {
+                var message = AddMessage(Partner.VZPPoint, MessageType.VZPPoint_HOZ, MessageState.New, Login().Id);
+                message.Name = "27082440.HOZ";
+                message.Body = "P8001011234" + "Dvořák".PadRight(35) + "Jiří".PadRight(24) + "01032024" + "Husova 12".PadRight(35) + "Plzeň".PadRight(35) + "30100";
+                AppContext.DataContext.SaveChanges();
+
+                // as VZPPointBaseControl.ShowMessageDetail opens it
+                using (var form = new FormMessageInfoDetail(message))
+                {
+                    form.Show();
+                    string preview = All(form).OfType<HtmlView.WebBrowser>().Single(v => v.Name == "ctrlFormView").Text;
+                    Assert.Contains("27082440", preview);
+                    Assert.Contains("8001011234", preview);
+                    Assert.Contains("Dvořák", preview);
+                    form.Close();
+                }
             }
         }
 

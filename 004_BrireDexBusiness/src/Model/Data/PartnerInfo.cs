@@ -22,6 +22,9 @@ namespace BrireDex.Business.Model.Data
                 case Partner.B2B_Vzp:
 					pi = new PartnerInfo() { Name = "Všeobecná zdravotní pojišťovna", Code = "111", Abbreviation = "VZP" };
 					break;
+				case Partner.VZPPoint:
+					pi = new PartnerInfo() { Name = "Všeobecná zdravotní pojišťovna", Code = "111", Abbreviation = "VZP" };
+					break;
 				case Partner.Cssz:
 					pi = new PartnerInfo() { Name = "Česká správa sociálního zabezpečení", Code = string.Empty, Abbreviation = "CSSZ" };
 					break;

@@ -51,9 +51,11 @@ namespace BrireDex.Transform {
             string xslt = String.Empty;
             switch (messageType) {
                 case MessageType.ZP_HOZ:
+                case MessageType.VZPPoint_HOZ:
                     xslt = LoadXslt(partner, "hoz.xsl", "zp_style.css");
                     break;
                 case MessageType.ZP_PPPZ:
+                case MessageType.VZPPoint_PPPZ:
                     xslt = LoadXslt(partner, "pppz.xsl", "zp_style.css");
                     break;
                 case MessageType.CSSZ_ELDP09:
@@ -550,7 +552,7 @@ namespace BrireDex.Transform {
                 PreviewFileNames = new List<string>();
             }
 
-            if (Consts.Data.PortalZpPartners.Contains(messageInfo.Partner)) {
+            if (Consts.Data.PortalZpPartners.Contains(messageInfo.Partner) || messageInfo.Partner == Partner.VZPPoint) {
                 // only for PortalZP
                 xml = PreparePreviewFilesPortalZp(messageInfo, tempFileId, partnerState);
             } else if (Consts.Data.PvsPartners.Contains(messageInfo.Partner)) {
@@ -717,10 +719,14 @@ namespace BrireDex.Transform {
             TypesPortalFileEnum fileType = TypesPortalFileEnum.Neznamy;
             switch (messageInfo.MessageType) {
                 case MessageType.ZP_HOZ:
+                case MessageType.VZPPoint_HOZ:
                     fileType = TypesPortalFileEnum.HOZ;
                     break;
                 case MessageType.ZP_PPPZ:
+                case MessageType.VZPPoint_PPPZ:
                     fileType = TypesPortalFileEnum.PPPZ;
+                    break;
+                case MessageType.ZP_VYU:
                     break;
                 default:
                     throw new NzsException("Application Error: Message Type '{0}' does not correspond to Partner '{1}'.", messageInfo.MessageType, messageInfo.Partner);
