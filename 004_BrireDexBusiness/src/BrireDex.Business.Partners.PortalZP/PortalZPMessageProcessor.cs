@@ -62,18 +62,7 @@ namespace BrireDex.Business.Partners.PortalZP
 
         protected override string PrepareServiceRequest(Partner partner, MessageInfo message, out bool confirmSendMessage)
         {
-            var komunikace = new Komunikace();
-            komunikace.Data.Typ = DataTyp.POZADAVEK;
-            komunikace.Data.Ucel = DataUcelConvert.GetDataUcel(message.MessageType);
-            komunikace.Data.Prihlaseni = new Prihlaseni { UnikatniInfo = message.Id.ToString().ToUpper() };
-            komunikace.Data.Soubory.Add(new Soubor
-            {
-                Jmeno = PortalZPHelper.ZiskejNazevSouboru(message.Name),
-                Format = SouborFormat.BASE64,
-                OriginalText = message.Body,
-                Text = Convert.ToBase64String(PortalZPHelper.PortalZpEncoding.GetBytes(message.Body)),
-            });
-
+            Komunikace komunikace = CreateKomunikace(message, message.Id.ToString().ToUpper());
             komunikace.Podpis.Text = GetDataSign(komunikace.Data, message) as string;
 
             confirmSendMessage = !string.IsNullOrEmpty(komunikace.Podpis.Text);
@@ -85,10 +74,36 @@ namespace BrireDex.Business.Partners.PortalZP
             return SendHttpRequest(url, message, PortalZPHelper.PortalZpEncoding);
         }
 
+        protected override void ProcessServiceResponse(MessageInfo message, string request, string response)
+        {
+            ReadResponse(message, response);
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Požadavek se souborem zprávy (BASE64 v kódové stránce 852) a přihlášením <paramref name="unikatniInfo"/>; podpis doplní volající.
+        /// </summary>
+        internal static Komunikace CreateKomunikace(MessageInfo message, string unikatniInfo)
+        {
+            var komunikace = new Komunikace();
+            komunikace.Data.Typ = DataTyp.POZADAVEK;
+            komunikace.Data.Ucel = DataUcelConvert.GetDataUcel(message.MessageType);
+            komunikace.Data.Prihlaseni = new Prihlaseni { UnikatniInfo = unikatniInfo };
+            komunikace.Data.Soubory.Add(new Soubor
+            {
+                Jmeno = PortalZPHelper.ZiskejNazevSouboru(message.Name),
+                Format = SouborFormat.BASE64,
+                OriginalText = message.Body,
+                Text = Convert.ToBase64String(PortalZPHelper.PortalZpEncoding.GetBytes(message.Body)),
+            });
+            return komunikace;
+        }
+
         /// <summary>
         /// Odpověď se souborem: zpráva je zpracována a odpovědí je text souboru; odpověď bez souboru je chyba služby s jejím textem.
         /// </summary>
-        protected override void ProcessServiceResponse(MessageInfo message, string request, string response)
+        internal static void ReadResponse(MessageInfo message, string response)
         {
             message.Response = response;
 
@@ -120,8 +135,6 @@ namespace BrireDex.Business.Partners.PortalZP
 
             message.MessageState = MessageState.Processed;
         }
-
-        #endregion
 
         /// <summary>
         /// Podepíše text dat komunikace certifikátem uživatele (oddělený podpis CMS v Base64).

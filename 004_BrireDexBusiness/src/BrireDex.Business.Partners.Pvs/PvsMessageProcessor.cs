@@ -3,11 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
+using ZallaDor.Common;
 using ZallaDor.Framework.Common;
 using ZallaDor.Framework.Common.Security;
+using ZallaDor.Framework.Common.Zip;
 using BrireDex.Business.Model;
 using BrireDex.Business.Model.Data;
 using BrireDex.Business.Partners.Cssz;
+using BrireDex.Business.Partners.Instat;
 using BrireDex.Business.Properties;
 using BrireDex.Business.Utility;
 using ETypes = BrireDex.Business.Partners.Cssz.CsszMessageEnvelope.ETypes;
@@ -16,7 +19,7 @@ using Envelope = BrireDex.Business.Partners.Pvs.GovTalkSubmissionRequestEnvelope
 namespace BrireDex.Business.Partners.Pvs
 {
     /// <summary>
-    /// Zprávy ČSSZ bránou PVS (GovTalk): podání (podepsaná a zašifrovaná obálka ČSSZ v obálce GovTalk),
+    /// Zprávy ČSSZ a Intrastatu bránou PVS (GovTalk): podání (podepsaná a zašifrovaná obálka ČSSZ, nebo ECR, v obálce GovTalk),
     /// dotazy na výsledek zpracování a uzavření protokolu. Stav protokolu je v PvsMessageInfo, odpovědi brány
     /// v PvsMessageInfoDetail.
     /// </summary>
@@ -93,6 +96,7 @@ namespace BrireDex.Business.Partners.Pvs
             new KeyValuePair<string, string>("MPSV_DZMH", Envelope.MPSV_DZMH25_MESSAGE_CLASS),
             new KeyValuePair<string, string>("MPSV_REGZELDOPL", Envelope.MPSV_REGZELDOPL_MESSAGE_CLASS),
             new KeyValuePair<string, string>("MPSV_REGZEC", Envelope.MPSV_REGZEC_MESSAGE_CLASS),
+            new KeyValuePair<string, string>("CS_INSTAT", Envelope.CS_INSTAT_MESSAGE_CLASS),
         };
 
         #endregion
@@ -106,7 +110,7 @@ namespace BrireDex.Business.Partners.Pvs
 
         protected override bool CanProcessMessage(MessageInfo messageInfo)
         {
-            return messageInfo.Partner == Partner.Cssz && s_processStates.ContainsKey(messageInfo.MessageState);
+            return (messageInfo.Partner == Partner.Cssz || messageInfo.Partner == Partner.Instat) && s_processStates.ContainsKey(messageInfo.MessageState);
         }
 
         protected override MessageInfo CreateGetAllWaiting()
@@ -121,11 +125,11 @@ namespace BrireDex.Business.Partners.Pvs
 
         protected override IEnumerable<MessageInfo> GetMessagesToProcess()
         {
-            int partnerId = (int)Partner.Cssz;
+            int[] partnerIds = { (int)Partner.Cssz, (int)Partner.Instat };
             int[] stateIds = s_processStates.Keys.Select(item => (int)item).ToArray();
 
             return DataHelper.FilterMessagesByUserRights(AppContext.DataContext.MessageInfos
-                .Where(it => it.PartnerId == partnerId && stateIds.Contains(it.MessageStateId) && !it.IsDeleted));
+                .Where(it => partnerIds.Contains(it.PartnerId) && stateIds.Contains(it.MessageStateId) && !it.IsDeleted));
         }
 
         protected override string GetServiceUrl(MessageInfo messageInfo)
@@ -269,7 +273,8 @@ namespace BrireDex.Business.Partners.Pvs
         }
 
         /// <summary>
-        /// Podepíše data zprávy certifikátem uživatele: ČSSZ oddělený podpis CMS (Base64); zprávy MF se podávají přes EPO.
+        /// Podepíše data zprávy certifikátem uživatele: ČSSZ oddělený podpis CMS (Base64), Intrastat podpis XML obálky ECR;
+        /// zprávy MF se podávají přes EPO.
         /// </summary>
         /// <exception cref="System.Security.Cryptography.CryptographicException">Certifikát nelze k podpisu použít.</exception>
         public static string SignData(string data, X509Certificate2 certificate, Partner partner)
@@ -280,6 +285,8 @@ namespace BrireDex.Business.Partners.Pvs
                     return Encryption.SignMessage(data, PvsHelper.PvsCsszEncodingUTF8, certificate, X509IncludeOption.EndCertOnly, true);
                 case Partner.Mf:
                     return EPOMessageProcessor.SignData(data, certificate, partner);
+                case Partner.Instat:
+                    return ECR20Helpers.PodepisIntrastatBlackBoxem(data, certificate).OuterXml;
                 default:
                     throw new NzsExceptionUnknownCase("partner", partner.ToString());
             }
@@ -288,10 +295,44 @@ namespace BrireDex.Business.Partners.Pvs
         #region Private methods
 
         /// <summary>
-        /// Podání: data podepíše uživatel, zašifrují se certifikátem ČSSZ a obálka ČSSZ se vloží do obálky GovTalk
-        /// s klíčem VS (přihlášení k bráně jménem a heslem, nebo certifikátem). Bez podpisu vrací null.
+        /// Podání: obálka ČSSZ s klíčem VS, nebo obálka ECR Intrastatu s klíčem ID subjektu, se vloží do obálky GovTalk
+        /// (přihlášení k bráně jménem a heslem, nebo certifikátem). Bez podpisu vrací null.
         /// </summary>
         private string CreateSubmissionRequest(MessageInfo message, PvsMessageInfo pvsMessageInfo, string messageClass)
+        {
+            string envelope, key;
+            if (message.Partner == Partner.Instat)
+            {
+                // data zabalená do ZIP (Base64) v obálce ECR, kterou podepíše uživatel; zašifruje se certifikátem Intrastatu
+                key = PvsCsMapping.TranslateCS(AppContext.DataContext, pvsMessageInfo.CompanyICO);
+                envelope = EcrEnvelope.CreateECR2Zipped(key, message.Id.ToString().ToUpper(), Convert.ToBase64String(ZIPUtils.ZipToByteArray(message.Body)),
+                    message, (sender, data, messageInfo) => GetDataSign(data, messageInfo));
+            }
+            else
+            {
+                key = PvsVsMappings.TranslateVS(AppContext.DataContext, pvsMessageInfo.CompanyVS);
+                envelope = CreateCsszEnvelope(message);
+            }
+            if (string.IsNullOrEmpty(envelope))
+            {
+                return null;
+            }
+
+            var govTalkEnvelope = new GovTalkSubmissionRequestEnvelope(envelope, key, messageClass);
+            if (PvsSettings.SignType == PvsSettings.PvsSignType.Certificate)
+            {
+                govTalkEnvelope.AddLoginCertificate(PvsSettings.SignCertificate.X509Certificate);
+            }
+
+            pvsMessageInfo.PollCount = 0;
+            pvsMessageInfo.Finished = (int)FinishedStatesFormatter.FinishedStates.Unfinished;
+            return govTalkEnvelope.SubmissionRequest;
+        }
+
+        /// <summary>
+        /// Obálka ČSSZ: data podepíše uživatel a zašifrují se certifikátem ČSSZ. Bez podpisu vrací null.
+        /// </summary>
+        private string CreateCsszEnvelope(MessageInfo message)
         {
             ETypes eType;
             if (!s_csszTypes.TryGetValue(message.MessageType, out eType))
@@ -308,16 +349,7 @@ namespace BrireDex.Business.Partners.Pvs
             var recipient = new EnvelopedCms(new ContentInfo(PvsHelper.PvsCsszEncodingUTF8.GetBytes(message.Body)));
             recipient.Encrypt(new CmsRecipient(CsszSettings.EncryptCertificate.X509Certificate));
 
-            var csszEnvelope = new CsszMessageEnvelope(signature, Convert.ToBase64String(recipient.Encode()), eType);
-            var govTalkEnvelope = new GovTalkSubmissionRequestEnvelope(csszEnvelope.ToString(), PvsVsMappings.TranslateVS(AppContext.DataContext, pvsMessageInfo.CompanyVS), messageClass);
-            if (PvsSettings.SignType == PvsSettings.PvsSignType.Certificate)
-            {
-                govTalkEnvelope.AddLoginCertificate(PvsSettings.SignCertificate.X509Certificate);
-            }
-
-            pvsMessageInfo.PollCount = 0;
-            pvsMessageInfo.Finished = (int)FinishedStatesFormatter.FinishedStates.Unfinished;
-            return govTalkEnvelope.SubmissionRequest;
+            return new CsszMessageEnvelope(signature, Convert.ToBase64String(recipient.Encode()), eType).ToString();
         }
 
         private static string GetMessageClass(MessageType messageType)

@@ -6,6 +6,7 @@ using BrireDex.Business.Model.Data;
 using BrireDex.Business.Partners.PortalZP;
 using BrireDex.Business.Partners.Pvs;
 using BrireDex.Business.Partners.Vzp;
+using BrireDex.Business.Partners.VZPPoint;
 using BrireDex.Business.Partners.ZPMVCR;
 
 namespace BrireDex.Business.Partners
@@ -56,6 +57,7 @@ namespace BrireDex.Business.Partners
                 new ZPMVCRMessageProcessor(),
                 new PortalZPMessageProcessor(),
                 new VzpB2bMessageProcessor(),
+                new VZPPointMessageProcessor(),
             };
 
             foreach (CommonMessageProcessor processor in m_processors)

@@ -10,13 +10,16 @@ using BrireDex.Business.Model.Data;
 using BrireDex.Business.Partners;
 using BrireDex.Business.Partners.PortalZP;
 using BrireDex.Business.Partners.Pvs;
+using BrireDex.Business.Partners.VZPPoint;
 using BrireDex.Business.Partners.ZPMVCR;
 using Xunit;
+using ZallaDor.Framework.Common;
+using ZallaDor.Framework.Common.Security;
 
 namespace BrireDex.Tests.Business
 {
     /// <summary>
-    /// The processor manager and batch run (behind the licence check), and the EPO, ZP MV ČR and Portál ZP processors' steps.
+    /// The processor manager and batch run (behind the licence check), and the EPO, ZP MV ČR, Portál ZP and VZP Point processors' steps.
     /// </summary>
     [Collection("DataDirectory")]
     public class MessageProcessorTests
@@ -58,6 +61,21 @@ namespace BrireDex.Tests.Business
             public void Reply(MessageInfo message, string reply) => ProcessServiceResponse(message, null, reply);
         }
 
+        class VzpPoint : VZPPointMessageProcessor
+        {
+            public string Url(MessageInfo message) => GetServiceUrl(message);
+
+            public string Prepare(MessageInfo message)
+            {
+                bool confirm;
+                return PrepareServiceRequest(message.Partner, message, out confirm);
+            }
+
+            public string Send(string request, string url) => SendMessage(request, url);
+
+            public void Reply(MessageInfo message, string reply) => ProcessServiceResponse(message, null, reply);
+        }
+
         static MessageInfo AddMessage(Partner partner, MessageType type, MessageState state, string body = "<Zprava/>", string name = "zprava.xml")
         {
             var message = new MessageInfo
@@ -84,17 +102,24 @@ namespace BrireDex.Tests.Business
             {
                 MessageInfo cssz = AddMessage(Partner.Cssz, MessageType.CSSZ_PVPOJ25, MessageState.ReadyToSend);
                 MessageInfo vzp = AddMessage(Partner.B2B_Vzp, MessageType.VZP_PPZ, MessageState.ReadyToSend);
+                MessageInfo vzpPoint = AddMessage(Partner.VZPPoint, MessageType.VZPPoint_HOZ, MessageState.ReadyToSend, "HOZ", @"C:\VZP\12345678.HOZ");
+                MessageInfo instat = AddMessage(Partner.Instat, MessageType.CS_INSTAT, MessageState.ReadyToSend);
                 var manager = new MessageProcessorManager();
                 int signRequests = 0;
                 manager.MessageNeedSign += (sender, data, message) => { signRequests++; return null; };
 
                 manager.Process(cssz);
                 manager.Process(vzp);
+                manager.Process(vzpPoint);
+                manager.Process(instat);
                 database.NewContext();
 
-                MessageInfo read = AppContext.DataContext.MessageInfos.Single(item => item.Id == cssz.Id);
-                Assert.Equal(MessageState.NoLicence, read.MessageState);
-                Assert.Equal(new[] { MessageState.NoLicence }, read.DetailList.Select(item => item.MessageState).ToArray());
+                foreach (Guid id in new[] { cssz.Id, vzpPoint.Id, instat.Id })
+                {
+                    MessageInfo read = AppContext.DataContext.MessageInfos.Single(item => item.Id == id);
+                    Assert.Equal(MessageState.NoLicence, read.MessageState);
+                    Assert.Equal(new[] { MessageState.NoLicence }, read.DetailList.Select(item => item.MessageState).ToArray());
+                }
                 Assert.Equal(MessageState.NoLicence, AppContext.DataContext.MessageInfos.Single(item => item.Id == vzp.Id).MessageState);
                 Assert.Equal(0, signRequests);
             }
@@ -245,6 +270,40 @@ namespace BrireDex.Tests.Business
 
                 processor.Reply(message, "<Komunikace><Data Typ=\"ODPOVED\" Ucel=\"HOZ\"><Soubor Jmeno=\"HOZ0001.PRT\" Format=\"BASE64\">" +
                     Convert.ToBase64String(encoding.GetBytes("Přijato bez chyb")) + "</Soubor></Data></Komunikace>");
+                Assert.Equal(MessageState.Processed, message.MessageState);
+                Assert.Equal("Přijato bez chyb", message.Response);
+            }
+        }
+
+        [Fact]
+        public void VzpPointFileIsSentSignedWithItsCertificateAndItsReplyIsStored()
+        {
+            Encoding encoding = PortalZPHelper.PortalZpEncoding;
+            string reply = "<Komunikace><Data Typ=\"ODPOVED\" Ucel=\"HOZ\"><Soubor Jmeno=\"12345678.PRT\" Format=\"BASE64\">" +
+                Convert.ToBase64String(encoding.GetBytes("Přijato bez chyb")) + "</Soubor></Data></Komunikace>";
+            using (new BusinessDatabase())
+            using (var server = new LoopbackServer(request => (200, reply)))
+            {
+                PvsMessageProcessorTests.LoginUser();
+                AppContext.Current.AppSettings.ConnectionSettings.ConnectionType = ConnectionType.NoProxy;
+                VZPPointSettings.Url = server.Url;
+                VZPPointSettings.VzpUid = "UID-4711";
+                VZPPointSettings.ClientCertificate = new CertificateInfo(CertificateType.File, PvsMessageProcessorTests.PfxPath, PvsMessageProcessorTests.Password);
+                MessageInfo message = AddMessage(Partner.VZPPoint, MessageType.VZPPoint_PPPZ, MessageState.ReadyToSend, "PPPZ;Žluťoučký kůň", @"C:\VZP\12345678.PPPZ");
+                var processor = new VzpPoint();
+
+                string sent = processor.Prepare(message);
+                processor.Reply(message, processor.Send(sent, processor.Url(message)));
+                VZPPointSettings.ResetSettings();
+
+                Assert.Equal(sent, server.Requests.Single().Body);
+                string data = sent.Substring(sent.IndexOf("<Data "), sent.IndexOf("</Data>") + 7 - sent.IndexOf("<Data "));
+                Assert.Equal("<Data Typ=\"POZADAVEK\" Ucel=\"PPPZ\"><Prihlaseni UnikatniInfo=\"UID-4711\"></Prihlaseni><Soubor Jmeno=\"12345678.PPPZ\" Format=\"BASE64\">" +
+                    Convert.ToBase64String(encoding.GetBytes("PPPZ;Žluťoučký kůň")) + "</Soubor></Data>", data);
+                string signature = sent.Substring(sent.IndexOf("<Podpis>") + 8, sent.IndexOf("</Podpis>") - sent.IndexOf("<Podpis>") - 8);
+                var cms = new SignedCms(new ContentInfo(encoding.GetBytes(data)), true);
+                cms.Decode(Convert.FromBase64String(signature));
+                cms.CheckSignature(true);
                 Assert.Equal(MessageState.Processed, message.MessageState);
                 Assert.Equal("Přijato bez chyb", message.Response);
             }

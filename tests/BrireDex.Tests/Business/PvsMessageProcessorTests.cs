@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -14,6 +15,7 @@ using BrireDex.Business.Model.Data;
 using BrireDex.Business.Partners;
 using BrireDex.Business.Partners.Cssz;
 using BrireDex.Business.Partners.Pvs;
+using BrireDex.Tests.Common;
 using Xunit;
 using ZallaDor.Framework.Common;
 using ZallaDor.Framework.Common.Security;
@@ -68,11 +70,11 @@ namespace BrireDex.Tests.Business
             "<CorrelationID>7F3A</CorrelationID><ResponseEndPoint PollInterval=\"0\">https://gateway.invalid/poll</ResponseEndPoint>" +
             "</MessageDetails></Header><GovTalkDetails><Keys/>" + details + "</GovTalkDetails><Body>" + body + "</Body></GovTalkMessage>";
 
-        static MessageInfo AddMessage(MessageType type, MessageState state, string body)
+        static MessageInfo AddMessage(MessageType type, MessageState state, string body, Partner partner = Partner.Cssz)
         {
             var message = new MessageInfo
             {
-                Id = Guid.NewGuid(), Name = "zprava.xml", Partner = Partner.Cssz, MessageType = type,
+                Id = Guid.NewGuid(), Name = "zprava.xml", Partner = partner, MessageType = type,
                 MessageSource = MessageSource.FileSystem, MessageState = state, Received = DateTime.Now, Body = body,
             };
             AppContext.DataContext.MessageInfos.Add(message);
@@ -271,6 +273,53 @@ namespace BrireDex.Tests.Business
                     Assert.Equal(Reply("error", "submit"), reply);
                     Assert.Equal("text/xml; charset=utf-8|<GovTalkMessage>Žádost</GovTalkMessage>", await served);
                 }
+            }
+        }
+
+        [Fact]
+        public void InstatSubmissionCarriesEcrEnvelopeAndItsEncryptedReplyIsRead()
+        {
+            using (var database = new BusinessDatabase())
+            using (new SecurityTests.StoreEntry(Certificate))
+            {
+                LoginUser();
+                AppContext.Current.AppSettings.ConnectionSettings.ConnectionType = ConnectionType.NoProxy;
+                InstatSettings.EncryptCertificate = new CertificateInfo { X509Certificate = new X509Certificate2(Certificate.RawData) };
+                AppContext.DataContext.PvsCsMappings.Add(new PvsCsMapping { Id = Guid.NewGuid(), DIC = "CZ12345678", SubjectId = "12345678" });
+                const string body = "<Vykaz><Zbozi>Žluťoučký kůň</Zbozi></Vykaz>";
+                MessageInfo message = AddMessage(MessageType.CS_INSTAT, MessageState.ReadyToSend, body, Partner.Instat);
+                message.PvsMessageInfo.CompanyICO = "CZ12345678";
+                var answer = new XmlDocument { PreserveWhitespace = true };
+                answer.LoadXml(Reply("response", "submit", body: "<EcrObalka><Data>Přijato</Data></EcrObalka>"));
+                string reply = XmlDocumentCrypter.EncryptDocument(answer, "Data", new X509Certificate2(Certificate.RawData)).OuterXml;
+                var processor = new Processor();
+                string submission;
+
+                using (var server = new LoopbackServer(request => (200, reply)))
+                {
+                    AppContext.DataContext.ChannelTypes.Single(item => item.ID == (int)ChannelTypeIdentifier.PVS).Url = server.Url;
+                    submission = processor.Prepare(message);
+                    processor.Reply(message, submission, processor.Send(submission, processor.Url(message)));
+                    Assert.Equal(submission, server.Requests.Single().Body);
+                }
+
+                var request = new XmlDocument { PreserveWhitespace = true };
+                request.LoadXml(submission);
+                XmlNamespaceManager ns = Namespaces(request);
+                ns.AddNamespace("e", "http://www.cs.mfcr.cz/schemas/EcrObalka/V_2.0");
+                Assert.Equal("GRC_INTRASTAT", request.SelectSingleNode("/g:GovTalkMessage/g:Header/g:MessageDetails/g:Class", ns).InnerText);
+                Assert.Equal("12345678", request.SelectSingleNode("//g:Keys/g:Key[@Type='IdSubjektu']", ns).InnerText);
+                Assert.Equal(message.Id.ToString().ToUpper(), request.SelectSingleNode("/g:GovTalkMessage/g:Body/e:EcrObalka/e:Zprava/@HlavniID", ns).Value);
+                XmlDocumentCrypter.DecryptDocument(request);
+                Assert.NotNull(request.SelectSingleNode("//e:BinarniZprava/s:Signature", ns));
+                using (var zip = new ZipArchive(new MemoryStream(Convert.FromBase64String(request.SelectSingleNode("//e:BinarniZprava/e:Data", ns).InnerText))))
+                using (var reader = new StreamReader(zip.Entries.Single().Open()))
+                {
+                    Assert.Equal(body, reader.ReadToEnd());
+                }
+                Assert.Equal(MessageState.SubmissionResponse, message.MessageState);
+                Assert.Equal("<EcrObalka><Data>Přijato</Data></EcrObalka>", message.Response);
+                Assert.Equal(submission, AppContext.DataContext.PvsMessageInfoDetails.Local.Single().ResultRequest);
             }
         }
     }

@@ -13,10 +13,12 @@ namespace BrireDex.Business.Partners.PortalZP.Service
                 case MessageType.Unknown:
                     throw new NzsException(Resources.EXC_ProgramErrorUnknownCase, "messageType", messageType);
                 case MessageType.ZP_HOZ:
+                case MessageType.VZPPoint_HOZ:
                     return DataUcel.HOZ;
                 case MessageType.ZP_VYU:
                     return DataUcel.VYU;
                 case MessageType.ZP_PPPZ:
+                case MessageType.VZPPoint_PPPZ:
                     return DataUcel.PPPZ;
                 default:
                     throw new NzsException(Resources.EXC_ProgramErrorUnknownCase, "messageType", messageType);
