@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using AppContext = BrireDex.Business.AppContext;
+using BrireDex.Business.Model;
 using BrireDex.Business.Model.Data;
 using BrireDex.Business.Partners.Cssz;
 using BrireDex.Business.Partners.Pvs;
@@ -10,7 +11,9 @@ using BrireDex.Business.Partners.VZPPoint;
 using BrireDex.Tests.Business;
 using BrireDex.Win.UserControls.Partners;
 using BrireDex.Win.UserControls.Settings;
+using DevExpress.Data;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using Xunit;
 
 namespace BrireDex.Tests.Win
@@ -120,6 +123,40 @@ namespace BrireDex.Tests.Win
                 page.OptionsChanged += (sender, e) => changes++;
                 page.ManualDelete = true;
                 Assert.Equal(1, changes);
+            }
+        }
+
+        [Fact]
+        public void GridLayoutSavedByOneListIsRestoredByANewOne()
+        {
+            string config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            using (var folder = new Upgrade.DataFolder())
+            {
+                // ApplicationData (under Mono XDG_CONFIG_HOME) of this test
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder.Path);
+                try
+                {
+                    using (var list = new PortalZP("MessageType", MessageType.ZP_HOZ))
+                    {
+                        list.LoadGridLayout();
+                        var name = list.MyGridView.Columns.Single(c => c.Name == "colName");
+                        name.Width = 333;
+                        list.MyGridView.SortInfo[2] = new GridColumnSortInfo(name, ColumnSortOrder.Ascending);
+                        list.SaveGridLayout();
+                    }
+
+                    using (var list = new PortalZP("MessageType", MessageType.ZP_HOZ))
+                    {
+                        list.LoadGridLayout();
+                        var name = list.MyGridView.Columns.Single(c => c.Name == "colName");
+                        Assert.Equal(333, name.Width);
+                        Assert.Same(name, list.MyGridView.SortInfo[2].Column);
+                    }
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+                }
             }
         }
     }

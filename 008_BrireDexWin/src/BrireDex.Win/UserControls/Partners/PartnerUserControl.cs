@@ -168,7 +168,7 @@ namespace BrireDex.Win.UserControls.Partners
         /// </summary>
         public static string AppDataDir
         {
-            get { return Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "ZallaDor\\BrireDex"); }
+            get { return Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "ZallaDor", "BrireDex"); }
         }
 
         #endregion
