@@ -49,7 +49,7 @@ namespace BrireDex.Win.UserControls.Partners
 		#region ● ctor
 
 		/// <summary>
-		/// Seznam zpráv daného partnera (Partner.Cssz, Mf, Instat nebo B2B_Vzp)
+		/// Seznam zpráv daného partnera (Partner.Cssz, Mf, Instat, B2B_Vzp nebo ZPMVCR)
 		/// </summary>
 		public PvsMessageList(Partner partner)
 		{

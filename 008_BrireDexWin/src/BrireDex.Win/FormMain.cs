@@ -219,6 +219,9 @@ namespace BrireDex.Win
             AddScreen(group, "Vzp_B2B", "Zprávy", () => new PvsMessageList(Partner.B2B_Vzp));
             AddScreen(group, "VzpOvereniPlatnostiPrukazu", "Ověření platnosti průkazu", () => new VzpOvereniPlatnostiPrukazu());
 
+            group = AddGroup("navBarGroupZPMVCR", "ZP MV ČR");
+            AddScreen(group, "ZPMVCR", "Zprávy", () => new PvsMessageList(Partner.ZPMVCR));
+
             ctrlNavigation.ExpandAll();
         }
 

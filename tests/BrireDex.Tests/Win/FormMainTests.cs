@@ -120,5 +120,27 @@ namespace BrireDex.Tests.Win
                 Assert.Equal(MessageState.NoLicence, AppContext.DataContext.MessageInfos.Single().MessageState);
             }
         }
+
+        [Fact]
+        public void ZpMvCrEntryListsTheZpMvCrMessages()
+        {
+            using (new BusinessDatabase())
+            {
+                var message = new MessageInfo
+                {
+                    Id = Guid.NewGuid(), Name = "ZPMVCR_HOZ.xml", Partner = Partner.ZPMVCR, MessageType = MessageType.ZPMVCR_HOZ, MessageSource = MessageSource.FileSystem,
+                    MessageState = MessageState.New, Received = DateTime.Now, Body = "<HOZ/>",
+                };
+                AppContext.DataContext.MessageInfos.Add(message);
+                AppContext.DataContext.SaveChanges();
+
+                using (var main = new FormMain())
+                {
+                    var list = Open(main, "ZPMVCR");
+                    Assert.Equal(message.Id, ((MessageInfo)Assert.Single(Rows(list).Cast<object>())).Id);
+                    main.Close();
+                }
+            }
+        }
     }
 }
