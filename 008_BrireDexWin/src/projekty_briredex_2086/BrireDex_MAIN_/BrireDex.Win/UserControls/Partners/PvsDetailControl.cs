@@ -124,7 +124,7 @@ namespace BrireDex.Win.UserControls.Partners
                     }
                 }
 
-                if (SelectedDetail.Body != null)
+                if (!string.IsNullOrEmpty(SelectedDetail.Body))
                 {
                     FormXml.ShowDialog(this, ResourcePartners.UI_PVS_MassageDetail, SelectedDetail.Body);
                 }
