@@ -138,9 +138,7 @@ namespace BrireDex.Tests.Business
             using (new BusinessDatabase())
             using (var server = new LoopbackServer(Reply))
             {
-                AppContext.DataContext.Users.Add(new User { Id = Guid.NewGuid(), UserName = "Jan Novák", Login = "novak", Password = "", IsSystem = false });
-                AppContext.DataContext.SaveChanges();
-                AppContext.Current.LoginUser("novak", "");
+                PvsMessageProcessorTests.LoginUser();
                 VzpB2bSettings.Url = server.Url;
                 VzpB2bSettings.ClientCertificate = new CertificateInfo(CertificateType.File, Common.SecurityTests.PfxPath, "heslo");
                 AddMessage("A").MessageState = MessageState.WaitingForResponse;

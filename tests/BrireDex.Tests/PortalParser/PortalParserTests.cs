@@ -21,8 +21,15 @@ namespace BrireDex.Tests.PortalParser
 
         static PortalParserTests()
         {
-            // The parser reads FileFormats.xml beside Assembly.GetEntryAssembly(), which is null inside the test
-            // runner's domain: its cached path is set to the copy that the build puts beside the test assemblies.
+            UseFileFormatsOfTheBuild();
+        }
+
+        /// <summary>
+        /// The parser reads FileFormats.xml beside Assembly.GetEntryAssembly(), which is null inside the test
+        /// runner's domain: its cached path is set to the copy that the build puts beside the test assemblies.
+        /// </summary>
+        internal static void UseFileFormatsOfTheBuild()
+        {
             typeof(Parser).GetField("fileFormats", BindingFlags.NonPublic | BindingFlags.Static)
                 .SetValue(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FileFormats.xml"));
         }

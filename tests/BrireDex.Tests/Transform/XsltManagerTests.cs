@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Xml;
 using BrireDex.Business.Model;
@@ -9,7 +8,6 @@ using BrireDex.Business.Model.Data;
 using BrireDex.Transform;
 using Xunit;
 using ZallaDor.Framework.Common;
-using Parser = BrireDex.PortalParser.PortalParser;
 
 namespace BrireDex.Tests.Transform
 {
@@ -21,9 +19,7 @@ namespace BrireDex.Tests.Transform
     {
         static XsltManagerTests()
         {
-            // The parser reads FileFormats.xml beside Assembly.GetEntryAssembly(), which is null inside the test runner.
-            typeof(Parser).GetField("fileFormats", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FileFormats.xml"));
+            BrireDex.Tests.PortalParser.PortalParserTests.UseFileFormatsOfTheBuild();
         }
 
         public void Dispose() => XsltManager.DeleteFormPreviewFiles();

@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AppContext = BrireDex.Business.AppContext;
 using BrireDex.Business.Model;
@@ -23,9 +21,7 @@ namespace BrireDex.Tests.Win
     {
         static MessageScreenTests()
         {
-            // The parser reads FileFormats.xml beside Assembly.GetEntryAssembly(), which is null inside the test runner.
-            typeof(BrireDex.PortalParser.PortalParser).GetField("fileFormats", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FileFormats.xml"));
+            BrireDex.Tests.PortalParser.PortalParserTests.UseFileFormatsOfTheBuild();
         }
 
         static IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
