@@ -124,6 +124,7 @@ namespace BrireDex.Business.Partners
                 catch (Exception ex)
                 {
                     LogManager.Error(string.Format("{0}: Chyba při ukládání zprávy {1}", Name, messageInfo.Id), ex);
+                    DataHelper.DiscardPendingChanges();
                 }
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.Entity;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
@@ -70,6 +71,29 @@ namespace BrireDex.Business.Utility
         public static Guid GetNewIdentifier()
         {
             return Guid.NewGuid();
+        }
+
+        /// <summary>
+        /// Zahodí neuložené změny ve sdíleném kontextu, aby další ukládání v běhu neselhalo.
+        /// </summary>
+        public static void DiscardPendingChanges()
+        {
+            foreach (var entry in AppContext.DataContext.ChangeTracker.Entries()
+                .Where(e => e.State == EntityState.Added || e.State == EntityState.Modified || e.State == EntityState.Deleted).ToList())
+            {
+                if (entry.State == EntityState.Added)
+                {
+                    entry.State = EntityState.Detached;
+                }
+                else
+                {
+                    if (entry.State == EntityState.Modified)
+                    {
+                        entry.CurrentValues.SetValues(entry.OriginalValues);
+                    }
+                    entry.State = EntityState.Unchanged;
+                }
+            }
         }
 
         /// <summary>
