@@ -129,7 +129,14 @@ namespace BrireDex.Business.Utility
 
                 foreach (IMessageWatcher watcher in watchers.Values)
                 {
-                    watcher.Process(DateTime.Now);
+                    try
+                    {
+                        watcher.Process(DateTime.Now);
+                    }
+                    catch (Exception ex)
+                    {
+                        LogManager.Error("BrireDex.Business.Utility.MessageWatcher.OnTimer", ex);
+                    }
                 }
             }
             catch (Exception ex)
