@@ -36,5 +36,27 @@ namespace BrireDex.Tests.Business
                 Assert.Equal(10, settings.WatchTimeout);
             }
         }
+
+        [Fact]
+        public void ChangeNotSavedBeforeLogoutIsDiscardedAndStoredUserSettingsStay()
+        {
+            using (var database = new BusinessDatabase())
+            {
+                PvsMessageProcessorTests.LoginUser();
+                AppSettings settings = AppContext.Current.AppSettings;
+                settings.WatchTimeout = 25;
+                settings.SaveData();
+                int refreshTimeout = settings.RefreshTimeout;
+
+                settings.RefreshTimeout = refreshTimeout + 1;
+                AppContext.Current.LogoutUser();
+                settings.SaveData();
+                database.NewContext();
+                AppContext.Current.LoginUser("tester", "");
+
+                Assert.Equal(refreshTimeout, settings.RefreshTimeout);
+                Assert.Equal(25, settings.WatchTimeout);
+            }
+        }
     }
 }

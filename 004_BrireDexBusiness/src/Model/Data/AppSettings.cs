@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data.Entity;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -379,6 +380,11 @@ namespace BrireDex.Business.Model.Data
         public void Reload()
         {
             LogManager.Debug("BrireDex.Business.Model.Data.AppSettings.Reload");
+
+            foreach (var item in m_data.Values.Where(s => AppContext.DataContext.Entry(s).State == EntityState.Added).ToList())
+            {
+                AppContext.DataContext.AppSettings.Remove(item);
+            }
 
             InitializeCachedSettings();
 
