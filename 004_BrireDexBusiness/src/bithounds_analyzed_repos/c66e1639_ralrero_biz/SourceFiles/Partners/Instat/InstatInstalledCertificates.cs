@@ -128,6 +128,10 @@ namespace BrireDex.Business.Partners.Instat
                 {
                 return null;
                 }
+            catch (CryptographicException)
+                {
+                return null;
+                }
             }
 
         //------------------------------------------------------------------------------------------------------
