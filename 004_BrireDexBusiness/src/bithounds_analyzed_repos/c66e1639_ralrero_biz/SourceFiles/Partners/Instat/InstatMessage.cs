@@ -351,7 +351,7 @@ namespace BrireDex.Business.Partners.Instat
             }
 
         Encoding EncodingUTF8 = Encoding.UTF8;
-        byte[] msgBytes = EncodingUTF8.GetBytes(inpMsg);
+        byte[] msgBytes = Convert.FromBase64String(inpMsg);
 
         SignedCms signedCmsMessage = new SignedCms();
 
