@@ -103,6 +103,8 @@ namespace BrireDex.Tests.PortalParser
             var xml = parser.GetXmlDocumentFromParseFile(file);
             Assert.Equal("VZP", Attr(xml, "/PortalPppz/Pojistovna/@Zkratka"));
             Assert.Equal("456000", Attr(xml, "/PortalPppz/Rows/PortalPppzRow/@VYMZAKL"));
+
+            Assert.Single(((PortalPppzFile)parser.ParseFile("", data, Cp852, TypesPortalFileEnum.PPPZ, Parametry())).Rows);
         }
 
         static readonly string[] Fdavka =

@@ -362,7 +362,7 @@ namespace BrireDex.PortalParser
             }
             portalFile.FileName = fileName == "" ? "" : File.Exists(fileName) ? Path.GetFileName(fileName) : fileName;
 
-            if (fileName != "")
+            if (string.IsNullOrEmpty(dataAsString) == false)
             {
                 return ParseFile(dataAsString, dataEncoding, portalFile);
             }
