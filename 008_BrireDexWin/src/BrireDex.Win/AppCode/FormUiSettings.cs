@@ -60,7 +60,8 @@ namespace BrireDex.Win.AppCode
                 }
                 else
                 {
-                    theWindow = new TheWindow(m_form.Left, m_form.Top, m_form.Width, m_form.Height);
+                    var bounds = (m_form.WindowState == FormWindowState.Minimized) ? m_form.RestoreBounds : m_form.Bounds;
+                    theWindow = new TheWindow(bounds.Left, bounds.Top, bounds.Width, bounds.Height);
                 }
 
                 xmlString = new XDocument(
