@@ -458,6 +458,11 @@ namespace BrireDex.Win.UserControls.Partners
         /// </summary>
         protected override void Dispose( bool disposing )
         {
+            if( disposing )
+            {
+                BrireDexApplication.MainForm.UserLoggedOut -= MainForm_UserLoggedOut;
+                BrireDexApplication.MainForm.UserLoggedIn -= MainForm_UserLoggedOut;
+            }
             if( disposing && ( components != null ) )
             {
                 components.Dispose();
