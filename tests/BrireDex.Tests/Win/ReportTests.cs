@@ -82,6 +82,8 @@ namespace BrireDex.Tests.Win
             Assert.Equal(new[] { "Vznik DPN", "Trvání DPN", "Ukončení DPN", "Ukončení DPN", "Změna DPN", "Storno DPN" }, prehled.Select(r => r.GroupName));
             Assert.Equal("Novák Jan", prehled[0].Zamestnanec);
             Assert.Null(prehled[0].LekarJmeno);
+
+            Assert.Empty(new ReportDZDPNOdpovedModel("<VratNotifikaceOdpoved><Zamestnavatel/></VratNotifikaceOdpoved>", TypDPN.Prehled).Detail);
         }
 
         [Fact]

@@ -110,6 +110,12 @@ namespace BrireDex.Win.Reports.ReportDZDPNOdpoved
             var detailItemList = new List<ReportDZDPNOdpovedDetailModel>();
 
             var notifikaceList = rootElement.Descendants("Notifikace").FirstOrDefault();
+
+            if (notifikaceList == null)
+            {
+                return detailItemList;
+            }
+
             var index = 0;
 
             switch (dpnType)
