@@ -172,6 +172,7 @@ namespace BrireDex.Business.Utility
                 catch (Exception ex)
                 {
                     LogManager.Error(StringHelper.Format("BrireDex.Business.Utility.FolderWatcher.Process: {0}, soubor {1}", InternalName, file), ex);
+                    DataHelper.DiscardPendingChanges();
                 }
             }
         }
