@@ -157,7 +157,14 @@ namespace BrireDex.Business.Partners
             {
                 foreach (CommonMessageProcessor processor in m_processors)
                 {
-                    processor.Process();
+                    try
+                    {
+                        processor.Process();
+                    }
+                    catch (Exception ex)
+                    {
+                        LogManager.Error("BrireDex.Business.Partners.MessageProcessorManager.ProcessAll", ex);
+                    }
                 }
             }
             finally
