@@ -96,6 +96,10 @@ namespace BrireDex.Business.Partners.Instat
         {
         cert = null;
         }
+      catch(CryptographicException)
+        {
+        cert = null;
+        }
 
       return cert;
       }
