@@ -13,6 +13,11 @@ namespace BrireDex.Win.UserControls.Partners
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                BrireDexApplication.MainForm.UserLoggedOut -= MainForm_UserLoggedOut;
+                BrireDexApplication.MainForm.UserLoggedIn -= MainForm_UserLoggedOut;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
