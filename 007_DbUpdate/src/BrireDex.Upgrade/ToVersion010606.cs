@@ -109,7 +109,7 @@ namespace BrireDex.Upgrade
         /// </summary>       
         private bool VrepChannelMappingsExists(MessageType messageType, ChannelTypeIdentifier channelTypeIdentifier)
         {
-            int test = ExecuteScalar<int>
+            int count = ExecuteScalar<int>
                 (
                 StringHelper.Format
                 (
@@ -121,9 +121,7 @@ namespace BrireDex.Upgrade
                 )
                 );
 
-            bool result = (test == 1);
-
-            return result;
+            return count == 1;
         }
 
         private void DeletePVSChannelMappings(ref UpdateScriptResult scriptResult)

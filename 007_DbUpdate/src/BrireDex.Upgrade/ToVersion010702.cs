@@ -106,7 +106,7 @@ namespace BrireDex.Upgrade
         /// </summary>       
         private bool VrepChannelMappingsExists(MessageType messageType, ChannelTypeIdentifier channelTypeIdentifier)
         {
-            int test = ExecuteScalar<int>
+            int count = ExecuteScalar<int>
                 (
                 StringHelper.Format
                 (
@@ -118,9 +118,7 @@ namespace BrireDex.Upgrade
                 )
                 );
 
-            bool result = (test == 1);
-
-            return result;
+            return count == 1;
         }
 
         private void DeletePVSChannelMappings(ref UpdateScriptResult scriptResult)

@@ -151,7 +151,7 @@ namespace BrireDex.Upgrade
         /// <param name="channelTypeIdentifier">Typ komunikačního kanálu</param>
         private bool VrepChannelMappingsExists(MessageType messageType, ChannelTypeIdentifier channelTypeIdentifier)
         {
-            int test = ExecuteScalar<int>
+            int count = ExecuteScalar<int>
                 (
                 StringHelper.Format
                 (
@@ -163,9 +163,7 @@ namespace BrireDex.Upgrade
                 )
                 );
 
-            bool result = (test == 1);
-
-            return result;
+            return count == 1;
         }
 
         private void DeletePVSChannelMappings(ref UpdateScriptResult scriptResult)

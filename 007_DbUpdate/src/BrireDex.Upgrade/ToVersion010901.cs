@@ -163,7 +163,7 @@ namespace BrireDex.Upgrade
         /// <returns></returns>
         private bool VrepChannelMappingsExists(MessageType messageType, ChannelTypeIdentifier channelTypeIdentifier)
         {
-            int test = ExecuteScalar<int>
+            int count = ExecuteScalar<int>
                 (
                 StringHelper.Format
                 (
@@ -175,9 +175,7 @@ namespace BrireDex.Upgrade
                 )
                 );
 
-            bool result = (test == 1);
-
-            return result;
+            return count == 1;
         }
 
         private void DeletePVSChannelMappings(ref UpdateScriptResult scriptResult)

@@ -118,7 +118,7 @@ namespace BrireDex.Upgrade
         /// <param name="channelTypeIdentifier">Typ komunikačního kanálu</param>
         private bool VrepChannelMappingsExists(MessageType messageType, ChannelTypeIdentifier channelTypeIdentifier)
         {
-            int test = ExecuteScalar<int>
+            int count = ExecuteScalar<int>
                 (
                 StringHelper.Format
                 (
@@ -128,9 +128,7 @@ namespace BrireDex.Upgrade
                 )
                 );
 
-            bool result = (test == 1);
-
-            return result;
+            return count == 1;
         }
 
         #endregion
