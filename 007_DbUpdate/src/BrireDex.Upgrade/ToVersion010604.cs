@@ -111,7 +111,7 @@ namespace BrireDex.Upgrade
 
         private void DeletePVSChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            var executeResult = ExecuteNonQuery("DELETE FROM [ChannelMappings] WHERE [ChannelTypeId] = {0}", 1);
+            var executeResult = ExecuteNonQuery("DELETE FROM [ChannelMappings] WHERE [ChannelTypeId] = {0}", (int)ChannelTypeIdentifier.PVS);
             scriptResult.StatementsResults.Add(executeResult);
         }
     }

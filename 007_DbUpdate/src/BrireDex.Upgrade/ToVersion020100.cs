@@ -79,7 +79,7 @@ namespace BrireDex.Upgrade
         /// </summary>
         private void DeletePVSChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            StatementResult result = ExecuteNonQuery("DELETE FROM [ChannelMappings] WHERE [ChannelTypeId] = {0}", 1);
+            StatementResult result = ExecuteNonQuery("DELETE FROM [ChannelMappings] WHERE [ChannelTypeId] = {0}", (int)ChannelTypeIdentifier.PVS);
             scriptResult.StatementsResults.Add(result);
         }
 
