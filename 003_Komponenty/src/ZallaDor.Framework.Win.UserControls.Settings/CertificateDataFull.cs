@@ -315,8 +315,7 @@ namespace ZallaDor.Framework.Win.UserControls.Settings
                 openFileDialog.DefaultExt = DefaultExtension;
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    string fileName = openFileDialog.FileName;
-                    ctrlCertificateDataFull.Text = fileName;
+                    ctrlCertificateDataFull.Text = openFileDialog.FileName;
                 }
             }
         }
