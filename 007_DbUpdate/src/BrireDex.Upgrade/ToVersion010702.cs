@@ -6,13 +6,13 @@ using System;
 namespace BrireDex.Upgrade
 {
     /// <summary>
-    /// Update script pro verzi 1.8.3
+    /// Update script pro verzi 1.7.2
     /// </summary>
-    internal class ToVersion010803 : UpdateScript
+    internal class ToVersion010702 : UpdateScript
     {
         #region variables
 
-        static readonly Version s_version = new Version(1, 8, 3, 0);
+        static readonly Version s_version = new Version(1, 7, 2, 0);
         #endregion
 
         #region properties
@@ -24,7 +24,7 @@ namespace BrireDex.Upgrade
         {
             get
             {
-                return "Update Script 1.8.3";
+                return "Update Script 1.7.2";
             }
         }
 
@@ -70,15 +70,21 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-           
+
         }
         private void RegisterNewServices(ref UpdateScriptResult updateResult)
         {
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DAVKA, MessageType.SOAP_IN_UKONCERNIANAMONDAVKA))
+
+            // kvůli obnovení údajů do tabulky Messages, musí být registrace odebrána a poté opětovně vložena,
+            // aby byly údaje obnoveny do konfigurace
+            if (EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.GALNEVIA, MessageType.VREP_OUT_ZV_OS_2))
             {
-                StatementResult result = RegisterService(Partner.DAVKA, MessageType.SOAP_IN_UKONCERNIANAMONDAVKA);     
-                updateResult.StatementsResults.Add(result);
+                StatementResult unRegistration = UnRegisterService(Partner.GALNEVIA, MessageType.VREP_OUT_ZV_OS_2);                     
+                updateResult.StatementsResults.Add(unRegistration);
             }
+
+            StatementResult result = RegisterService(Partner.GALNEVIA, MessageType.VREP_OUT_ZV_OS_2);
+            updateResult.StatementsResults.Add(result);
         }
         private void InsertChannelMapping(ref UpdateScriptResult scriptResult, MessageType messageType, ChannelTypeIdentifier channelType)
         {
@@ -100,7 +106,7 @@ namespace BrireDex.Upgrade
         /// </summary>       
         private bool VrepChannelMappingsExists(MessageType messageType, ChannelTypeIdentifier channelTypeIdentifier)
         {
-            int test = ExecuteScalar<int>
+            int count = ExecuteScalar<int>
                 (
                 StringHelper.Format
                 (
@@ -112,9 +118,7 @@ namespace BrireDex.Upgrade
                 )
                 );
 
-            bool result = (test == 1);
-
-            return result;
+            return count == 1;
         }
 
         private void DeletePVSChannelMappings(ref UpdateScriptResult scriptResult)

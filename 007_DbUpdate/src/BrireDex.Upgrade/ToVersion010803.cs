@@ -6,13 +6,13 @@ using System;
 namespace BrireDex.Upgrade
 {
     /// <summary>
-    /// Update script pro verzi 1.9.7
+    /// Update script pro verzi 1.8.3
     /// </summary>
-    internal class ToVersion010907 : UpdateScript
+    internal class ToVersion010803 : UpdateScript
     {
         #region variables
 
-        static readonly Version s_version = new Version(1, 9, 7, 0);
+        static readonly Version s_version = new Version(1, 8, 3, 0);
         #endregion
 
         #region properties
@@ -24,7 +24,7 @@ namespace BrireDex.Upgrade
         {
             get
             {
-                return "Update Script 1.9.7";
+                return "Update Script 1.8.3";
             }
         }
 
@@ -44,7 +44,7 @@ namespace BrireDex.Upgrade
         /// </summary>
         public override bool NeedsBackup
         {
-            get { return true; }
+            get { return false; }
         }
         #endregion
 
@@ -56,49 +56,36 @@ namespace BrireDex.Upgrade
         /// <param name="result">Výsledek UpdateSkriptu</param>
         internal override void ExecuteUpdates(ref UpdateScriptResult result)
         {
-            InsertVrepChannelMappings(ref result);
+            UpdateSettings(ref result);
             RegisterNewServices(ref result);
+            DeletePVSChannelMappings(ref result);
+            InsertVrepChannelMappings(ref result);
 
-            // restart služby je potřebný
-            result.RestartNecessary = true;
+            // restart služby není potřebný
+            result.RestartNecessary = false;
+        }
+        private void UpdateSettings(ref UpdateScriptResult scriptResult)
+        {
         }
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            InsertVrepChannelMapping(ref scriptResult, MessageType.VREP_681_BREAK_OUT);
+           
         }
-
-        private void InsertVrepChannelMapping(ref UpdateScriptResult scriptResult, MessageType messageType)
-        {
-            if (!VrepChannelMappingsExists(messageType, ChannelTypeIdentifier.VREP1))
-            {
-                InsertVrepChannelMapping(ref scriptResult, messageType, ChannelTypeIdentifier.VREP1);
-            }
-
-            if (!VrepChannelMappingsExists(messageType, ChannelTypeIdentifier.VREP2))
-            {
-                InsertVrepChannelMapping(ref scriptResult, messageType, ChannelTypeIdentifier.VREP2);
-            }
-        }
-
-        /// <summary>
-        /// Registruje nové služby podle potřeby. Pokud je služba již registrována, nečiní nic.
-        /// </summary>
-        /// <param name="updateResult"></param>
         private void RegisterNewServices(ref UpdateScriptResult updateResult)
         {
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.GALNEVIA, MessageType.VREP_681_BREAK_OUT))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.DAVKA, MessageType.SOAP_IN_UKONCERNIANAMONDAVKA))
             {
-                StatementResult result = RegisterService(Partner.GALNEVIA, MessageType.VREP_681_BREAK_OUT);
+                StatementResult result = RegisterService(Partner.DAVKA, MessageType.SOAP_IN_UKONCERNIANAMONDAVKA);     
                 updateResult.StatementsResults.Add(result);
             }
         }
-
-        private void InsertVrepChannelMapping(ref UpdateScriptResult scriptResult, MessageType messageType, ChannelTypeIdentifier channelType)
+        private void InsertChannelMapping(ref UpdateScriptResult scriptResult, MessageType messageType, ChannelTypeIdentifier channelType)
         {
             StatementResult result = ExecuteNonQuery
                 (
-                "INSERT INTO [ChannelMappings] ([MessageTypeId], [ChannelTypeId]) VALUES ({0}, {1})",
+                @"INSERT INTO [ChannelMappings] ([MessageTypeId], [ChannelTypeId])
+                  VALUES ({0}, {1})",
                 new object[] {
                 (int)messageType,
                 (int)channelType
@@ -108,29 +95,35 @@ namespace BrireDex.Upgrade
             scriptResult.StatementsResults.Add(result);
         }
 
-
-
-
         /// <summary>
         /// Zda registrace pro vrep existuje
-        /// </summary>
-        /// <param name="messageType">Typ datové zprávy</param>
-        /// <param name="channelTypeIdentifier">Typ komunikačního kanálu</param>
+        /// </summary>       
         private bool VrepChannelMappingsExists(MessageType messageType, ChannelTypeIdentifier channelTypeIdentifier)
         {
-            int test = ExecuteScalar<int>
+            int count = ExecuteScalar<int>
                 (
                 StringHelper.Format
                 (
-                "SELECT COUNT(*) FROM [ChannelMappings] WHERE [MessageTypeId]={0} AND [ChannelTypeId]={1}",
+                @"SELECT COUNT(*) 
+                 FROM [ChannelMappings] 
+                 WHERE [MessageTypeId]={0} AND [ChannelTypeId]={1}",
                 (int)messageType,
                 (int)channelTypeIdentifier
                 )
                 );
 
-            bool result = (test == 1);
+            return count == 1;
+        }
 
-            return result;
+        private void DeletePVSChannelMappings(ref UpdateScriptResult scriptResult)
+        {
+            StatementResult result = ExecuteNonQuery(@"DELETE FROM [ChannelMappings] 
+                                                                WHERE [ChannelTypeId] = {0}",
+                                                    new object[]{
+                            (int)ChannelTypeIdentifier.PVS
+                            });
+
+            scriptResult.StatementsResults.Add(result);
         }
 
         #endregion

@@ -6,12 +6,13 @@ using System;
 namespace BrireDex.Upgrade
 {
     /// <summary>
-    /// Update script pro verzi 1.9.5
+    /// Update script pro verzi 1.6.6
     /// </summary>
-    internal class ToVersion010905 : UpdateScript
+    internal class ToVersion010606 : UpdateScript
     {
         #region variables
-        static readonly Version s_version = new Version(1, 9, 5, 0);
+
+        static readonly Version s_version = new Version(1, 6, 6, 0);
         #endregion
 
         #region properties
@@ -23,7 +24,7 @@ namespace BrireDex.Upgrade
         {
             get
             {
-                return "Update Script 1.9.5";
+                return "Update Script 1.6.6";
             }
         }
 
@@ -57,6 +58,7 @@ namespace BrireDex.Upgrade
         {
             UpdateSettings(ref result);
             RegisterNewServices(ref result);
+            DeletePVSChannelMappings(ref result);
             InsertVrepChannelMappings(ref result);
 
             // restart služby není potřebný
@@ -68,40 +70,22 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-            //217
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.VREP1))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_CEBIA_DAVKA, ChannelTypeIdentifier.VREP1))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.VREP1);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_CEBIA_DAVKA, ChannelTypeIdentifier.VREP1);
             }
 
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.VREP2))
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_CEBIA_DAVKA, ChannelTypeIdentifier.VREP2))
             {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.VREP2);
-            }
-
-            //218
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.VREP1))
-            {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.VREP1);
-            }
-
-            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.VREP2))
-            {
-                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.VREP2);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_CEBIA_DAVKA, ChannelTypeIdentifier.VREP2);
             }
         }
 
         private void RegisterNewServices(ref UpdateScriptResult updateResult)
         {
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.GALNEVIA, MessageType.VREP_OUT_ZV_O_ODVODECH))
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.GALNEVIA, MessageType.VREP_OUT_CEBIA_DAVKA))
             {
-                StatementResult result = RegisterService(Partner.GALNEVIA, MessageType.VREP_OUT_ZV_O_ODVODECH);
-                updateResult.StatementsResults.Add(result);
-            }
-
-            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.GALNEVIA, MessageType.VREP_OUT_ZV_POJISTNE))
-            {
-                StatementResult result = RegisterService(Partner.GALNEVIA, MessageType.VREP_OUT_ZV_POJISTNE);
+                StatementResult result = RegisterService(Partner.GALNEVIA, MessageType.VREP_OUT_CEBIA_DAVKA);
                 updateResult.StatementsResults.Add(result);
             }
         }
@@ -122,10 +106,10 @@ namespace BrireDex.Upgrade
 
         /// <summary>
         /// Zda registrace pro vrep existuje
-        /// </summary>
+        /// </summary>       
         private bool VrepChannelMappingsExists(MessageType messageType, ChannelTypeIdentifier channelTypeIdentifier)
         {
-            int test = ExecuteScalar<int>
+            int count = ExecuteScalar<int>
                 (
                 StringHelper.Format
                 (
@@ -137,9 +121,18 @@ namespace BrireDex.Upgrade
                 )
                 );
 
-            bool result = (test == 1);
+            return count == 1;
+        }
 
-            return result;
+        private void DeletePVSChannelMappings(ref UpdateScriptResult scriptResult)
+        {
+            StatementResult result = ExecuteNonQuery(@"DELETE FROM [ChannelMappings] 
+                                                                WHERE [ChannelTypeId] = {0}",
+                                                    new object[]{
+                            (int)ChannelTypeIdentifier.PVS
+                            });
+
+            scriptResult.StatementsResults.Add(result);
         }
 
         #endregion

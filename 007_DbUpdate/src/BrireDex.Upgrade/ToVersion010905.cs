@@ -6,13 +6,12 @@ using System;
 namespace BrireDex.Upgrade
 {
     /// <summary>
-    /// Update script pro verzi 1.7.2
+    /// Update script pro verzi 1.9.5
     /// </summary>
-    internal class ToVersion010702 : UpdateScript
+    internal class ToVersion010905 : UpdateScript
     {
         #region variables
-
-        static readonly Version s_version = new Version(1, 7, 2, 0);
+        static readonly Version s_version = new Version(1, 9, 5, 0);
         #endregion
 
         #region properties
@@ -24,7 +23,7 @@ namespace BrireDex.Upgrade
         {
             get
             {
-                return "Update Script 1.7.2";
+                return "Update Script 1.9.5";
             }
         }
 
@@ -58,7 +57,6 @@ namespace BrireDex.Upgrade
         {
             UpdateSettings(ref result);
             RegisterNewServices(ref result);
-            DeletePVSChannelMappings(ref result);
             InsertVrepChannelMappings(ref result);
 
             // restart služby není potřebný
@@ -70,21 +68,42 @@ namespace BrireDex.Upgrade
 
         private void InsertVrepChannelMappings(ref UpdateScriptResult scriptResult)
         {
-
-        }
-        private void RegisterNewServices(ref UpdateScriptResult updateResult)
-        {
-
-            // kvůli obnovení údajů do tabulky Messages, musí být registrace odebrána a poté opětovně vložena,
-            // aby byly údaje obnoveny do konfigurace
-            if (EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.GALNEVIA, MessageType.VREP_OUT_ZV_OS_2))
+            //217
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.VREP1))
             {
-                StatementResult unRegistration = UnRegisterService(Partner.GALNEVIA, MessageType.VREP_OUT_ZV_OS_2);                     
-                updateResult.StatementsResults.Add(unRegistration);
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.VREP1);
             }
 
-            StatementResult result = RegisterService(Partner.GALNEVIA, MessageType.VREP_OUT_ZV_OS_2);
-            updateResult.StatementsResults.Add(result);
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.VREP2))
+            {
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_O_ODVODECH, ChannelTypeIdentifier.VREP2);
+            }
+
+            //218
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.VREP1))
+            {
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.VREP1);
+            }
+
+            if (!VrepChannelMappingsExists(MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.VREP2))
+            {
+                InsertChannelMapping(ref scriptResult, MessageType.VREP_OUT_ZV_POJISTNE, ChannelTypeIdentifier.VREP2);
+            }
+        }
+
+        private void RegisterNewServices(ref UpdateScriptResult updateResult)
+        {
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.GALNEVIA, MessageType.VREP_OUT_ZV_O_ODVODECH))
+            {
+                StatementResult result = RegisterService(Partner.GALNEVIA, MessageType.VREP_OUT_ZV_O_ODVODECH);
+                updateResult.StatementsResults.Add(result);
+            }
+
+            if (!EngineHelper.SqlCe.ServiceIsRegistered(DbConnection, Partner.GALNEVIA, MessageType.VREP_OUT_ZV_POJISTNE))
+            {
+                StatementResult result = RegisterService(Partner.GALNEVIA, MessageType.VREP_OUT_ZV_POJISTNE);
+                updateResult.StatementsResults.Add(result);
+            }
         }
         private void InsertChannelMapping(ref UpdateScriptResult scriptResult, MessageType messageType, ChannelTypeIdentifier channelType)
         {
@@ -103,10 +122,10 @@ namespace BrireDex.Upgrade
 
         /// <summary>
         /// Zda registrace pro vrep existuje
-        /// </summary>       
+        /// </summary>
         private bool VrepChannelMappingsExists(MessageType messageType, ChannelTypeIdentifier channelTypeIdentifier)
         {
-            int test = ExecuteScalar<int>
+            int count = ExecuteScalar<int>
                 (
                 StringHelper.Format
                 (
@@ -118,20 +137,7 @@ namespace BrireDex.Upgrade
                 )
                 );
 
-            bool result = (test == 1);
-
-            return result;
-        }
-
-        private void DeletePVSChannelMappings(ref UpdateScriptResult scriptResult)
-        {
-            StatementResult result = ExecuteNonQuery(@"DELETE FROM [ChannelMappings] 
-                                                                WHERE [ChannelTypeId] = {0}",
-                                                    new object[]{
-                            (int)ChannelTypeIdentifier.PVS
-                            });
-
-            scriptResult.StatementsResults.Add(result);
+            return count == 1;
         }
 
         #endregion
