@@ -191,7 +191,6 @@ namespace ZallaDor.Common
                 //jelikož se bude vkládat jiná forma binárních dat než obsahuje původní aplikace Intrastat a Tempus (bity místo Base64 stringu, nutno převést do podpisu)
                 xpathTransform.TransformedData = Convert.FromBase64String(base64Data);
                 LogManager.Info("FormMain.PodepišZprávu: Podepisovaná zpráva načtena.");
-                TElXMLDOMNode xpatheTevedepis = xpathTransform.XMLElement;
                 //vydělím druh certifikátu od jeho ID
                 string certSerialNo = podpisovýCertifikát.Substring(podpisovýCertifikát.LastIndexOf("|") + 1);
                 //certifikát nyní vyhledám v systémových úložištích a vložím vybraný certifikát do dokumentu
@@ -260,8 +259,6 @@ namespace ZallaDor.Common
                 TElXMLDOMDocument doc = new TElXMLDOMDocument();
                 doc.LoadFromStream(inStream);
                 LogManager.Info("FormMain.PodepišZprávu: Podepisovaná zpráva načtena.");
-
-                TElXMLDOMNode xpatheTevedepis = doc.DocumentElement;
 
                 //vydělím druh certifikátu od jeho ID
                 string certSerialNo = podpisovýCertifikát.Substring(podpisovýCertifikát.LastIndexOf("|") + 1);
