@@ -58,8 +58,6 @@ namespace BrireDex.PortalParser
         }
         public IPortalFile ParseFile(string dataString, Encoding fileEncoding, IPortalFile portalFile)
         {
-            Encoding encoding = fileEncoding;
-
             using (MemoryStream ms = new MemoryStream())
             {
                 using (StreamWriter sw = new StreamWriter(ms, fileEncoding))
@@ -78,13 +76,13 @@ namespace BrireDex.PortalParser
                             ms.Seek(0, SeekOrigin.Begin);
                         }
 
-                        var streamReader = new StreamReader(ms, encoding);
+                        var streamReader = new StreamReader(ms, fileEncoding);
 
                         while (!streamReader.EndOfStream)
                         {
                             var line = streamReader.ReadLine();
                             //line je v ASCII kódu. Je nutné ho prevest do UTF-8, aby byly věděly všechny české znaky
-                            line = ConvertEncoding(line, encoding, Encoding.UTF8);
+                            line = ConvertEncoding(line, fileEncoding, Encoding.UTF8);
 
                             // rozparsování dat na datovou strukturu
                             ParseData(dictionary, maps, line);
