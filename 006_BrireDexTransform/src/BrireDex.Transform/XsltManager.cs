@@ -687,7 +687,7 @@ namespace BrireDex.Transform {
             PartnerInfo partnerInfo = PartnerInfo.GetPartnerInfo(messageInfo.Partner);
             PortalParser.PortalParser parser = new PortalParser.PortalParser();
 
-            string abbreviation = partnerInfo.Abbreviation.ToString().Replace("Č", "C");
+            string abbreviation = partnerInfo.Abbreviation.Replace("Č", "C");
             string logoFilePath = GetTempFileName(String.Format(s_fileImageLogo, abbreviation, tempFileId), String.Empty);
             PreviewFileNames.Add(logoFilePath);
             File.Copy(FileSystemHelper.CombineFileName(FileSystemHelper.CombinePath(Business.AppContext.Current.ApplicationImagesPath, "Logos"), abbreviation, "png"), logoFilePath);
@@ -758,7 +758,7 @@ namespace BrireDex.Transform {
 
             string xml = string.Empty;
             
-            string abbreviation = PartnerInfo.GetPartnerInfo(messageInfo.Partner).Abbreviation.ToString().Replace("Č","C");
+            string abbreviation = PartnerInfo.GetPartnerInfo(messageInfo.Partner).Abbreviation.Replace("Č","C");
             string logoFilePath = GetTempFileName(String.Format(s_fileImageLogo, abbreviation, tempFileId), String.Empty);
             PreviewFileNames.Add(logoFilePath); 
             File.Copy(FileSystemHelper.CombineFileName(FileSystemHelper.CombinePath(Business.AppContext.Current.ApplicationImagesPath, "Logos"), abbreviation, "png"), logoFilePath);
