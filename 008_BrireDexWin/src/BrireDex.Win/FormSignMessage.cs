@@ -259,7 +259,7 @@ namespace BrireDex.Win
 
                 if (m_messageInfo.Partner == Partner.Cssz)      
                 {
-                    ChannelType.SetLastChannelUsed(Business.AppContext.DataContext, m_messageInfo.MessageType, (ChannelTypeIdentifier)(int)((ChannelType)this.ctrlChannelType.SelectedItem).ID);
+                    ChannelType.SetLastChannelUsed(Business.AppContext.DataContext, m_messageInfo.MessageType, (ChannelTypeIdentifier)((ChannelType)this.ctrlChannelType.SelectedItem).ID);
                 }
             }
 			finally
@@ -371,7 +371,7 @@ namespace BrireDex.Win
             catch (Exception ex)
             {
                 LogManager.Error(ex);
-                MessageForm.ShowError(Resources.UI_ErrorParsingData_Title, Resources.UI_ErrorParsingData_Message, (string)null);
+                MessageForm.ShowError(Resources.UI_ErrorParsingData_Title, Resources.UI_ErrorParsingData_Message, null);
             }
 
             return result;

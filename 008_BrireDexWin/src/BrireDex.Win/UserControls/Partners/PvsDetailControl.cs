@@ -75,8 +75,7 @@ namespace BrireDex.Win.UserControls.Partners
         }
         static string GetTempFileName(string baseFileName, string tempId)
         {
-            string s = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.InternetCache), string.Format(baseFileName, tempId));
-            return s;
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.InternetCache), string.Format(baseFileName, tempId));
         }
       
         #region Events
