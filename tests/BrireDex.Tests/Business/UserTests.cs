@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using AppContext = BrireDex.Business.AppContext;
 using BrireDex.Business.Model.Data;
 using Xunit;
@@ -46,11 +47,18 @@ namespace BrireDex.Tests.Business
         [Fact]
         public void PasswordIsCheckedAndSystemAccountsAreRefused()
         {
-            using (new BusinessDatabase())
+            using (var database = new BusinessDatabase())
             {
                 AddUser("novak", "");
                 AddUser("dvorak", "tajne".Encrypt(Key));
 
+                Assert.Null(AppContext.Current.LoginUser("dvorak", "jine"));
+                Assert.Equal("dvorak", AppContext.Current.LoginUser("dvorak", "tajne").Login);
+                AppContext.Current.LogoutUser();
+
+                // the password stored as ciphertext is replaced by a salted hash at the login
+                database.NewContext();
+                Assert.NotEqual("tajne".Encrypt(Key), AppContext.DataContext.Users.Single(item => item.Login == "dvorak").Password);
                 Assert.Null(AppContext.Current.LoginUser("dvorak", "jine"));
                 Assert.Equal("dvorak", AppContext.Current.LoginUser("dvorak", "tajne").Login);
                 AppContext.Current.LogoutUser();

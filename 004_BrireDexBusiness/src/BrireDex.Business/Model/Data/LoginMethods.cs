@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
 using ZallaDor.Framework.Common;
 using ZallaDor.Framework.Common.Extensions;
 using BrireDex.Business.Utility;
@@ -18,6 +19,10 @@ namespace BrireDex.Business.Model.Data
 
         private static User s_systemUser = null;
         private static User s_defaultUser = null;
+
+        private const int PasswordSaltLength = 16;
+        private const int PasswordHashLength = 32;
+        private const int PasswordHashIterations = 100000;
 
         #endregion
 
@@ -154,6 +159,20 @@ namespace BrireDex.Business.Model.Data
                             .Where(item => item.Login.ToLower() == loginName.ToLower() && item.Password == pwd && item.IsSystem == false)
                             .FirstOrDefault();
                 }
+
+                // Heslo zasifrovane starsi verzi se nahradi solenym hashem
+                if (user != null)
+                {
+                    user.Password = HashPassword(password);
+                    AppContext.DataContext.SaveChanges();
+                }
+                else
+                {
+                    user = AppContext.DataContext.Users
+                            .Where(item => item.Login.ToLower() == loginName.ToLower() && item.IsSystem == false)
+                            .AsEnumerable()
+                            .FirstOrDefault(item => VerifyPassword(password, item.Password));
+                }
             }
 
             if (user != null)
@@ -187,6 +206,48 @@ namespace BrireDex.Business.Model.Data
         private static void LoginUser()
         {
             AppContext.Current.AppSettings.Reload();
+        }
+
+        /// <summary>
+        /// Solený jednosměrný hash hesla (PBKDF2): Base64 ze soli a hashe.
+        /// </summary>
+        private static string HashPassword(string password)
+        {
+            byte[] salt = new byte[PasswordSaltLength];
+            using (RandomNumberGenerator random = RandomNumberGenerator.Create())
+            {
+                random.GetBytes(salt);
+            }
+            return Convert.ToBase64String(salt.Concat(DerivePassword(password, salt)).ToArray());
+        }
+
+        /// <summary>
+        /// Ověří heslo proti hashi z <see cref="HashPassword"/>; jiná uložená hodnota neodpovídá.
+        /// </summary>
+        private static bool VerifyPassword(string password, string storedHash)
+        {
+            byte[] stored;
+            try
+            {
+                stored = Convert.FromBase64String(storedHash ?? string.Empty);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            if (stored.Length != PasswordSaltLength + PasswordHashLength)
+            {
+                return false;
+            }
+            return DerivePassword(password, stored.Take(PasswordSaltLength).ToArray()).SequenceEqual(stored.Skip(PasswordSaltLength));
+        }
+
+        private static byte[] DerivePassword(string password, byte[] salt)
+        {
+            using (var pbkdf2 = new Rfc2898DeriveBytes(password, salt, PasswordHashIterations, HashAlgorithmName.SHA256))
+            {
+                return pbkdf2.GetBytes(PasswordHashLength);
+            }
         }
 
         #endregion
