@@ -1,4 +1,5 @@
 using System;
+using System.Security.Cryptography;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
@@ -66,6 +67,8 @@ namespace BrireDex.Tests.Business
             cms.CheckSignature(true);
             Assert.Equal(certificate.Thumbprint, cms.SignerInfos[0].Certificate.Thumbprint);
             Assert.Equal("H4sIAAAAAAAA\r\n", InstatMessage.GetMimeBody(cms.ContentInfo.Content));
+            // a signer whose certificate no trusted authority issued is refused
+            Assert.Throws<CryptographicException>(() => instat.VerifyMessage(instat.SignMessage("H4sIAAAAAAAA", certificate)));
         }
 
         [Fact]

@@ -356,7 +356,7 @@ namespace BrireDex.Business.Partners.Instat
         SignedCms signedCmsMessage = new SignedCms();
 
         signedCmsMessage.Decode(msgBytes);
-        signedCmsMessage.CheckSignature(true);
+        signedCmsMessage.CheckSignature(false);
 
         return EncodingUTF8.GetString(signedCmsMessage.ContentInfo.Content);
         }
