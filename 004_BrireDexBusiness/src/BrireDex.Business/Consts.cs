@@ -14,7 +14,7 @@ namespace BrireDex.Business
         #region Keys
 
         /// <summary>
-        /// Klíč šifrování hesel (uživatelé, hesla v nastavení).
+        /// Klíč šifrování hesel v nastavení a hesel uživatelů uložených starší verzí (ta se při přihlášení nahradí hashem).
         /// </summary>
         public static readonly string Key = "BrireDex.2.0-ZallaDor-Key";
 
