@@ -242,6 +242,9 @@ namespace BrireDex.Business.Model.Data
             return DerivePassword(password, stored.Take(PasswordSaltLength).ToArray()).SequenceEqual(stored.Skip(PasswordSaltLength));
         }
 
+        /// <summary>
+        /// Hash hesla se solí (PBKDF2 s SHA-256).
+        /// </summary>
         private static byte[] DerivePassword(string password, byte[] salt)
         {
             using (var pbkdf2 = new Rfc2898DeriveBytes(password, salt, PasswordHashIterations, HashAlgorithmName.SHA256))
